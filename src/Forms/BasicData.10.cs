@@ -1,0 +1,20 @@
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using DordaVik.Helper;
+using DordaVik.Models;
+using DordaVik.Properties;
+using DordaVik.Services;
+using SunnyUI.Common;
+using System.IO.Compression;
+using System.Windows.Forms;
+
+namespace DordaVik.Forms
+{
+    public partial class BasicData : Form
+    {
+        /// <summary>
+        /// Forwards to queryExportData_CallBack; its return code and errMsg pass through unchanged.
+        /// </summary>
+        private int QueryExportData(out string errMsg) => queryExportData_CallBack(out errMsg);
+    }
+}
