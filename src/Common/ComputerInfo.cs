@@ -42,10 +42,9 @@ namespace DordaVik.Common
         /// <returns></returns>
         public string GetIP()
         {
-            // This uses the second resolved address. It throws if the host resolves to fewer than
-            // two addresses, and which family it is depends on the resolver's order.
+            // The first IPv4 address the host name resolves to.
             IPHostEntry ipEntry = Dns.GetHostEntry(Dns.GetHostName());
-            String LocalIP = ipEntry.AddressList[1].ToString();
+            String LocalIP = Array.Find(ipEntry.AddressList, a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
             return LocalIP;
         }
     }

@@ -22,7 +22,7 @@ namespace DordaVik.Helper
         {
             appMsg = "";
             //通过命名加载COM组建
-            YinHaiComType = Type.GetTypeFromProgID(progID1);
+            YinHaiComType = ProgIdActivator.GetTypeFromProgID(progID1);
             if (YinHaiComType != null)
             {
                 DordaVik.Variables.Global.writeLog("开始COM组件Init");

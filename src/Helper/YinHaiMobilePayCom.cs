@@ -19,7 +19,7 @@ namespace DordaVik.Helper
         {
             try
             {
-                YinHaiComType = Type.GetTypeFromProgID(progID);
+                YinHaiComType = ProgIdActivator.GetTypeFromProgID(progID);
                 if (YinHaiComType == null)
                     Variables.Global.writeLog("银海移动支付Com对象创建失败");
                 else

@@ -1,0 +1,11 @@
+#!/bin/bash
+# Starts the program the way the HIS does: the stand-ins, then HisHost on a request file.
+# usage: ./start.sh <Init|GetPatientInfo|Register|FeeUpload|Settlement|AgentFun|PlatformDirectConnect> <request.json>
+# Data lasts across runs in stubdata/run; forms open on $DISPLAY (or on a virtual display).
+cd "$(dirname "$0")"
+[ -f example/HisHost/bin/Debug/net48/HisHost.exe ] || ./build.sh || exit 1
+export DORDAVIK_STUBDATA="$PWD/stubdata/run"
+stubs/platform.sh start "$DORDAVIK_STUBDATA" || exit 1
+trap 'stubs/platform.sh stop' EXIT
+run() { MONO_IOMAP=all mono example/HisHost/bin/Debug/net48/HisHost.exe "$1" "$(realpath "$2")"; }
+if [ -n "$DISPLAY" ]; then run "$@"; else xvfb-run -a -s "-screen 0 1600x1000x24" bash -c "$(declare -f run); run $1 $2"; fi

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using Newtonsoft.Json.Linq;
+
+namespace DordaVik.Tests
+{
+    /// <summary>
+    /// Does the HIS's part in the tests: builds requests as the HIS sends them (the shared sample
+    /// hospital, operator and patient) and calls InsuBusiness with them.
+    /// </summary>
+    static class His
+    {
+        public static readonly InsuBusiness Insu = new InsuBusiness();
+
+        public static JObject Request(string businessType, JObject param = null, JObject insuAdmObj = null)
+        {
+            JObject jo = new JObject
+            {
+                ["businessType"] = businessType,
+                ["hospID"] = 1,
+                ["session"] = new JArray(new JObject { ["userCode"] = "demo", ["userName"] = "演示收费员" }),
+                ["interfaceinfo"] = new JObject
+                {
+                    ["HospitalDr"] = 1, ["HospitalName"] = "示例医院", ["ID"] = 1, ["insuRegionInterfaceDr"] = "1",
+                    ["InterfaceID"] = "1", ["CenterURL"] = "", ["CenterURL2"] = "", ["AreaCode"] = "520100",
+                    ["DLLName"] = "DordaVik.dll", ["HospitalNO"] = "H52010000001"
+                },
+                ["params"] = new JArray(param ?? new JObject())
+            };
+            if (insuAdmObj != null) jo["insuAdmObj"] = insuAdmObj;
+            return jo;
+        }
+
+        /// <summary>Calls one InsuBusiness method and parses what it returns ("" stays an empty object).</summary>
+        public static JObject Call(Func<string, string> method, JObject request)
+        {
+            string ret = method(request.ToString());
+            return string.IsNullOrEmpty(ret) || !ret.TrimStart().StartsWith("{") ? new JObject { ["text"] = ret } : JObject.Parse(ret);
+        }
+    }
+
+    /// <summary>
+    /// Answers the windows a job opens, as the operator would: waits for a form of the given type
+    /// to show and runs the answer on the form's own thread.
+    /// </summary>
+    static class Ui
+    {
+        public static Task Answer<T>(Action<T> act, int seconds = 90) where T : Form
+        {
+            return Task.Run(() =>
+            {
+                DateTime until = DateTime.Now.AddSeconds(seconds);
+                while (DateTime.Now < until)
+                {
+                    T form = Open<T>();
+                    if (form != null)
+                    {
+                        Thread.Sleep(300);
+                        form.Invoke(new Action(() => act(form)));
+                        return;
+                    }
+                    Thread.Sleep(100);
+                }
+                throw new TimeoutException(typeof(T).Name + " did not open");
+            });
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            try
+            {
+                return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.IsHandleCreated);
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>Runs a form's job code on a thread of its own, as STA.cs does, and waits for it.</summary>
+        public static void OnStaThread(Action job)
+        {
+            Exception error = null;
+            Thread t = new Thread(() => { try { job(); } catch (Exception ex) { error = ex; } });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null) throw error;
+        }
+    }
+
+    /// <summary>Reads the stand-ins' stores, to see what a job wrote there.</summary>
+    static class Store
+    {
+        static string Dir => Environment.GetEnvironmentVariable("DORDAVIK_STUBDATA") ?? "stubdata";
+
+        public static DataTable Query(string dbFile, string sql, params object[] args)
+        {
+            using (SqliteConnection con = new SqliteConnection("Data Source=" + Path.Combine(Dir, dbFile)))
+            {
+                con.Open();
+                SqliteCommand cmd = new SqliteCommand(sql, con);
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                DataTable dt = new DataTable();
+                dt.Load(cmd.ExecuteReader());
+                return dt;
+            }
+        }
+    }
+}
