@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DordaVik.Variables;
-using SunnyUI;
 
 namespace DordaVik
 {

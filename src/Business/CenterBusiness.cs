@@ -37,7 +37,7 @@ namespace DordaVik.Business
                 {
                     // The sign number is kept in Global.curEvt so that later centre calls in the
                     // session can send it.
-                    Global.curEvt.signno = JsonHelper.getDestValue(joRtn,"output.result.sign_no");
+                    Global.curEvt.signno = JsonHelper.getDestValue(joRtn,"output.signinoutb.sign_no");
                     return 0;
                 }
                 else

@@ -74,7 +74,7 @@ namespace DordaVik.Business
         {
             inf = new InterfaceInfo();
 
-            if(Global.businessType=="P1")
+            if(Global.curEvt.businessType=="P1")
             {
                 // int.Parse throws on an empty or missing id; initEnvironment catches this and
                 // reports it as an initialisation failure.
@@ -161,7 +161,7 @@ namespace DordaVik.Business
                 if (joInterface != null)
                 {
                     //菜单dll获取数据结构
-                    if (Global.businessType != "P1")
+                    if (Global.curEvt.businessType != "P1")
                     {
                         // hospitalNO stays 0 for business type P1, because the P1 branch of
                         // setGlobalInterface never reads hisHospitalDr.

@@ -1,17 +1,13 @@
 using System;
 
-using DordaVik.Model;
 using DordaVik.Variables;
-using DordaVik.Collections;
 using DordaVik.Helper;
 using Newtonsoft.Json.Linq;
 
 namespace DordaVik.Business
 {
-    class MIIrisServices
+    partial class MIIrisServices
     {
-        Helper.InvokeHelper invoker;
-
         /// <summary>
         /// 取消登记
         /// </summary>

@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using DordaVik.Helper;
-using DordaVik.Interface;
 using DordaVik.Variables;
 using System;
 

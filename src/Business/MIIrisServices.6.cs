@@ -10,7 +10,7 @@ namespace DordaVik.Business
     /// <summary>
     /// 医保介面服务类
     /// </summary>
-    class MIIrisServices
+    partial class MIIrisServices
     {
         /// <summary>
         /// 分页查询医保目录

@@ -8,8 +8,8 @@
       internal partial class MIIrisServices
       {
   		   /// <summary>
-  		   /// Only the first two methods share this instance. The other methods create their own
-  		   /// InvokeHelper for each call.
+  		   /// The one shared instance for every part of this class; some methods below still create
+  		   /// their own InvokeHelper for each call.
   		   /// </summary>
   		   InvokeHelper invoker =new InvokeHelper();
           /// <summary>

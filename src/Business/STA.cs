@@ -10,8 +10,6 @@ using System;
 using System.Data.SqlClient;
 using System.Security.Principal;
 using System.Windows.Forms;
-using static DordaVik.Variables.ConstDictionary;
-using static DordaVik.Variables.EDdictionary;
 
 namespace DordaVik.Business
 {

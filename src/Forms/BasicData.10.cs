@@ -1,10 +1,8 @@
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DordaVik.Helper;
-using DordaVik.Models;
 using DordaVik.Properties;
 using DordaVik.Services;
-using SunnyUI.Common;
 using System.IO.Compression;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using Newtonsoft.Json.Linq;
 using DordaVik.Variables;
 using Newtonsoft.Json.Converters;
 using System.IO.Compression;
-using SunnyUI;
 using System.Data;
 using FastReport.Data;
 using System.Windows.Forms;

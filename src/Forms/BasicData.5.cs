@@ -1,10 +1,8 @@
 using Newtonsoft.Json.Linq;
-using DordaVik.BasicData;
 using DordaVik.Business;
 using DordaVik.Business.HIS;
 using DordaVik.FormSetter;
 using DordaVik.Helper;
-using DordaVik.Model;
 using DordaVik.Variables;
 using Sunny.UI;
 using System;
@@ -13,7 +11,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static DordaVik.Common.UIStyle;
 
 namespace DordaVik.Forms
 {
@@ -87,8 +84,11 @@ namespace DordaVik.Forms
                     return -1;
                 }
                 // The version, the item type and the progress bar are read from the form on every
-                // call. The looping callers change only tbVer_4 between passes.
-                return downLoad.DownloadMIDiretoryBySpecifyVerNO(this.tbVer_4.Text, rbgDownItemType_4.SelectedIndex, pbDownload_4, out errorMessage, out currentMaxVerNO);
+                // call. The looping callers change only tbVer_4 between passes. Item types 3 to 5
+                // (doctors, nurses, institutions) show their list in dgvDownload_4 instead.
+                int itemType = rbgDownItemType_4.SelectedIndex;
+                Control target = itemType >= 3 && itemType <= 5 ? (Control)dgvDownload_4 : pbDownload_4;
+                return downLoad.DownloadMIDiretoryBySpecifyVerNO(this.tbVer_4.Text, itemType, target, out errorMessage, out currentMaxVerNO);
             }
             catch (Exception e)
             {
@@ -414,7 +414,7 @@ namespace DordaVik.Forms
             // queries.
             this.pgHISDirect.PageChanged -= new UIPagination.OnPageChangeEventHandler(this.pgHISDirect_PageChanged);
 
-            Common.DataLoader dataExport = new Common.DataLoader(new Common.DataLoader.MyFunc<string>(this.dq), this);
+            Common.DataLoader dataExport = new Common.DataLoader(new Common.DataLoader.MyFunc<string>(this.QueryExportData), this);
             // The callback shows errMsg whatever the result, so errMsg carries the success message
             // as well as the error.
             dataExport.StartQueryExportData((int result, string errMsg) =>

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using DordaVik.CallIS;
-using DordaVik.DBTools;
 using DordaVik.Helper;
-using DordaVik.Reports;
 using DordaVik.Variables;
-using SunnyUI.Log;
 using System.Data;
 using OfficeOpenXml;
 using DordaVik.Forms;

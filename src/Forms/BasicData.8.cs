@@ -3,16 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Sunny.UI;
-using DordaVik.Utils;
-using DordaVik.DTO.OutputDTO;
-using DordaVik.DataEntity;
-using DordaVik.DataAccess;
-using DordaVik.Utils.Business;
-using DordaVik.DTO.CenterOutputDataItem;
 using Sunny.UI.Win32;
-using DordaVik.Utils.MyEventArgs;
-using DordaVik.Utils.Business.ParamCreate;
-using DordaVik.DTO.CenterOutputDTO;
 
 namespace DordaVik.Forms
 {

@@ -1,7 +1,6 @@
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using PTControl;
-using DordaVik.Data;
 using DordaVik.Forms;
 using System.Reflection;
 using System.Runtime.CompilerServices;

@@ -1,13 +1,10 @@
 using DordaVik.Helper;
 using DordaVik.Variables;
-using DordaVik.Variables.ProviderOutMainModel;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DordaVik.Logs;
-using DordaVik.Variables.Model;
 using System.Security.Policy;
 using static System.Net.Mime.MediaTypeNames;
 using FastReport;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PTControl;
-using DordaVik.Controls;
-using DordaVik.Functions;
 using DordaVik.Helper;
 using DordaVik.Variables;
 using FastReport;

@@ -4,8 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PTControl;
 using DordaVik.Business;
-using DordaVik.Constants;
-using DordaVik.Dal;
 using DordaVik.FormSetter;
 using DordaVik.Helper;
 using DordaVik.Variables;

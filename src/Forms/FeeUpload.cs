@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DordaVik.Business;
 using DordaVik.Helper;
-using DordaVik.Resource;
 using DordaVik.Variables;
 using System;
 using System.Linq;

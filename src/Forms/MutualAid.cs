@@ -10,9 +10,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using static DordaVik.Models.InfModels;
-using static DordaVik.Models.PatInfoModels;
-using static DordaVik.Models.SettlementModels;
 using static DordaVik.Variables.Global;
 
 namespace DordaVik.Forms
