@@ -9,7 +9,7 @@ stubs/platform.sh start "$DORDAVIK_STUBDATA" || exit 1
 trap 'stubs/platform.sh stop' EXIT
 out=tests/DordaVik.Tests/bin/Debug/net48
 pkgs=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1000x24" \
+MONO_IOMAP=all timeout 2400 xvfb-run -a -s "-screen 0 1600x1000x24" \
   mono "$pkgs"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
   $out/DordaVik.Tests.dll -parallel none -noshadow -xml stubdata/test-results.xml "$@"
 rc=$?

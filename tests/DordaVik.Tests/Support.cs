@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -52,6 +54,37 @@ namespace DordaVik.Tests
     /// </summary>
     static class Ui
     {
+        /// <summary>Texts of the message boxes the jobs showed, in order.</summary>
+        public static readonly ConcurrentQueue<string> Messages = new ConcurrentQueue<string>();
+        /// <summary>The button the next message boxes are answered with.</summary>
+        public static DialogResult MessageAnswer = DialogResult.OK;
+
+        /// <summary>Answers every message box a job shows, as the operator would, and records its text.</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void AnswerMessageBoxes()
+        {
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(200);
+                    Form box;
+                    try { box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible); }
+                    catch (InvalidOperationException) { continue; }
+                    if (box == null) continue;
+                    Messages.Enqueue((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
+                    try { box.Invoke(new Action(() => box.DialogResult = MessageAnswer)); } catch (Exception) { }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public static string[] TakeMessages()
+        {
+            List<string> texts = new List<string>();
+            while (Messages.TryDequeue(out string text)) texts.Add(text);
+            return texts.ToArray();
+        }
+
         public static Task Answer<T>(Action<T> act, int seconds = 90) where T : Form
         {
             return Task.Run(() =>
@@ -114,4 +147,10 @@ namespace DordaVik.Tests
             }
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute { }
 }
