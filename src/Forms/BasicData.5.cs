@@ -222,7 +222,7 @@ namespace DordaVik.Forms
 
         private void pgCenterDirect_PageChanged(object sender, object pagingSource, int pageIndex, int count)
         {
-            queryHISInsuDirectory(rbgDirecType_C.SelectedIndex, pageIndex, count, dgvCenterDirectory, Global.inf.interfaceDr);
+            queryHISInsuDirectory(rbgInsuDirecType_C.SelectedIndex, pageIndex, count, dgvCenterDirectory, Global.inf.interfaceDr);
         }
 
         private void rbgDirecType_ValueChanged(object sender, int index, string text)

@@ -230,6 +230,7 @@ namespace DordaVik.Forms
                 {
                     return -1;
                 }
+                dtExport = (DataTable)IRIS_RtnAlldata["result"]["Data"].ToObject(typeof(DataTable));
             }
 
             // 查询未对码
@@ -276,6 +277,7 @@ namespace DordaVik.Forms
                 {
                     return -1;
                 }
+                dtExport = (DataTable)IRIS_RtnAlldata["result"]["Data"].ToObject(typeof(DataTable));
 
 
             }

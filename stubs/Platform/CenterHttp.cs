@@ -225,8 +225,9 @@ namespace Platform
                         JObject order = Order(db, data);
                         if ((string)order["yka103"] != "") throw Fail("订单已结算：" + order["pay_ord_id"]);
                         JObject v = db.Row("SELECT * FROM visit WHERE akc190=@p0", (string)order["akc190"]);
-                        JObject o = Settle(db, Person(db, (string)order["aac001"]), Fees(db, (string)v["akc190"]), (string)v["aka130"],
-                            (string)v["ykb065"], "", 0.50m, (string)order["acct_used"] != "0");
+                        XElement p = Person(db, (string)order["aac001"]);
+                        JObject o = Settle(db, p, Fees(db, (string)v["akc190"]), (string)v["aka130"], (string)v["ykb065"],
+                            V(p, "prm_yab139").StartsWith(Area + "01") ? "0100" : "9900", 0.50m, (string)order["acct_used"] != "0");
                         o["prm_akc190"] = v["akc190"];
                         o["prm_yka103"] = db.NextId("JS");
                         SaveSettlement(db, o, "M", db.Txn("YH6202", "C"));
@@ -249,7 +250,7 @@ namespace Platform
                         return new JObject
                         {
                             ["payOrdId"] = order["pay_ord_id"], ["ordStas"] = "3",
-                            ["extData"] = new JObject { ["setlInfo"] = new JObject { ["setl_id"] = newId, ["refd_setl_id"] = s["yka103"] } },
+                            ["extData"] = new JObject { ["setlInfo"] = new JObject { ["setl_id"] = newId } },
                         };
                     }
                 case "YH6301":

@@ -55,8 +55,10 @@ namespace Platform
                 switch (code)
                 {
                     case "09010014": return Ok("查询成功", Query(p));
-                    case "09010059": case "09010060": case "09010062": case "09010063": case "09010069":
+                    case "09010059": case "09010060": case "09010062": case "09010069":
                         return Ok("查询成功", new JObject { ["data"] = Query(p) });
+                    case "09010063": // dictionary records are answered with lowercase keys (name, code), as their readers take them
+                        return Ok("查询成功", new JObject { ["data"] = new JArray(Query(p).Select(r => new JObject(((JObject)r).Properties().Select(c => new JProperty(c.Name.ToLowerInvariant(), c.Value))))) });
                     case "09010081":
                         JArray rows = Query(p);
                         return Ok("查询成功", new JObject { ["data"] = rows, ["total"] = rows.Count.ToString() });
@@ -187,6 +189,13 @@ namespace Platform
                 from = " FROM HB_Dictionary A JOIN HB_DictionaryDataDetail B ON A.ID=B.HBDictionary_Dr WHERE (@p0='' OR A.Interface_Dr=@p0) AND (@p1='' OR A.InsuCode=@p1) AND IFNULL(B.Descripts,'') LIKE @p2";
                 cols = "SELECT B.ID,A.InsuCode insuCode,B.Code code,B.Descripts descripts,B.PinyinSearchCode pinyinSearchCode";
                 args = new object[] { S(p, "InterfaceDr"), S(p, "Type"), "%" + S(p, "Name") + "%" };
+            }
+            else if (S(pg, "hisType") == "LimitPrice" || S(pg, "hisType") == "SelfpayProportion")
+            {
+                // LimitPriceAndSelfpayPropInfo: the limit prices (09010084) or self-pay ratios (09010085) of a catalogue code
+                from = " FROM " + (S(pg, "hisType") == "LimitPrice" ? "BS_MedInsuLimitPrice" : "BS_MedInsuSelfPayProp") + " WHERE (@p0='' OR Interface_Dr=@p0) AND Code LIKE @p1";
+                cols = "SELECT *";
+                args = new object[] { S(p, "InterfaceDr"), "%" + S(p, "Code") + "%" };
             }
             else
             {

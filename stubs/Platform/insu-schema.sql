@@ -61,7 +61,7 @@ CREATE TABLE BS_MedInsuSettlement(ID INTEGER PRIMARY KEY AUTOINCREMENT, Hospital
   CivilserviceAllowancePay REAL DEFAULT 0, SeriousIllnessPay REAL DEFAULT 0, LargeExpensesSupplementPay REAL DEFAULT 0,
   MedicalAssistPay REAL DEFAULT 0, OtherPay REAL DEFAULT 0, HospitalPartAmount REAL DEFAULT 0, OwnPayAmount REAL DEFAULT 0,
   OverLimitAmount REAL DEFAULT 0, PreSelfPayAmount REAL DEFAULT 0, InPolicyRangeAmount REAL DEFAULT 0, ActualPayDeductible REAL DEFAULT 0,
-  Balance REAL DEFAULT 0, OrganSettlementID TEXT, ClearingOrgan TEXT, ClearingType TEXT, ClearingWay TEXT, HospitalizationsDays TEXT,
+  Balance REAL DEFAULT 0, OrganSettlementID TEXT, ClearingOrgan TEXT, ClearingType TEXT, clr_type TEXT, ClearingWay TEXT, HospitalizationsDays TEXT,
   HospitalizationsTimes TEXT, HISAdmTime TEXT, HISDischargeTime TEXT, updateUserID TEXT);
 
 CREATE TABLE BS_MedInsuTransactionLog(ID INTEGER PRIMARY KEY AUTOINCREMENT, Hospital_Dr INTEGER DEFAULT 0, Interface_Dr INTEGER DEFAULT 0,

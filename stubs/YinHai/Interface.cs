@@ -173,7 +173,7 @@ namespace YinHai
                 case "48f": return Out(new XElement("prm_aac001", Person(db, V(i, "prm_aac001")).Element("prm_aac001").Value));
                 case "48g": return MutualAid(db, i, msgid);
                 case "42": return CancelSettlement(db, i, msgid);
-                case "44": return Out(new XElement("prm_yka103", ValidSettlement(db, First(i, "prm_yka103", "yka103"))["yka103"]));
+                case "44": return Out(new XElement("prm_yka103", (string)ValidSettlement(db, First(i, "prm_yka103", "yka103"))["yka103"]));
                 case "46": return SettlementFile(db, i);
                 case "57": return Out(SqlData(Dicts.Select(d => Row("aaa100", d[0], "aaa102", d[1], "aaa103", d[2]))));
                 case "61": case "91A": case "91B": case "91C": return CatalogueFile(i, fun);
@@ -241,6 +241,7 @@ namespace YinHai
         {
             JObject v = Visit(db, V(i, "prm_akc190"), V(i, "prm_aac001"));
             NotSettled(db, (string)v["akc190"]);
+            if (db.Row("SELECT 1 FROM txn WHERE msgid=@p0 AND state='P'", (string)v["cancel_msgid"]) != null) throw Fail("该登记的撤销交易尚未确认");
             db.Exec("UPDATE visit SET cancel_msgid=@p0 WHERE akc190=@p1", msgid, (string)v["akc190"]);
             return Out(new XElement("prm_akc190", (string)v["akc190"]));
         }
@@ -447,7 +448,7 @@ namespace YinHai
                 lines.Add(string.Join("\t", h[2], h[1], h[0], "", "1", h[6] == "1" ? "1" : "0", "中心无此结算", h[3], h[4], h[5]));
             }
             string outFile = dir + "\\OUT" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt";
-            WriteLines(outFile, lines, Encoding.UTF8);
+            WriteLines(outFile, lines, new UTF8Encoding(false));
             return Out(new XElement("prm_outputfile", outFile), new XElement("prm_count", lines.Count));
         }
 
