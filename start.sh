@@ -5,6 +5,7 @@
 cd "$(dirname "$0")"
 [ -f example/HisHost/bin/Debug/net48/HisHost.exe ] || ./build.sh || exit 1
 export DORDAVIK_STUBDATA="$PWD/stubdata/run"
+export DORDAVIK_CARD="$PWD/stubs/YinHai/card.xml"
 stubs/platform.sh start "$DORDAVIK_STUBDATA" || exit 1
 trap 'stubs/platform.sh stop' EXIT
 run() { MONO_IOMAP=all mono example/HisHost/bin/Debug/net48/HisHost.exe "$1" "$(realpath "$2")"; }

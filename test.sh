@@ -4,6 +4,7 @@
 cd "$(dirname "$0")"
 ./build.sh || exit 1
 export DORDAVIK_STUBDATA="$PWD/stubdata/test"
+export DORDAVIK_CARD="$PWD/stubs/YinHai/card.xml"
 rm -rf "$DORDAVIK_STUBDATA"
 stubs/platform.sh start "$DORDAVIK_STUBDATA" || exit 1
 trap 'stubs/platform.sh stop' EXIT

@@ -148,7 +148,7 @@ namespace DordaVik.Forms
 
             if (dr != DialogResult.Yes)
             {
-                MessageBox.Show($"用户选择了继续操作！");
+                MessageBox.Show($"用户选择了取消操作！");
                 return;
             }
             // The insurance centre reversal runs first, and the platform cancellation runs only if

@@ -180,9 +180,9 @@ namespace DordaVik.Helper
                     return JsonHelper.setExceptionJson(-99, "centerServeiceInvok中获得响应流异常", ex.Message);
 
                 }
-                Stream stream = response.GetResponseStream();
-                StreamReader sr = new StreamReader(stream);
-                str = sr.ReadToEnd();
+                using (response)
+                using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+                    str = sr.ReadToEnd();
 
                 return JObject.Parse(str);
             }

@@ -3,7 +3,6 @@
 // mobile-pay services ([GZSURL]/[GYSURL] MPDecode/MPOther: YH5281, YH6201, YH6202, YH6203, YH6301).
 // It works on the centre store shared with the interface component stand-in (stubs/YinHai).
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Newtonsoft.Json;
@@ -66,7 +65,7 @@ namespace Platform
                         string no = db.NextId("QD");
                         db.Exec("INSERT INTO signin(sign_no,opter_no,mac,ip,time) VALUES(@p0,@p1,@p2,@p3,@p4)", no, S(si, "opter_no"), S(si, "mac"), S(si, "ip"), Now);
                         JObject r = new JObject { ["sign_no"] = no, ["sign_time"] = Now };
-                        return new JObject { ["signinoutb"] = r, ["result"] = r.DeepClone() };
+                        return new JObject { ["signinoutb"] = r };
                     }
                 case "9002":
                     {
@@ -125,7 +124,7 @@ namespace Platform
                         if (Item(code) == null)
                         {
                             rule = "医保目录外项目";
-                            cont = S(ord, "hosp_list_name") + "（" + S(ord, "hosp_list_code") + "）未对照医保目录或不在医保目录内";
+                            cont = S(ord, "hosplist_name") + "（" + S(ord, "hosplist_code") + "）未对照医保目录或不在医保目录内";
                             amt = S(ord, "sumamt") == "" ? pric * cnt : Dec(S(ord, "sumamt"));
                         }
                         else if (limit != null && pric > limit.Value)

@@ -23,6 +23,12 @@ namespace YinHai
         /// <summary>本中心的统筹区（省）前缀：参保地不以此开头的为异地（清算类别、机构 9902）。</summary>
         public const string Area = "52";
 
+        /// <summary>清算机构(ykb037)：四位数字的批次(9900省本级、0100贵阳)前加省码，六位区划码和其他批次(GS01)照用。</summary>
+        public static string Organ(string yabtch)
+        {
+            return yabtch.Length == 4 && yabtch.All(char.IsDigit) ? Area + yabtch : yabtch;
+        }
+
         // 中心医保目录：版本号、编码、名称、项目类别(101西药/201诊疗)、收费等级(01甲/02乙)、收费类别、规格、剂型、厂家、批准文号
         public static readonly string[][] Items =
         {
@@ -192,7 +198,7 @@ namespace YinHai
                 ["prm_yka111"] = Fmt(inscp), ["prm_yka058"] = "0.00", ["prm_yka248"] = Fmt(fund),
                 ["prm_yka065"] = Fmt(acct), ["psn_cash_pay"] = Fmt(sum - fund - acct), ["hosp_part_amt"] = "0.00",
                 ["prm_yka525"] = Fmt(sum),
-                ["prm_ykb037"] = other ? "9902" : yabtch,
+                ["prm_ykb037"] = other ? "9902" : Organ(yabtch),
                 ["prm_yka316"] = other ? "9902" : yabtch == "GS01" ? "03" : ykb == "390" ? "99971" : ykb == "310" ? "99970" : "99972",
                 ["prm_yka054"] = "1",
             };

@@ -357,10 +357,10 @@ namespace YinHai
                 new XElement("prm_akc190", (string)s["akc190"]), new XElement("prm_aac001", (string)s["aac001"]));
         }
 
-        /// <summary>H7103/H7106 冲正：按原交易流水号使该交易不再生效。</summary>
+        /// <summary>H7103/H7106 冲正：按原交易流水号（omsgid，异地冲正模板里为 sender_msg_id）使该交易不再生效。</summary>
         static XElement Reversal(Store db, XElement i)
         {
-            string omsgid = V(i, "omsgid");
+            string omsgid = First(i, "omsgid", "sender_msg_id");
             JObject t = db.Row("SELECT * FROM txn WHERE msgid=@p0", omsgid);
             if (t == null) throw Fail("原交易流水号不存在：" + omsgid);
             if (!NeedConfirm.Contains((string)t["fun"])) throw Fail("交易" + t["fun"] + "不能冲正");
@@ -404,7 +404,7 @@ namespace YinHai
         {
             string yabtch = V(i, "prm_yabtch");
             List<JObject> list = Entries(db, V(i, "stmt_begndate"), V(i, "stmt_enddate"), V(i, "is_cont_refd_rcd") != "0")
-                .Where(s => (string)s["clr_type"] == V(i, "clr_type") && (yabtch == "" || (string)s["clr_optins"] == yabtch)).ToList();
+                .Where(s => (string)s["clr_type"] == V(i, "clr_type") && (yabtch == "" || (string)s["clr_optins"] == Organ(yabtch))).ToList();
             string[][] items =
             {
                 new[] { "医疗费总额", "medfee_sumamt", Fmt(list.Sum(s => Dec((string)s["yka055"]))) },
@@ -428,7 +428,7 @@ namespace YinHai
             List<string> lines = new List<string>();
             HashSet<string> seen = new HashSet<string>();
             foreach (JObject s in Entries(db, V(i, "stmt_begndate"), V(i, "stmt_enddate"), V(i, "is_cont_refd_rcd") != "0")
-                .Where(s => s["orig_id"] == null && (yabtch == "" || (string)s["clr_optins"] == yabtch)))
+                .Where(s => s["orig_id"] == null && (yabtch == "" || (string)s["clr_optins"] == Organ(yabtch))))
             {
                 string id = (string)s["yka103"];
                 bool refunded = (string)s["cancelled"] == "1";
@@ -482,7 +482,7 @@ namespace YinHai
         {
             string yabtch = V(i, "prm_yabtch");
             List<string> lines = Entries(db, V(i, "prm_begindate"), V(i, "prm_enddate"), true)
-                .Where(s => yabtch == "" || (string)s["clr_optins"] == yabtch).Select(s =>
+                .Where(s => yabtch == "" || (string)s["clr_optins"] == Organ(yabtch)).Select(s =>
                 {
                     JObject d = JObject.Parse((string)s["data"]);
                     int sign = s["orig_id"] == null ? 1 : -1;

@@ -77,15 +77,12 @@ namespace DordaVik.Tests
             Click(f, "btDownload_4_Click");
         }
 
-        /// <summary>Keeps the form's thread running until a message box has been answered.</summary>
+        /// <summary>Waits until a message box the form shows has been answered.</summary>
         static string[] AwaitMessages()
         {
             DateTime until = DateTime.Now.AddSeconds(60);
             while (Ui.Messages.IsEmpty && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+                Thread.Sleep(50);
             return Ui.TakeMessages();
         }
 
@@ -259,16 +256,28 @@ namespace DordaVik.Tests
         [Fact]
         public void Job42_export_writes_the_chosen_mapping_state_to_a_workbook()
         {
-            string[] allMsg = null, unmappedMsg = null;
-            Open(f =>
+            BasicData form = null;
+            string diag = "";
+            Task t = Ui.Answer<BasicData>(f =>
             {
+                form = f;
+                diag = "ctx=" + SynchronizationContext.Current?.GetType().Name;
                 Tab(f, 2);
                 Click(f, "btnExport_Click");
-                allMsg = AwaitMessages();
-                F<UIRadioButton>(f, "rbNoMaped").Checked = true;
-                Click(f, "btnExport_Click");
-                unmappedMsg = AwaitMessages();
             });
+            Task call = Task.Run(() => His.Call(His.Insu.AgentFun, His.Request("BasicData")));
+            t.Wait();
+            string[] allMsg = AwaitMessages();
+            diag += " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + ":" + x.Visible));
+            form.Invoke(new Action(() =>
+            {
+                F<UIRadioButton>(form, "rbNoMaped").Checked = true;
+                Click(form, "btnExport_Click");
+            }));
+            string[] unmappedMsg = AwaitMessages();
+            form.Invoke(new Action(form.Close));
+            call.Wait();
+            Assert.True(allMsg.Length == 1, diag);
             Assert.Equal(new[] { "Y0001", "Y0002" }, ExportedCodes(allMsg, "(药品)医保目录全部信息.xls"));
             Assert.Equal(new[] { "Y0002" }, ExportedCodes(unmappedMsg, "(药品)医保目录未对照信息.xls"));
         }
@@ -297,7 +306,8 @@ namespace DordaVik.Tests
             {
                 Download(f, 0, "0");
                 UIProcessBar bar = F<UIProcessBar>(f, "pbDownload_4");
-                (barValue, barMax) = (bar.Value, bar.Maximum);
+                barValue = bar.Value;
+                barMax = bar.Maximum;
                 Download(f, 7, "", auto: true);
                 ver = F<UITextBox>(f, "tbVer_4").Text;
                 messages = Ui.TakeMessages();
@@ -306,7 +316,7 @@ namespace DordaVik.Tests
             });
             Assert.Equal((4, 4), (barValue, barMax));
             Assert.Equal(new object[] { "demo", "4" }, Store.Query("insu.db", "SELECT updateUserID,VersionNO FROM BS_MedInsuDirectory WHERE Code=@p0", Blood).Rows[0].ItemArray);
-            Assert.Equal(25.0, Store.Query("insu.db", "SELECT UpLimitAmount FROM BS_MedInsuLimitPrice WHERE Code=@p0 AND RequiredID='1'", Bed).Rows[0][0]);
+            Assert.Equal(25m, Convert.ToDecimal(Store.Query("insu.db", "SELECT UpLimitAmount FROM BS_MedInsuLimitPrice WHERE Code=@p0 AND RequiredID='1'", Bed).Rows[0][0]));
             // The automatic mode asks the platform for its highest version each pass and stops at the centre's "nothing newer".
             Assert.Equal("1", ver);
             Assert.StartsWith("下载失败：", Assert.Single(messages));

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -46,10 +48,14 @@ namespace DordaVik.Tests
         {
             JObject ret = His.Call(His.Insu.Init, His.Request("Z2"));
             Assert.Equal(0, (int)ret["errorCode"]);
-            string issued = (string)Store.Query("center.db", "SELECT sign_no FROM signin ORDER BY time DESC LIMIT 1").Rows[0][0];
-            Assert.Equal(issued, Global.curEvt.signno);
-            Assert.Equal(1, Store.Query("insu.db", "SELECT * FROM BS_MedInsuSignIn WHERE SignNo=@p0", issued).Rows.Count);
             Assert.NotNull(InvokeHelper.yhCom);
+            // The number is one the centre issued, and the platform keeps it for later calls.
+            Assert.Equal(1L, Store.Query("center.db", "SELECT COUNT(*) FROM signin WHERE sign_no=@p0", Global.curEvt.signno).Rows[0][0]);
+            Assert.Equal(1, Store.Query("insu.db", "SELECT * FROM BS_MedInsuSignIn WHERE SignNo=@p0", Global.curEvt.signno).Rows.Count);
+
+            // issue 13.2: the centre's sign-in keeps the number under the name Init reads.
+            Assert.Equal(0, new Business.CenterBusiness().signIn(out _));
+            Assert.Equal(Store.Query("center.db", "SELECT MAX(sign_no) FROM signin").Rows[0][0], Global.curEvt.signno);
         }
 
         [Theory]
@@ -122,20 +128,214 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public void FeeUpload_Z3_uploads_the_mapped_fee_rows_and_Z3C_takes_them_back()
+        public async Task FeeUpload_Z3_uploads_the_mapped_fee_rows()
         {
             string mdtrtID = RegisterInpatient();
             try
             {
-                JObject ret = His.Call(His.Insu.FeeUpload, His.Request("Z3", new JObject { ["billID"] = "1001001" }, AdmObj(mdtrtID)));
+                // The bed fee is over the centre's price limit, so pre-analysis shows its finding first.
+                Task analysis = Ui.Answer<PreAndInProcessAnalysisForm>(f => Click(f, "btYes_Click"));
+                JObject ret = UploadFees(mdtrtID);
+                await analysis;
                 Assert.True(0 == (int)ret["errorCode"], ret.ToString());
-                var fees = Store.Query("insu.db", "SELECT medins_list_codg, inscp_scp_amt FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0 ORDER BY medins_list_codg", mdtrtID);
-                Assert.Equal(new[] { "J0001", "Y0001", "Z0001" }, fees.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+                var fees = Store.Query("insu.db", "SELECT medins_list_codg FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0 ORDER BY medins_list_codg", mdtrtID);
+                Assert.Equal(new[] { "J0001", "Y0001", "Z0001" }, fees.Rows.Cast<DataRow>().Select(r => (string)r[0]));
                 Assert.Equal(3L, Store.Query("center.db", "SELECT COUNT(*) FROM fee WHERE akc190=@p0 AND valid=1", mdtrtID).Rows[0][0]);
             }
             finally
             {
                 CancelRegistration(mdtrtID);
+            }
+        }
+
+        static JObject UploadFees(string mdtrtID, string type = "Z3")
+        {
+            return His.Call(His.Insu.FeeUpload, His.Request(type, new JObject { ["billID"] = "1001001" }, AdmObj(mdtrtID)));
+        }
+
+        [Fact]
+        public async Task FeeUpload_Z3C_takes_the_fees_back_at_the_centre_and_the_platform()
+        {
+            string mdtrtID = RegisterInpatient();
+            try
+            {
+                Task analysis = Ui.Answer<PreAndInProcessAnalysisForm>(f => Click(f, "btYes_Click"));
+                UploadFees(mdtrtID);
+                await analysis;
+                JObject ret = UploadFees(mdtrtID, "Z3C");
+                Assert.True(0 == (int)ret["errorCode"], ret.ToString());
+                Assert.Equal(0L, Store.Query("insu.db", "SELECT COUNT(*) FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0", mdtrtID).Rows[0][0]);
+                Assert.Equal(0L, Store.Query("center.db", "SELECT COUNT(*) FROM fee WHERE akc190=@p0 AND valid=1", mdtrtID).Rows[0][0]);
+            }
+            finally
+            {
+                CancelRegistration(mdtrtID);
+            }
+        }
+
+        [Fact]
+        public void Accepted_types_without_work_return_nothing()
+        {
+            foreach (string type in new[] { "M2", "M2C", "Z0", "Z6" })
+                Assert.Equal("", His.Insu.Register(His.Request(type).ToString()));
+            foreach (string type in new[] { "M3", "M3C" })
+                Assert.Equal("", His.Insu.FeeUpload(His.Request(type).ToString()));
+            Assert.Equal("", His.Insu.Settlement(His.Request("M4C").ToString()));
+            Assert.Equal(-100, (int)His.Call(His.Insu.Settlement, His.Request("Z4C"))["errorCode"]);
+            Ui.TakeMessages();
+            foreach (string type in new[] { "Log", "RecordUpload", "HospitalRegister", "CenterQuery1" })
+                Assert.Equal("", His.Insu.AgentFun(His.Request(type).ToString()));
+            Assert.Equal(new[] { "Log", "RecordUpload", "HospitalRegister" }, Ui.TakeMessages());
+            Assert.Equal("", His.Insu.Download(His.Request("Z2").ToString()));
+        }
+
+        [Fact]
+        public async Task Settlement_M4_shows_the_registration_window()
+        {
+            Task form = Ui.Answer<OutpatientRegistration>(f => Click(f, "button1_Click_1"));
+            string ret = His.Insu.Settlement(His.Request("M4").ToString());
+            await form;
+            Assert.Equal("调用结束", ret);
+        }
+
+        [Theory]
+        [InlineData("BasicData", typeof(BasicData))]
+        [InlineData("Exception", typeof(HandleException))]
+        [InlineData("CheckAndClearing", typeof(Clearing))]
+        [InlineData("MaternityInsuranceRegist", typeof(MaternityInsuranceRegist))]
+        [InlineData("SettlementWithNopwdApply", typeof(Forms.SettlementWithNopwdApplys.SettlementWithNopwdApply))]
+        public async Task AgentFun_opens_its_window_until_the_operator_closes_it(string type, Type formType)
+        {
+            bool shown = false;
+            Task form = Task.Run(async () =>
+            {
+                while (!Application.OpenForms.Cast<Form>().ToArray().Any(f => f.GetType() == formType && f.Visible)) await Task.Delay(100);
+                Form open = Application.OpenForms.Cast<Form>().ToArray().First(f => f.GetType() == formType);
+                await Task.Delay(500);
+                open.Invoke(new Action(() => { shown = true; open.Close(); }));
+            });
+            string ret = His.Insu.AgentFun(His.Request(type).ToString());
+            Assert.True(form.Wait(TimeSpan.FromSeconds(10)) && shown, ret);
+            Assert.Equal("", ret);
+            await form;
+        }
+
+        [Fact]
+        public async Task AgentFun_Print_hands_the_request_to_the_settlement_list_printer()
+        {
+            string marker = Guid.NewGuid().ToString("N");
+            JObject ret = His.Call(His.Insu.AgentFun, His.Request("Print", new JObject { ["admID"] = 1001, ["setl_id"] = marker }));
+            Assert.Equal(0, (int)ret["errorCode"]);
+            string log = Path.Combine(Path.GetDirectoryName(typeof(InsuBusiness).Assembly.Location), "SettlList.requests.log");
+            string line = null;
+            for (int i = 0; i < 50 && line == null; i++, await Task.Delay(200))
+                line = File.Exists(log) ? File.ReadAllLines(log).LastOrDefault(l => l.Contains(marker)) : null;
+            Assert.Equal("Print", (string)JObject.Parse(line)["businessType"]);
+            Assert.Equal(marker, (string)JObject.Parse(line)["params"][0]["setl_id"]);
+        }
+
+        [Fact]
+        public async Task AgentFun_MutualAid_opens_the_fixed_settlement_and_reports_the_cancel()
+        {
+            string settlID = null;
+            Task form = Ui.Answer<MutualAid>(f => { settlID = f.settlementID; Click(f, "btNO_Click"); });
+            JObject ret = His.Call(His.Insu.AgentFun, His.Request("MutualAid"));
+            await form;
+            Assert.Equal("123456", settlID);
+            Assert.Equal(-1, (int)ret["errorCode"]);
+            Assert.Equal("收款员取消共济支付撤销！", (string)ret["errorMessage"]);
+        }
+
+        [Fact]
+        public async Task AgentFun_PreAndInProcessAnalysis_shows_the_centre_findings()
+        {
+            JObject insuData = JObject.Parse(@"{""patient_dtos"":[{""fsi_encounter_dtos"":[{""fsi_diagnose_dtos"":[{""dise_codg"":""J18.900"",""dise_name"":""肺炎"",""maindiag_flag"":""1""}],
+                ""fsi_order_dtos"":[{""hilist_code"":""001102000010000"",""hilist_name"":""普通病房床位费"",""cnt"":3,""pric"":30,""sumamt"":90}],""fsi_operation_dtos"":[]}]}]}");
+            string finding = null;
+            Task form = Ui.Answer<PreAndInProcessAnalysisForm>(f =>
+            {
+                finding = (string)((DataTable)((DataGridView)f.Controls.Find("dgvVolaItem", true)[0]).DataSource).Rows[0]["vola_cont"];
+                Click(f, "btNO_Click");
+            });
+            Ui.TakeMessages();
+            string ret = His.Insu.AgentFun(His.Request("PreAndInProcessAnalysis", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["insuData"] = insuData },
+                AdmObj("ZY-none")).ToString());
+            await form;
+            Assert.Equal("", ret);
+            Assert.Contains("超过限价25.00", finding);
+            Assert.Contains("事前事中审核不通过，操作员取消!", Ui.TakeMessages());
+        }
+
+        [Fact]
+        public void PlatformDirectConnect_P1_passes_the_function_through_and_later_calls_still_initialise()
+        {
+            JObject req = His.Request("P1", new JObject { ["prm_payoptype"] = "03", ["prm_yabtch"] = "0100" });
+            req["interfaceinfo"] = JObject.Parse(@"{""hospitalID"":1,""hospitalName"":""示例医院"",""medInsuInterfaceID"":1,""insuRegionInterfaceDr"":""1"",
+                ""interfaceNO"":""1"",""centerURL"":"""",""CenterURL2"":"""",""areaCode"":""520100"",""dLLName"":""DordaVik.dll"",""hospitalNO"":""H52010000001""}");
+            req["funNO"] = "03";
+            req["insuplc_admdvs"] = "520100";
+            JObject ret = His.Call(His.Insu.PlatformDirectConnect, req);
+            Assert.True(0 == (int)ret["errorCode"], ret.ToString());
+            Assert.Contains("<prm_aac001>520000000001</prm_aac001>", (string)ret["result"]["result"]);
+
+            // issue 13.1: the next request is read with its own business type's field names.
+            Assert.Equal(0, (int)His.Call(His.Insu.Init, His.Request("Z2"))["errorCode"]);
+            Assert.Equal("H52010000001", Global.inf.hospitalNO);
+        }
+
+        static JObject Refused(Func<string, string> method, JObject req)
+        {
+            JObject ret = His.Call(method, req);
+            Assert.True((int)ret["errorCode"] < 0, req + " => " + ret);
+            return ret;
+        }
+
+        [Fact]
+        public void Requests_the_code_cannot_serve_are_refused()
+        {
+            Assert.Contains("传入的业务编码不对", (string)Refused(His.Insu.Register, His.Request("Z9"))["errorMessage"]);
+            Assert.Contains("传入的业务编码不对", (string)Refused(His.Insu.FeeUpload, His.Request("Z9"))["errorMessage"]);
+            Assert.Contains("传入的业务编码不对", (string)Refused(His.Insu.AgentFun, His.Request("Z9"))["errorMessage"]);
+            foreach (string key in new[] { "params", "interfaceinfo", "session" })
+            {
+                JObject req = His.Request("Z2");
+                req.Remove(key);
+                Refused(His.Insu.Init, req);
+            }
+            JObject noParams = His.Request("Z2");
+            noParams["params"] = new JArray();
+            Refused(His.Insu.Init, noParams);
+            JObject badOperation = His.Request("Z2");
+            badOperation["operationType"] = "PrintOP";
+            Refused(His.Insu.Init, badOperation);
+
+            // FeeUpload and pre-analysis read the visit from insuAdmObj.
+            JObject noAdm = His.Request("Z3", new JObject { ["billID"] = "1001001" });
+            Assert.Contains("查询患者云平台登记信息", (string)Refused(His.Insu.FeeUpload, noAdm)["errorMessage"]);
+            Refused(His.Insu.AgentFun, His.Request("PreAndInProcessAnalysis", new JObject { ["admID"] = 1001, ["insuData"] = new JObject() }));
+
+            // A card name that differs from the HIS patient's stops registration before the centre.
+            JObject info = PatientInfo();
+            info["output"]["prm_aac003"] = "李四";
+            JObject other = Refused(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = info }));
+            Assert.Contains("不一致", (string)other["errorMessage"]);
+        }
+
+        [Fact]
+        public async Task Register_Z2_cancels_the_centre_registration_when_the_HIS_refuses_it()
+        {
+            Store.Query("his.db", "INSERT INTO HisInsuReg(AdmID,MdtrtID,ValidFlag) VALUES(1001,'ZY-OTHER',1)");
+            try
+            {
+                Task form = Ui.Answer<OutpatientRegistration>(f => Click(f, "button1_Click_1"));
+                JObject ret = His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = PatientInfo() }));
+                await form;
+                Assert.Contains("HIS平台保存登记信息", (string)ret["errorMessage"]);
+                Assert.Equal("X", Store.Query("center.db", "SELECT t.state FROM visit v JOIN txn t ON t.msgid=v.msgid WHERE akc190=@p0", Global.pat.mdtrtID).Rows[0][0]);
+            }
+            finally
+            {
+                Store.Query("his.db", "DELETE FROM HisInsuReg WHERE MdtrtID='ZY-OTHER'");
             }
         }
     }

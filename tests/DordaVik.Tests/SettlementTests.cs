@@ -1,0 +1,540 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DordaVik.Forms;
+using DordaVik.Variables;
+using Mono.Data.Sqlite;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace DordaVik.Tests
+{
+    /// <summary>Jobs 10-17 and 27-33: settlements and their cancels, run from their start against the stand-ins.</summary>
+    public class SettlementTests
+    {
+        static void Click(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        static T Ctl<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
+        static object Scalar(string db, string sql, params object[] args)
+        {
+            var t = Store.Query(db, sql, args);
+            return t.Rows.Count == 0 ? null : t.Rows[0][0];
+        }
+
+        /// <summary>Changes a stand-in's store, as another terminal or the HIS would.</summary>
+        static void Exec(string db, string sql, params object[] args)
+        {
+            using (SqliteConnection con = new SqliteConnection("Data Source=" + Path.Combine(Environment.GetEnvironmentVariable("DORDAVIK_STUBDATA") ?? "stubdata", db)))
+            {
+                con.Open();
+                SqliteCommand cmd = new SqliteCommand(sql, con);
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Answers every form of type T that opens until disposed (dialogs a job may open more than once).</summary>
+        sealed class Always<T> : IDisposable where T : Form
+        {
+            volatile bool stop;
+            public Always(Action<T> answer)
+            {
+                var seen = new HashSet<T>();
+                new Thread(() =>
+                {
+                    while (!stop)
+                    {
+                        T f = Ui.Open<T>();
+                        if (f != null && seen.Add(f))
+                        {
+                            Thread.Sleep(300);
+                            try { f.Invoke(new Action(() => answer(f))); } catch (Exception) { }
+                        }
+                        Thread.Sleep(100);
+                    }
+                }) { IsBackground = true }.Start();
+            }
+            public void Dispose() => stop = true;
+        }
+
+        /// <summary>Answers the dialogs of registration, fee upload and inpatient settlement with OK, as the cashier would.</summary>
+        static IDisposable Dialogs(Action<SettlementInfo> settlementInfo = null)
+        {
+            var all = new IDisposable[] { new Always<OutpatientRegistration>(f => Click(f, "button1_Click_1")),
+                new Always<SettlementInfo>(f => { settlementInfo?.Invoke(f); Click(f, "btYes_Click"); }),
+                new Always<PreAndInProcessAnalysisForm>(f => Click(f, "btYes_Click")) };
+            return new Done(() => { foreach (var d in all) d.Dispose(); });
+        }
+
+        sealed class Done : IDisposable
+        {
+            readonly Action act;
+            public Done(Action act) { this.act = act; }
+            public void Dispose() => act();
+        }
+
+        static void Ok(JObject ret) => Assert.True(0 == (int)ret["errorCode"], ret.ToString());
+
+        // ---------------------------------------------------------------- inpatient
+
+        static JObject PatientInfo() => JObject.Parse(@"{""output"":{""prm_aac001"":""520000000001"",""prm_aac003"":""张三"",""prm_aac002"":""520102199001011234""},
+            ""selectedInsuInfo"":{""prm_ykb065"":""310"",""prm_yab139"":""520100"",""prm_aac002"":""520102199001011234"",""prm_akc021"":""11"",""prm_ykc296"":""11"",""prm_yabtch"":""0100""}}");
+
+        static JObject AdmObj(string mdtrtID, string setlID = null)
+        {
+            var o = new JObject
+            {
+                ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["insuplc_admdvs"] = "520100", ["psn_name"] = "张三",
+                ["inDays"] = "3", ["inTimes"] = "1", ["admDateTime"] = "2026-12-01 08:00:00", ["disDateTime"] = "2026-12-04 10:00:00"
+            };
+            if (setlID != null) o["setl_id"] = setlID;
+            return o;
+        }
+
+        static JObject InBill => new JObject { ["recordID"] = "1001001", ["billID"] = "1001001" };
+
+        /// <summary>Registers the sample inpatient and uploads the fees; returns the visit id.</summary>
+        static string RegisterAndUpload()
+        {
+            using (Dialogs())
+            {
+                Ok(His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = PatientInfo() })));
+                string mdtrtID = Global.pat.mdtrtID;
+                Ok(His.Call(His.Insu.FeeUpload, His.Request("Z3", new JObject { ["billID"] = "1001001" }, AdmObj(mdtrtID))));
+                return mdtrtID;
+            }
+        }
+
+        static void CancelRegistration(string mdtrtID) =>
+            His.Call(His.Insu.Register, His.Request("Z2C", new JObject { ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID }, AdmObj(mdtrtID)));
+
+        static JObject Settle(string mdtrtID, string type = "Z5", Action<SettlementInfo> settlementInfo = null)
+        {
+            using (Dialogs(settlementInfo)) return His.Call(His.Insu.Settlement, His.Request(type, InBill, AdmObj(mdtrtID)));
+        }
+
+        static JObject CancelInpatient(string mdtrtID, string setlID) =>
+            His.Call(His.Insu.Settlement, His.Request("Z5C", InBill, AdmObj(mdtrtID, setlID)));
+
+        static string SetlID(string mdtrtID) => (string)Scalar("insu.db", "SELECT SettlementID FROM BS_MedInsuSettlement WHERE MdtrtID=@p0 AND BillType=1 ORDER BY ID DESC", mdtrtID);
+
+        [Fact]
+        public void Z4_pre_settles_at_the_centre_and_hands_the_figures_to_the_HIS()
+        {
+            string mdtrtID = RegisterAndUpload();
+            try
+            {
+                Ok(Settle(mdtrtID, "Z4"));
+                Assert.Equal(176.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='PRE' AND AdmID=1001 AND ValidFlag=1")));
+                Assert.Null(Scalar("center.db", "SELECT yka103 FROM setl WHERE akc190=@p0", mdtrtID));
+            }
+            finally { CancelRegistration(mdtrtID); }
+        }
+
+        [Fact]
+        public void Z5_discharges_settles_and_returns_the_settlement()
+        {
+            string mdtrtID = RegisterAndUpload();
+            string setlID = null;
+            try
+            {
+                JObject ret = Settle(mdtrtID);
+                Ok(ret);
+                setlID = SetlID(mdtrtID);
+                Assert.Equal(setlID, (string)ret["result"]["output"]["prm_yka103"]);
+                Assert.Equal("C", Scalar("center.db", "SELECT t.state FROM setl s JOIN txn t ON t.msgid=s.msgid WHERE s.yka103=@p0", setlID));
+                Assert.Equal(1L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE Kind='IP' AND SettlementID=@p0 AND ValidFlag=1", setlID));
+            }
+            finally
+            {
+                if (setlID != null) CancelInpatient(mdtrtID, setlID);
+                CancelRegistration(mdtrtID);
+            }
+        }
+
+        [Fact]
+        public void Z5C_cancels_the_settlement_and_the_discharge()
+        {
+            string mdtrtID = RegisterAndUpload();
+            try
+            {
+                Ok(Settle(mdtrtID));
+                string setlID = SetlID(mdtrtID);
+                Ok(CancelInpatient(mdtrtID, setlID));
+                Assert.NotEqual("", Scalar("center.db", "SELECT IFNULL(cancel_id,'') FROM setl WHERE yka103=@p0", setlID));
+                Assert.Equal("", Scalar("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID));
+                Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE Kind='IP' AND SettlementID=@p0 AND ValidFlag=1", setlID));
+                Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND ValidFlag=1", setlID));
+            }
+            finally { CancelRegistration(mdtrtID); }
+        }
+
+        // ---------------------------------------------------------------- outpatient
+
+        static int bills;
+
+        /// <summary>A new charge record of the sample outpatient visit in the HIS (as its sample bill: Y0001 ×2, J0001 ×1, or the items given).</summary>
+        static string NewBill(params string[] items)
+        {
+            string id = "2001" + DateTime.Now.ToString("HHmmss") + (++bills);
+            string codes = string.Join(",", (items.Length == 0 ? new[] { "Y0001", "J0001" } : items).Select(i => "'" + i + "'"));
+            Exec("his.db", "INSERT INTO HisFee(AdmID,BillID,RecordID,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag) SELECT 2001,@p0,@p0,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag " +
+                "FROM HisFee WHERE FeeID IN (SELECT MAX(FeeID) FROM HisFee WHERE ItemCode IN (" + codes + ") GROUP BY ItemCode)", id);
+            return id;
+        }
+
+        static JObject OutBill(string id) => new JObject { ["admID"] = 2001, ["recordID"] = id, ["billID"] = id };
+
+        /// <summary>Job 10 with the cashier's part (jobs 27, 28) done in the form; extra runs before 结算.</summary>
+        static JObject SettleOutpatient(string bill, Action<OutPatientIntegratedServices> before = null)
+        {
+            Task form = Ui.Answer<OutPatientIntegratedServices>(f =>
+            {
+                Click(f, "btReadCard_Click");
+                before?.Invoke(f);
+                Click(f, "btSettlement_Click");
+                if (f.Visible) f.Close();
+            });
+            JObject ret = His.Call(His.Insu.Settlement, His.Request("M5", OutBill(bill)));
+            form.Wait();
+            return ret;
+        }
+
+        static JObject CancelOutpatient(string bill, string mdtrtID, string setlID)
+        {
+            JObject p = OutBill(bill);
+            p["setl_id"] = setlID;
+            return His.Call(His.Insu.Settlement, His.Request("M5C", p,
+                new JObject { ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["setl_id"] = setlID, ["insuplc_admdvs"] = "520100" }));
+        }
+
+        static JObject OutRow(string bill) =>
+            Store.Query("insu.db", "SELECT MdtrtID, SettlementID FROM BS_MedInsuSettlement WHERE RecordID=@p0 AND BillType=1", bill)
+                .Rows.Cast<System.Data.DataRow>().Select(r => new JObject { ["mdtrt"] = r[0].ToString(), ["setl"] = r[1].ToString() }).FirstOrDefault();
+
+        [Fact]
+        public void M5_reads_the_card_and_settles_the_outpatient_bill()
+        {
+            string bill = NewBill();
+            JObject ret = SettleOutpatient(bill);
+            Ok(ret);
+            JObject row = OutRow(bill);
+            try
+            {
+                Assert.Equal("45.00", (string)Scalar("center.db", "SELECT yka055 FROM setl WHERE yka103=@p0", (string)row["setl"]));
+                Assert.Equal(45.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='OP' AND RecordID=@p0 AND ValidFlag=1", bill)));
+                Assert.Equal("1", Scalar("insu.db", "SELECT ValidFlag FROM BS_MedInsuSettlement WHERE RecordID=@p0", bill).ToString());
+            }
+            finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
+        }
+
+        [Fact]
+        public void M5C_cancels_the_outpatient_settlement()
+        {
+            string bill = NewBill();
+            Ok(SettleOutpatient(bill));
+            JObject row = OutRow(bill);
+            Ok(CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]));
+            Assert.NotEqual("", Scalar("center.db", "SELECT IFNULL(cancel_id,'') FROM setl WHERE yka103=@p0", (string)row["setl"]));
+            Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
+            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
+        }
+
+        // ---------------------------------------------------------------- mobile pay
+
+        static JObject MpAdmObj(JObject extra = null)
+        {
+            var o = JObject.Parse(@"{""medType"":""11"",""mdtrtCertType"":""01"",""ecToken"":""EC-TOKEN-1"",""payAuthNo"":""AUTH-1"",""uldLatlnt"":""106.7,26.6"",
+                ""psnSetlway"":""01"",""initRxOrd"":""0"",""rxCircFlag"":""0"",""feeType"":""01"",""acctUsedFlag"":""1"",""pubHospRfomFlag"":""0"",""expContent"":"""",""midSetlFlag"":""0"",""deposit"":""0""}");
+            if (extra != null) o.Merge(extra);
+            return o;
+        }
+
+        static JObject MobilePay(string bill) => His.Call(His.Insu.Settlement, His.Request("M6", OutBill(bill), MpAdmObj()));
+
+        static JObject MpCancel(string bill, JObject paid) => His.Call(His.Insu.Settlement, His.Request("M6C", OutBill(bill), new JObject
+        {
+            ["onlineYBFalg"] = "Y", ["payOrdId"] = paid["payOrdId"], ["ecToken"] = "EC-TOKEN-1", ["payAuthNo"] = "AUTH-1", ["psn_no"] = "520000000001",
+            ["mdtrt_id"] = paid["mdtrtId"], ["setl_id"] = paid["payOrdId"], ["insuplc_admdvs"] = "520100"
+        }));
+
+        [Fact]
+        public void M6_settles_by_mobile_pay_and_returns_the_amounts()
+        {
+            string bill = NewBill();
+            JObject ret = MobilePay(bill);
+            Ok(ret);
+            JObject paid = (JObject)ret["result"];
+            try
+            {
+                Assert.Equal("45.00", (string)paid["sumamt"]);
+                Assert.Equal(1L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", (string)paid["payOrdId"]));
+                Assert.Equal(1L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE Kind='MP' AND RecordID=@p0 AND ValidFlag=1", bill));
+            }
+            finally { MpCancel(bill, paid); }
+        }
+
+        [Fact]
+        public void M6Confirm_confirms_the_mobile_pay_settlement()
+        {
+            string bill = NewBill();
+            JObject paid = (JObject)MobilePay(bill)["result"];
+            try
+            {
+                Ok(His.Call(His.Insu.Settlement, His.Request("M6Confirm", new JObject { ["admID"] = 2001 },
+                    new JObject { ["mdtrt_id"] = paid["mdtrtId"], ["payOrdId"] = paid["payOrdId"] })));
+                Assert.Equal("1", Scalar("insu.db", "SELECT ConfirmFlag FROM BS_MedInsuSettlement WHERE PayOrdID=@p0", (string)paid["payOrdId"]).ToString());
+                Assert.Equal(1L, Scalar("center.db", "SELECT confirmed FROM mporder WHERE pay_ord_id=@p0", (string)paid["payOrdId"]));
+            }
+            finally { MpCancel(bill, paid); }
+        }
+
+        [Fact]
+        public void M6C_refunds_the_mobile_pay_settlement()
+        {
+            string bill = NewBill();
+            JObject paid = (JObject)MobilePay(bill)["result"];
+            Ok(MpCancel(bill, paid));
+            Assert.NotEqual("", Scalar("center.db", "SELECT IFNULL(s.cancel_id,'') FROM setl s JOIN mporder o ON o.yka103=s.yka103 WHERE o.pay_ord_id=@p0", (string)paid["payOrdId"]));
+            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", (string)paid["payOrdId"]));
+            Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
+        }
+            // ---------------------------------------------------------------- mutual aid
+
+        /// <summary>A card file for the card reader: the sample card with the fields given.</summary>
+        static string CardFile(params string[] nameValues)
+        {
+            XElement card = XElement.Load(Path.Combine(Path.GetDirectoryName(typeof(InsuBusiness).Assembly.Location), "card.xml"));
+            for (int i = 0; i < nameValues.Length; i += 2) card.SetElementValue(nameValues[i], nameValues[i + 1]);
+            string path = Path.Combine(Path.GetTempPath(), "card_" + nameValues[1] + ".xml");
+            card.Save(path);
+            return path;
+        }
+
+        /// <summary>
+        /// The sample patient with little left on his account and his wife 李四 as mutual-aid authoriser,
+        /// whose card the centre has read once.
+        /// </summary>
+        static void MutualAidCards()
+        {
+            string wife = CardFile("prm_aac001", "520000000002", "prm_aac002", "520102199202022222", "prm_aac003", "李四", "prm_aac004", "2");
+            Environment.SetEnvironmentVariable("DORDAVIK_CARD", wife);
+            string jylsh = "", jyyzm = "", jysc = "", msg = "";
+            int code = 0;
+            new YinHai.TaiyuanInterface().yh_interface_call("03", "<input><prm_payoptype>02</prm_payoptype></input>", ref jylsh, ref jyyzm, ref jysc, ref code, ref msg);
+            Assert.True(code == 1, msg);
+            Environment.SetEnvironmentVariable("DORDAVIK_CARD", CardFile("prm_aac001", "520000000001", "prm_akc087", "10.00", "prm_auther_no", "520000000002",
+                "prm_auther_certno", "520102199202022222", "prm_auther_name", "李四", "prm_auther_insu_admdvs", "0100"));
+        }
+
+        /// <summary>M5 with 共济结算 ticked: the cashier pays the cash part from the authoriser's account (job 30) and confirms (job 32).</summary>
+        static JObject SettleWithMutualAid(string bill)
+        {
+            Task aid = Ui.Answer<MutualAid>(m => { Click(m, "btMutualAid_Click"); Click(m, "btYes_Click"); });
+            Task chooser = Ui.Answer<MutualAidChooser>(c => Click(c, "btYes_Click"));
+            JObject ret = SettleOutpatient(bill, f => Ctl<CheckBox>(f, "cbMutualAid").Checked = true);
+            aid.Wait();
+            chooser.Wait();
+            return ret;
+        }
+
+        [Fact]
+        public void MutualAid_query_shows_the_settlement()
+        {
+            string bill = NewBill();
+            Ok(SettleOutpatient(bill));
+            JObject row = OutRow(bill);
+            try
+            {
+                int rows = -1;
+                string cash = null;
+                Task t = Ui.Answer<MutualAid>(m =>
+                {
+                    Ctl<Control>(m, "tbMainSettlID").Text = (string)row["setl"];
+                    Click(m, "btQuerySettlInfo_Click");
+                    var grid = Ctl<DataGridView>(m, "dgvSumamt");
+                    rows = grid.Rows.Count;
+                    cash = m.dtSumumt.Rows[0]["PersonCashPay"].ToString();
+                    Click(m, "btNO_Click");
+                });
+                Ui.OnStaThread(() => new MutualAid().ShowDialog());
+                t.Wait();
+                Assert.Equal(1, rows);
+                Assert.Equal("0.00", cash);
+            }
+            finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
+        }
+
+        [Fact]
+        public void MutualAid_pays_the_cash_part_from_the_authorisers_account()
+        {
+            MutualAidCards();
+            string bill = NewBill();
+            JObject row = null;
+            try
+            {
+                Ok(SettleWithMutualAid(bill));
+                row = OutRow(bill);
+                Assert.Equal("12.50", Scalar("center.db", "SELECT acct FROM setl WHERE main_id=@p0 AND aac001='520000000002'", (string)row["setl"]));
+                Assert.Equal("2", Scalar("insu.db", "SELECT MutualAidFlag FROM BS_MedInsuSettlement WHERE MainSettlementIDOfMutualAid=@p0 AND SettlementID<>@p0", (string)row["setl"]).ToString());
+                Assert.Equal(0.0, Convert.ToDouble(Scalar("his.db", "SELECT PsnCashAmt FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill)));
+                Assert.Equal(22.5, Convert.ToDouble(Scalar("his.db", "SELECT PsnAcctAmt FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill)));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DORDAVIK_CARD", null);
+                if (row != null) CancelWithMutualAid(bill, row);
+            }
+        }
+
+        /// <summary>M5C of a settlement with mutual aid: the cashier first reverses the mutual-aid payment (job 31), then confirms.</summary>
+        static JObject CancelWithMutualAid(string bill, JObject row)
+        {
+            Task t = Ui.Answer<MutualAid>(m =>
+            {
+                var grid = Ctl<Sunny.UI.UIDataGridView>(m, "dgvSettlInfo");
+                grid.SelectedIndex = Enumerable.Range(0, m.dtSettlInfo.Rows.Count).First(i => m.dtSettlInfo.Rows[i]["MutualAidFlag"].ToString() == "2");
+                Click(m, "btCancleMutualAid_Click");
+                Click(m, "btYes_Click");
+            });
+            JObject ret = CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]);
+            t.Wait();
+            return ret;
+        }
+
+        [Fact]
+        public void MutualAid_reversal_lets_the_outpatient_settlement_be_cancelled()
+        {
+            MutualAidCards();
+            string bill = NewBill();
+            Ok(SettleWithMutualAid(bill));
+            Environment.SetEnvironmentVariable("DORDAVIK_CARD", null);
+            JObject row = OutRow(bill);
+            Ok(CancelWithMutualAid(bill, row));
+            Assert.Equal(0L, Scalar("center.db", "SELECT COUNT(*) FROM setl s JOIN txn t ON t.msgid=s.cancel_msgid WHERE (s.main_id=@p0 OR s.yka103=@p0) AND t.state<>'C'", (string)row["setl"]));
+            Assert.Equal(2L, Scalar("center.db", "SELECT COUNT(*) FROM setl WHERE (main_id=@p0 OR yka103=@p0) AND cancel_id IS NOT NULL", (string)row["setl"]));
+            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
+        }
+
+        // ---------------------------------------------------------------- fee upload form
+
+        [Fact]
+        public void FeeUpload_form_uploads_in_batches_and_keeps_the_centres_classification()
+        {
+            string mdtrtID;
+            using (Dialogs())
+            {
+                Ok(His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = PatientInfo() })));
+                mdtrtID = Global.pat.mdtrtID;
+            }
+            try
+            {
+                Global.pat.billID = "1001001";
+                string msg = null;
+                int rtn = -1;
+                Ui.OnStaThread(() => rtn = new DordaVik.Business.HisMainBusiness().uploadFee("2301", 2, out msg));
+                Assert.True(rtn == 0, msg);
+                var z = Store.Query("insu.db", "SELECT fulamt_ownpay_amt, inscp_scp_amt FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0 AND medins_list_codg='Z0001'", mdtrtID).Rows[0];
+                Assert.Equal(15.0, Convert.ToDouble(z[0]));
+                Assert.Equal(75.0, Convert.ToDouble(z[1]));
+                Assert.Equal(3L, Scalar("center.db", "SELECT COUNT(*) FROM fee WHERE akc190=@p0 AND valid=1", mdtrtID));
+            }
+            finally { CancelRegistration(mdtrtID); }
+        }
+
+        // ---------------------------------------------------------------- rules and error paths
+
+        [Theory]
+        [InlineData("Z9", "传入的业务编码不对")]
+        [InlineData("Z5", "")]
+        [InlineData("M5C", "未查询到相关结算信息")]
+        [InlineData("M6", "MobilePay异常")]
+        public void Settlement_stops_on_a_request_it_cannot_serve(string type, string message)
+        {
+            JObject p = OutBill("2001001");
+            p["setl_id"] = "JS-NONE";
+            JObject adm = type == "M5C" ? new JObject { ["psn_no"] = "520000000001", ["mdtrt_id"] = "MZ-NONE", ["setl_id"] = "JS-NONE" } : null;
+            JObject ret = His.Call(His.Insu.Settlement, His.Request(type, p, adm));
+            Assert.Equal(-1, (int)ret["errorCode"]);
+            Assert.Contains(message, ret.ToString());
+        }
+
+        [Fact]
+        public void Z5_cancels_the_discharge_when_the_centre_refuses_the_settlement()
+        {
+            string mdtrtID = RegisterAndUpload();
+            try
+            {
+                // while the pre-settlement is on screen, the fee upload is withdrawn at the centre
+                JObject ret = Settle(mdtrtID, "Z5", f => Exec("center.db", "UPDATE fee SET valid=0 WHERE akc190=@p0", mdtrtID));
+                Assert.Equal(-1, (int)ret["errorCode"]);
+                Assert.Contains("结算失败", (string)ret["errorMessage"]);
+                Assert.Equal("", Scalar("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID));
+                Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE MdtrtID=@p0", mdtrtID));
+            }
+            finally { CancelRegistration(mdtrtID); }
+        }
+
+        [Fact]
+        public void M5_saves_nothing_when_the_centre_refuses_or_the_bill_is_settled()
+        {
+            string bill = NewBill("Y0001", "Y0002");
+            Ui.TakeMessages();
+            Assert.Equal(-100, (int)SettleOutpatient(bill)["errorCode"]);
+            Assert.Contains(Ui.TakeMessages(), m => m.Contains("Y0002") || m.Contains("未对照"));
+            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0", bill));
+            Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE RecordID=@p0", bill));
+
+            bill = NewBill();
+            Ok(SettleOutpatient(bill));
+            JObject row = OutRow(bill);
+            try
+            {
+                Assert.Equal(-100, (int)SettleOutpatient(bill)["errorCode"]);
+                Assert.Contains(Ui.TakeMessages(), m => m.Contains("重复结算"));
+                Assert.Equal(1L, Scalar("center.db", "SELECT COUNT(*) FROM setl WHERE akc190 IN (SELECT akc190 FROM visit WHERE time >= (SELECT time FROM setl WHERE yka103=@p0))", (string)row["setl"]));
+            }
+            finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
+        }
+
+        [Theory]
+        [InlineData("100.00", "70.00", "20.00", "10.00", "0.00", "100.00", 0)]
+        [InlineData("100.00", "70.00", "20.00", "20.00", "0.00", "100.00", -1)]
+        [InlineData("100.00", "90.00", "0.00", "10.00", "15.00", "105.00", 0)]
+        public void Settlement_amounts_must_balance(string sum, string fund, string acct, string cash, string hosp, string centreSum, int expected)
+        {
+            JObject reply = new JObject { ["output"] = new JObject { ["prm_yka055"] = sum, ["prm_yka248"] = fund, ["prm_yka065"] = acct, ["psn_cash_pay"] = cash,
+                ["hosp_part_amt"] = hosp, ["prm_yka525"] = centreSum } };
+            int rtn = new DordaVik.Business.HisIrisServices().sumInsuRtnSettlInfo("41", reply, out JObject fee, out string msg);
+            Assert.Equal(expected, rtn);
+            if (rtn == 0) Assert.Equal(decimal.Parse(hosp) - (decimal.Parse(centreSum) != decimal.Parse(sum) ? decimal.Parse(cash) : 0), (decimal)fee["hospAmt"]);
+        }
+
+        [Theory]
+        [InlineData("0", "请输入大于0的共济支付金额")]
+        [InlineData("12.51", "不能大于个人现金支付金额")]
+        public void MutualAidChooser_takes_no_more_than_the_cash_part(string pay, string message)
+        {
+            string chosen = "none";
+            Ui.TakeMessages();
+            Ui.OnStaThread(() =>
+            {
+                var c = new MutualAidChooser("12.50");
+                Ctl<Control>(c, "tbMutualAidPay").Text = pay;
+                Click(c, "btYes_Click");
+                chosen = c.mutualAidPay;
+            });
+            Assert.Null(chosen);
+            Assert.Contains(Ui.TakeMessages(), m => m.Contains(message));
+        }
+    }
+}
