@@ -258,9 +258,7 @@ namespace DordaVik.Business
                 encData = JsonHelper.getDestValue(joYH6203Rtn, "encData");
                 JObject encDataObj = JObject.Parse(encData);
                 string newSettlID = JsonHelper.getDestValue(encDataObj, "extData.setlInfo.setl_id");
-                // MPat.settlID is passed as the new settlement id, so both setl_id and new_setl_id
-                // carry the same value.
-                if (cancleSettlement(MPat.settlID, out outRtnVal) != 0)
+                if (cancleSettlement(newSettlID, out outRtnVal) != 0)
                 {
                     outPar = outRtnVal;
                     return -1;

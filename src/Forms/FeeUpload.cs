@@ -154,8 +154,8 @@ namespace DordaVik.Forms
                         // The index counts skipped "N" rows too, so a batch holds at most
                         // singleCount valid items and singleCount must be above zero. With
                         // singleCount 3 and row 1 invalid, rows 0 and 2 go out at i=2, and rows 3
-                        // to 5 go out at i=5.
-                        if ((i + 1) % singleCount == 0 || (i + 1) == jaOutFeeDetail.Count())
+                        // to 5 go out at i=5. The last batch goes out at the last valid row.
+                        if ((i + 1) % singleCount == 0 || !jaOutFeeDetail.Skip(i + 1).Any(r => r["validFlag"].ToString() != "N"))
                         {
                             JObject feeU = new JObject();
                             feeU.Add("akc190", Global.pat.mdtrtID);

@@ -57,15 +57,9 @@ namespace DordaVik.Forms
                     return;
                 }
 
-                if (invoker.confirmYHCom(out strRes) != 0)
+                if (invoker.confirmYHCom(out string strMsg) != 0)
                 {
-                    CallBack(strRes);
-                    return;
-                }
-                /**----------取消中心结算信息----------**/
-                if (cBus.cancleSettlement(out strRes) != 0)
-                {
-                    MessageBox.Show("取消中心结算信息失败！" + strRes);
+                    CallBack(strMsg);
                     return;
                 }
                 string inputStr = xmler.ToJSON(strRes);
@@ -144,10 +138,10 @@ namespace DordaVik.Forms
                 json.Add("admID", int.Parse(dt.Rows[rowIndex]["AdmID"].ToString()));
                 json.Add("billID", int.Parse(dt.Rows[rowIndex]["BillID"].ToString()));
                 json.Add("recordID", int.Parse(dt.Rows[rowIndex]["RecordID"].ToString()));
-                json.Add("psn_no", int.Parse(dt.Rows[rowIndex]["PersonnelNO"].ToString()));
-                json.Add("mdtrt_id", int.Parse(dt.Rows[rowIndex]["MdtrtID"].ToString()));
-                json.Add("insuplc_admdvs", int.Parse(dt.Rows[rowIndex]["insuplc_admdvs"].ToString()));
-                json.Add("setl_id", int.Parse(dt.Rows[rowIndex]["SettlementID"].ToString()));
+                json.Add("psn_no", dt.Rows[rowIndex]["PersonnelNO"].ToString());
+                json.Add("mdtrt_id", dt.Rows[rowIndex]["MdtrtID"].ToString());
+                json.Add("insuplc_admdvs", dt.Rows[rowIndex]["insuplc_admdvs"].ToString());
+                json.Add("setl_id", dt.Rows[rowIndex]["SettlementID"].ToString());
                 if (hIS.cancleSettlementInfo(json, out strRes) != 0)
                 {
                     MessageBox.Show("取消HIS结算信息");

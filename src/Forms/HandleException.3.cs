@@ -55,7 +55,7 @@ namespace DordaVik.Forms
 
                 // A non-zero result means the center cancel succeeded but the local delete did
                 // not. Both sides now differ, and the message shows only the local error.
-                if (JsonHelper.parseCenterRtnValue(ReturnResult, out msg) != 0)
+                if (JsonHelper.parseIrisRtnValue(ReturnResult, out msg) != 0)
                 {
                     MessageBox.Show("取消门诊费用失败" + msg);
                 }
@@ -308,13 +308,11 @@ namespace DordaVik.Forms
             JObject input = JObject.Parse(strResult);
             if(input["infcode"].ToString() == "0")
             {
+                Global.curEvt.signno = "";
                 MessageBox.Show("签退成功");
             }
             else
             {
-                // The stored sign number is cleared only when sign-out fails. After a success it
-                // is kept.
-                Global.curEvt.signno = "";
                 MessageBox.Show("签退失败" + input.ToString());
             }
         }

@@ -484,7 +484,7 @@ namespace DordaVik.Forms
                 {
                     return -1;
                 }
-                if (mIS.saveOutpatRegisterInfo(JObject.Parse(inpar_48), joSettlRtn, out errMsg) != 0)
+                if (mIS.saveOutpatRegisterInfo(new JObject { { "input", JObject.Parse(inpar_48) } }, joSettlRtn, out errMsg) != 0)
                 {
                     return -1;
                 }

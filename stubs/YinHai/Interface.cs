@@ -318,6 +318,8 @@ namespace YinHai
                 Visit(db, akc190, V(p, "prm_aac001"));
                 NotSettled(db, akc190);
             }
+            XElement unmapped = rows.FirstOrDefault(r => V(r, "yka002") == "");
+            if (unmapped != null) throw Fail("费用明细" + V(unmapped, "ykd125") + "未对照医保目录(yka002为空)，不能结算");
             List<Fee> fees = rows.Select(r => SaveFee(db, akc190, V(r, "yka105"), V(r, "yka002"), V(r, "akc226"), V(r, "akc225"), V(r, "yka315"))).ToList();
             JObject o = Settle(db, p, fees, V(i, "prm_aka130"), V(i, "prm_ykb065"), V(i, "prm_yabtch"), 0.50m, true);
             o["prm_akc190"] = akc190;

@@ -77,12 +77,15 @@ namespace DordaVik.Tests
             Click(f, "btDownload_4_Click");
         }
 
-        /// <summary>Waits until a message box the form shows has been answered.</summary>
+        /// <summary>Keeps the form's thread running until a message box has been answered.</summary>
         static string[] AwaitMessages()
         {
             DateTime until = DateTime.Now.AddSeconds(60);
             while (Ui.Messages.IsEmpty && DateTime.Now < until)
-                Thread.Sleep(50);
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
             return Ui.TakeMessages();
         }
 
@@ -256,28 +259,22 @@ namespace DordaVik.Tests
         [Fact]
         public void Job42_export_writes_the_chosen_mapping_state_to_a_workbook()
         {
-            BasicData form = null;
-            string diag = "";
-            Task t = Ui.Answer<BasicData>(f =>
+            string[] allMsg = null, unmappedMsg = null;
+            Open(f =>
             {
-                form = f;
-                diag = "ctx=" + SynchronizationContext.Current?.GetType().Name;
+                // Mono keeps ONE marshalling control for WindowsFormsSynchronizationContext, made on the first thread that
+                // used it (an earlier form's thread, ended by now), so the export's BackgroundWorker would never report
+                // back to this form's thread (.NET keeps one per thread); point it at this thread.
+                Control marshal = new Control();
+                IntPtr handle = marshal.Handle;
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, marshal);
                 Tab(f, 2);
                 Click(f, "btnExport_Click");
+                allMsg = AwaitMessages();
+                F<UIRadioButton>(f, "rbNoMaped").Checked = true;
+                Click(f, "btnExport_Click");
+                unmappedMsg = AwaitMessages();
             });
-            Task call = Task.Run(() => His.Call(His.Insu.AgentFun, His.Request("BasicData")));
-            t.Wait();
-            string[] allMsg = AwaitMessages();
-            diag += " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + ":" + x.Visible));
-            form.Invoke(new Action(() =>
-            {
-                F<UIRadioButton>(form, "rbNoMaped").Checked = true;
-                Click(form, "btnExport_Click");
-            }));
-            string[] unmappedMsg = AwaitMessages();
-            form.Invoke(new Action(form.Close));
-            call.Wait();
-            Assert.True(allMsg.Length == 1, diag);
             Assert.Equal(new[] { "Y0001", "Y0002" }, ExportedCodes(allMsg, "(药品)医保目录全部信息.xls"));
             Assert.Equal(new[] { "Y0002" }, ExportedCodes(unmappedMsg, "(药品)医保目录未对照信息.xls"));
         }

@@ -84,10 +84,26 @@ namespace DordaVik.Tests
         #endregion
 
         #region 操作窗体
+        /// <summary>
+        /// Waits for 对账清算 to show and finish its Load (which may let other calls in on its thread before it ends by
+        /// choosing 市本级), then runs the answer on the form's thread.
+        /// </summary>
+        static Task Answer(Action<Clearing> work) => Task.Run(() =>
+        {
+            Clearing f = null;
+            for (DateTime end = DateTime.Now.AddSeconds(90); f == null; Thread.Sleep(100))
+            {
+                if (DateTime.Now > end) throw new TimeoutException("对账清算 did not open");
+                f = Ui.Open<Clearing>();
+                if (f != null && !(bool)f.Invoke(new Func<bool>(() => Get<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex == 1))) f = null;
+            }
+            f.Invoke(new Action(() => work(f)));
+        });
+
         /// <summary>Opens 对账清算 as AgentFun CheckAndClearing does, lets the operator work on it, closes it.</summary>
         static void OnForm(Action<Clearing> work)
         {
-            Task answer = Ui.Answer<Clearing>(f => { try { work(f); } finally { f.Close(); } });
+            Task answer = Answer(f => { try { work(f); } finally { f.Close(); } });
             Assert.Equal("", (string)His.Call(His.Insu.AgentFun, His.Request("CheckAndClearing"))["text"]);
             answer.Wait();
         }
@@ -132,8 +148,7 @@ namespace DordaVik.Tests
         {
             Today(f, "dpST", "dpED");
             Get<UITextBox>(f, "tbSettlOption").Text = organ;
-            Get<UIComboBox>(f, "cbxInsuType").SelectedIndex = -1;
-            Get<UIComboBox>(f, "cbxClrType").SelectedIndex = -1;
+            foreach (string c in new[] { "cbxInsuType", "cbxClrType" }) { Get<UIComboBox>(f, c).SelectedIndex = -1; Get<UIComboBox>(f, c).Text = ""; }
             Run(f, "uiButton1_Click", "dgvSettlSummary");
         }
 
@@ -144,12 +159,19 @@ namespace DordaVik.Tests
             Run(f, "tsmHisRecord_Click", "dgvHisSettlRec");
         }
 
-        /// <summary>Jobs 72 and 73 for today's 99970 settlements of 529900; returns the centre's clearing apply id.</summary>
-        static string Apply(Clearing f)
+        /// <summary>Job 72 for today's 99970 settlements of 529900.</summary>
+        static void ClearingSummary(Clearing f)
         {
             Today(f, "dpST_2", "dpED_2");
             Get<UITextBox>(f, "tbSettlOption_2").Text = Organ;
+            Get<UIComboBox>(f, "cbClrType_2").SelectedValue = "99970";
             Run(f, "btnQueryClrSum_Click", "dgvClearingSum");
+        }
+
+        /// <summary>Jobs 72 and 73; returns the centre's clearing apply id.</summary>
+        static string Apply(Clearing f)
+        {
+            ClearingSummary(f);
             Run(f, "tmsClearing_2_Click");
             Assert.Equal(new[] { "清算成功" }, Ui.TakeMessages());
             return Store.Query("insu.db", "SELECT ApplyID FROM BS_MedInsuClearingRecord WHERE ValidFlag=1 AND ClrType='99970' ORDER BY ID DESC").Rows[0][0].ToString();
@@ -334,9 +356,7 @@ namespace DordaVik.Tests
             _ = Local.Value;
             OnForm(f =>
             {
-                Today(f, "dpST_2", "dpED_2");
-                Get<UITextBox>(f, "tbSettlOption_2").Text = Organ;
-                Run(f, "btnQueryClrSum_Click", "dgvClearingSum");
+                ClearingSummary(f);
                 DataRow row = Assert.Single(Table(f, "dgvClearingSum").Rows.Cast<DataRow>());
                 object sum = Store.Query("insu.db", "SELECT SUM(Sumamt) FROM BS_MedInsuSettlement WHERE ClearingOrgan=@p0 AND ClearingType='99970' AND ValidFlag=1 AND SettlementDateTime>=@p1",
                     Organ, DateTime.Today.ToString("yyyy-MM-dd")).Rows[0][0];
@@ -555,7 +575,7 @@ namespace DordaVik.Tests
             });
             foreach (string close in new[] { "btnClose_Click", "btnClose_2_Click", "btnClose_3_Click", "uiButton1_Click_1", "uiButton4_Click", "btExit_L_Click" })
             {
-                Task answer = Ui.Answer<Clearing>(f => Run(f, close));
+                Task answer = Answer(f => Run(f, close));
                 Task call = Task.Run(() => His.Call(His.Insu.AgentFun, His.Request("CheckAndClearing")));
                 answer.Wait();
                 bool closed = call.Wait(20000);

@@ -43,7 +43,7 @@ namespace DordaVik.Tests
         static void Patient(string businessType, int admID, int admType, string medType)
         {
             His.Call(His.Insu.Init, His.Request(businessType));
-            string record = admID + "9" + (++seq).ToString("00") + DateTime.Now.ToString("HHmmss");
+            string record = (admID * 1000 + 900 + ++seq).ToString(); // 本测试类自己的单据号，不占示例单据
             Global.pat = new Patients { adm_Dr = admID, billID = record, recordID = record, admType = admType, medType = medType, insuType = "310", insuplc_admdvs = "520100", name = "张三", psn_no = Psn };
             Global.pat.patExtend.prm_yabtch = "0100";
         }
@@ -145,11 +145,11 @@ namespace DordaVik.Tests
             return Ui.TakeMessages();
         }
 
-        static string State(string msgid) => Center("SELECT state FROM txn WHERE msgid=@p0", msgid);
+        static string State(string msgid) => CentreDb("SELECT state FROM txn WHERE msgid=@p0", msgid);
 
-        static string Insu(string sql, params object[] args) => Store.Query("insu.db", sql, args).Rows[0][0].ToString();
+        static string InsuDb(string sql, params object[] args) => Store.Query("insu.db", sql, args).Rows[0][0].ToString();
 
-        static string Center(string sql, params object[] args) => Store.Query("center.db", sql, args).Rows[0][0].ToString();
+        static string CentreDb(string sql, params object[] args) => Store.Query("center.db", sql, args).Rows[0][0].ToString();
         #endregion
 
         [Fact]
@@ -175,7 +175,7 @@ namespace DordaVik.Tests
                 Set(f, "tbHisNO", "2001");
                 QuerySettlement(f, (string)s["prm_yka103"]);
                 found = Get<DataGridView>(f, "dgvSettlRecord").Rows.Count;
-                ((Sunny.UI.UIRadioButtonGroup)Get<Control>(f, "rbgBillType")).SelectedIndex = 2;
+                ((dynamic)Get<Control>(f, "rbgBillType")).SelectedIndex = 2;
                 Click(f, "btnQuerySettleRec");
                 refunds = Get<DataGridView>(f, "dgvSettlRecord").Rows.Count;
             });
@@ -190,7 +190,7 @@ namespace DordaVik.Tests
             OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btnReverseBySettl"); });
             Assert.Equal(new[] { "冲正成功" }, Ui.TakeMessages());
             Assert.Equal("R", State((string)s["msgid"]));
-            Assert.Equal("-1", Insu("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
+            Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
         }
 
         [Fact]
@@ -198,14 +198,23 @@ namespace DordaVik.Tests
         {
             JObject s = InpatientSettlement();
             string[] msgs = null;
-            OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btCancleSettl"); msgs = WaitMessages(); });
             string akc190 = (string)s["prm_akc190"];
-            Centre("22", new JObject { ["prm_akc190"] = akc190, ["prm_aac001"] = Psn }, true); // 收尾：撤销住院登记
+            try
+            {
+                OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btCancleSettl"); msgs = WaitMessages(); });
+            }
+            finally
+            {
+                // 收尾：撤销住院登记（结算还在时先撤销结算），参保人才能再次住院登记
+                JObject visit = new JObject { ["prm_akc190"] = akc190, ["prm_aac001"] = Psn, ["prm_yka103"] = s["prm_yka103"] };
+                foreach (string fun in new[] { "42", "22" })
+                    if (yh.invokeYHCom(fun, visit, out _) == 0) yh.confirmYHCom(out _);
+            }
             Assert.Equal(new[] { "退结算成功！" }, msgs);
-            Assert.Equal("C", Center("SELECT t.state FROM setl s JOIN txn t ON t.msgid=s.cancel_msgid WHERE s.yka103=@p0", (string)s["prm_yka103"]));
-            Assert.Equal("", Center("SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", akc190));
-            Assert.Equal("-1", Insu("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
-            Assert.Equal("1", Insu("SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE MdtrtID=@p0 AND BillType=-1", akc190));
+            Assert.Equal("C", CentreDb("SELECT t.state FROM setl s JOIN txn t ON t.msgid=s.cancel_msgid WHERE s.yka103=@p0", (string)s["prm_yka103"]));
+            Assert.Equal("", CentreDb("SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", akc190));
+            Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
+            Assert.Equal("1", InsuDb("SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE MdtrtID=@p0 AND BillType=-1", akc190));
         }
 
         [Fact]
@@ -215,7 +224,7 @@ namespace DordaVik.Tests
             string[] msgs = null;
             OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btSetInsuInvalid"); msgs = WaitMessages(); });
             Assert.Equal(new[] { "医保平台结算信息取消成功！" }, msgs);
-            Assert.Equal("-1", Insu("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
+            Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
             Assert.Equal("C", State((string)s["msgid"]));
         }
 
@@ -284,8 +293,8 @@ namespace DordaVik.Tests
             string mdtrt = (string)OutpatientRegistration(false)["prm_akc190"];
             OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatReg"); });
             Assert.Equal(new[] { "取消挂号成功" }, Ui.TakeMessages());
-            Assert.Equal("C", Center("SELECT t.state FROM visit v JOIN txn t ON t.msgid=v.cancel_msgid WHERE v.akc190=@p0", mdtrt));
-            Assert.Equal("-1", Insu("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0 AND Type=3", mdtrt));
+            Assert.Equal("C", CentreDb("SELECT t.state FROM visit v JOIN txn t ON t.msgid=v.cancel_msgid WHERE v.akc190=@p0", mdtrt));
+            Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0 AND Type=3", mdtrt));
         }
 
         [Fact]
@@ -294,8 +303,8 @@ namespace DordaVik.Tests
             string mdtrt = (string)OutpatientRegistration(false)["prm_akc190"];
             OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatFee"); });
             Assert.Equal(new[] { "取消门诊费用成功" }, Ui.TakeMessages());
-            Assert.Equal("0", Center("SELECT SUM(valid) FROM fee WHERE akc190=@p0", mdtrt));
-            Assert.Equal("0", Insu("SELECT COUNT(*) FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0", mdtrt));
+            Assert.Equal("0", CentreDb("SELECT SUM(valid) FROM fee WHERE akc190=@p0", mdtrt));
+            Assert.Equal("0", InsuDb("SELECT COUNT(*) FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0", mdtrt));
         }
 
         [Fact]
@@ -319,11 +328,11 @@ namespace DordaVik.Tests
                 Set(f, "rtbInparam", Get<Control>(f, "rtbInparam").Text.Replace("就诊编号", (string)s["prm_akc190"]).Replace("结算编号", (string)s["prm_yka103"]));
                 Click(f, "btCancelSettlement");
                 serial = Get<Control>(f, "tbJYLSH").Text;
-                Set(f, "tbJYYZM", Center("SELECT jyyzm FROM txn WHERE msgid=@p0", serial));
+                Set(f, "tbJYYZM", CentreDb("SELECT jyyzm FROM txn WHERE msgid=@p0", serial));
                 Click(f, "btConfirm");
             });
             Assert.Equal(new[] { "成功", "成功" }, Ui.TakeMessages());
-            Assert.Equal(serial, Center("SELECT cancel_msgid FROM setl WHERE yka103=@p0", (string)s["prm_yka103"]));
+            Assert.Equal(serial, CentreDb("SELECT cancel_msgid FROM setl WHERE yka103=@p0", (string)s["prm_yka103"]));
             Assert.Equal("C", State(serial));
         }
 
@@ -367,7 +376,7 @@ namespace DordaVik.Tests
             string signNo = null, after = null;
             OnForm(f => { signNo = Global.curEvt.signno; Click(f, "btSignOut"); after = Global.curEvt.signno; });
             Assert.Equal(new[] { "签退成功" }, Ui.TakeMessages());
-            Assert.NotEqual("", Center("SELECT IFNULL(out_time,'') FROM signin WHERE sign_no=@p0", signNo));
+            Assert.NotEqual("", CentreDb("SELECT IFNULL(out_time,'') FROM signin WHERE sign_no=@p0", signNo));
             Assert.Equal("", after);
         }
 
@@ -393,7 +402,7 @@ namespace DordaVik.Tests
             });
             Assert.StartsWith("冲正失败:", Assert.Single(reverse));
             Assert.Contains("结算编号不存在或已撤销", Assert.Single(cancel));
-            Assert.Equal("1", Insu("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
+            Assert.Equal("1", InsuDb("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
             Assert.StartsWith("失败：交易流水号不存在", manual[0]);
             Assert.StartsWith("失败：中心不支持的交易编号", manual[1]);
         }
@@ -406,8 +415,8 @@ namespace DordaVik.Tests
             OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatReg"); Click(f, "btnCancleOutPatFee"); msgs = Ui.TakeMessages(); });
             Assert.StartsWith("取消挂号失败", msgs[0]);
             Assert.Equal("取消门诊费用失败", msgs[1]);
-            Assert.Equal("1", Insu("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0 AND Type=3", mdtrt));
-            Assert.Equal("1", Insu("SELECT COUNT(*) FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0", mdtrt));
+            Assert.Equal("1", InsuDb("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0 AND Type=3", mdtrt));
+            Assert.Equal("1", InsuDb("SELECT COUNT(*) FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0", mdtrt));
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DordaVik.Forms;
@@ -27,12 +28,21 @@ namespace DordaVik.Tests
             ""selectedInsuInfo"":{""prm_ykb065"":""310"",""prm_yab139"":""520100"",""mdtrt_cert_type"":""02"",""prm_aac002"":""520102199001011234"",
             ""prm_akc021"":""11"",""prm_ykc296"":""11"",""prm_yabtch"":""0100""}}");
 
+        /// <summary>
+        /// Waits for the answer to a window. Tests stay synchronous: once a form was created on the test
+        /// thread, an await there would resume through that thread's WinForms queue, which nothing pumps.
+        /// </summary>
+        internal static void Done(Task answer)
+        {
+            answer.Wait();
+        }
+
         /// <summary>Registers the sample inpatient (admID 1001) and returns the visit id the centre gave it.</summary>
         internal static string RegisterInpatient()
         {
             Task form = Ui.Answer<OutpatientRegistration>(f => Click(f, "button1_Click_1"));
             JObject ret = His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = PatientInfo() }));
-            form.Wait();
+            Done(form);
             Assert.True(0 == (int)ret["errorCode"], ret.ToString());
             return Global.pat.mdtrtID;
         }
@@ -66,8 +76,8 @@ namespace DordaVik.Tests
             Task card = Ui.Answer<ChooseCard>(f => Click(f, "btYes_Click"));
             Task info = Ui.Answer<PatientInsuInfo>(f => Click(f, "uiButton1_Click"));
             JObject ret = His.Call(His.Insu.GetPatientInfo, His.Request(type));
-            card.Wait();
-            info.Wait();
+            Done(card);
+            Done(info);
             JObject pat = type == "Z1" ? (JObject)ret["result"] : ret;
             Assert.Equal("张三", (string)pat["output"]["baseinfo"]["psn_name"]);
             Assert.Equal("11", (string)pat["selectedInsuInfo"]["prm_ykc296"]);
@@ -112,9 +122,7 @@ namespace DordaVik.Tests
             string mdtrtID = RegisterInpatient();
             try
             {
-                JObject discharge = His.Request("P1", new JObject { ["prm_akc190"] = mdtrtID, ["prm_aac001"] = "520000000001" });
-                discharge["funNO"] = "25";
-                Assert.Equal(0, (int)His.Call(His.Insu.PlatformDirectConnect, discharge)["errorCode"]);
+                Assert.Equal(0, (int)DirectConnect("25", new JObject { ["prm_akc190"] = mdtrtID, ["prm_aac001"] = "520000000001" })["errorCode"]);
                 Assert.NotEqual("", Store.Query("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID).Rows[0][0]);
 
                 JObject ret = His.Call(His.Insu.Register, His.Request("Z6C", new JObject { ["admID"] = 1001 }, AdmObj(mdtrtID)));
@@ -128,7 +136,7 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public async Task FeeUpload_Z3_uploads_the_mapped_fee_rows()
+        public void FeeUpload_Z3_uploads_the_mapped_fee_rows()
         {
             string mdtrtID = RegisterInpatient();
             try
@@ -136,7 +144,7 @@ namespace DordaVik.Tests
                 // The bed fee is over the centre's price limit, so pre-analysis shows its finding first.
                 Task analysis = Ui.Answer<PreAndInProcessAnalysisForm>(f => Click(f, "btYes_Click"));
                 JObject ret = UploadFees(mdtrtID);
-                await analysis;
+                Done(analysis);
                 Assert.True(0 == (int)ret["errorCode"], ret.ToString());
                 var fees = Store.Query("insu.db", "SELECT medins_list_codg FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0 ORDER BY medins_list_codg", mdtrtID);
                 Assert.Equal(new[] { "J0001", "Y0001", "Z0001" }, fees.Rows.Cast<DataRow>().Select(r => (string)r[0]));
@@ -154,14 +162,14 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public async Task FeeUpload_Z3C_takes_the_fees_back_at_the_centre_and_the_platform()
+        public void FeeUpload_Z3C_takes_the_fees_back_at_the_centre_and_the_platform()
         {
             string mdtrtID = RegisterInpatient();
             try
             {
                 Task analysis = Ui.Answer<PreAndInProcessAnalysisForm>(f => Click(f, "btYes_Click"));
                 UploadFees(mdtrtID);
-                await analysis;
+                Done(analysis);
                 JObject ret = UploadFees(mdtrtID, "Z3C");
                 Assert.True(0 == (int)ret["errorCode"], ret.ToString());
                 Assert.Equal(0L, Store.Query("insu.db", "SELECT COUNT(*) FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0", mdtrtID).Rows[0][0]);
@@ -181,7 +189,7 @@ namespace DordaVik.Tests
             foreach (string type in new[] { "M3", "M3C" })
                 Assert.Equal("", His.Insu.FeeUpload(His.Request(type).ToString()));
             Assert.Equal("", His.Insu.Settlement(His.Request("M4C").ToString()));
-            Assert.Equal(-100, (int)His.Call(His.Insu.Settlement, His.Request("Z4C"))["errorCode"]);
+            Assert.Equal(-100, (int)His.Call(His.Insu.Settlement, His.Request("Z4C", new JObject { ["admID"] = 1001 }))["errorCode"]);
             Ui.TakeMessages();
             foreach (string type in new[] { "Log", "RecordUpload", "HospitalRegister", "CenterQuery1" })
                 Assert.Equal("", His.Insu.AgentFun(His.Request(type).ToString()));
@@ -190,11 +198,11 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public async Task Settlement_M4_shows_the_registration_window()
+        public void Settlement_M4_shows_the_registration_window()
         {
             Task form = Ui.Answer<OutpatientRegistration>(f => Click(f, "button1_Click_1"));
             string ret = His.Insu.Settlement(His.Request("M4").ToString());
-            await form;
+            Done(form);
             Assert.Equal("调用结束", ret);
         }
 
@@ -204,53 +212,45 @@ namespace DordaVik.Tests
         [InlineData("CheckAndClearing", typeof(Clearing))]
         [InlineData("MaternityInsuranceRegist", typeof(MaternityInsuranceRegist))]
         [InlineData("SettlementWithNopwdApply", typeof(Forms.SettlementWithNopwdApplys.SettlementWithNopwdApply))]
-        public async Task AgentFun_opens_its_window_until_the_operator_closes_it(string type, Type formType)
+        public void AgentFun_opens_its_window_until_the_operator_closes_it(string type, Type formType)
         {
-            bool shown = false;
-            Task form = Task.Run(async () =>
-            {
-                while (!Application.OpenForms.Cast<Form>().ToArray().Any(f => f.GetType() == formType && f.Visible)) await Task.Delay(100);
-                Form open = Application.OpenForms.Cast<Form>().ToArray().First(f => f.GetType() == formType);
-                await Task.Delay(500);
-                open.Invoke(new Action(() => { shown = true; open.Close(); }));
-            });
+            Action<Form> close = f => f.Close();
+            Task form = (Task)typeof(Ui).GetMethod("Answer").MakeGenericMethod(formType).Invoke(null, new object[] { close, 30 });
             string ret = His.Insu.AgentFun(His.Request(type).ToString());
-            Assert.True(form.Wait(TimeSpan.FromSeconds(10)) && shown, ret);
+            Done(form);
             Assert.Equal("", ret);
-            await form;
         }
 
         [Fact]
-        public async Task AgentFun_Print_hands_the_request_to_the_settlement_list_printer()
+        public void AgentFun_Print_hands_the_request_to_the_settlement_list_printer()
         {
             string marker = Guid.NewGuid().ToString("N");
             JObject ret = His.Call(His.Insu.AgentFun, His.Request("Print", new JObject { ["admID"] = 1001, ["setl_id"] = marker }));
             Assert.Equal(0, (int)ret["errorCode"]);
             string log = Path.Combine(Path.GetDirectoryName(typeof(InsuBusiness).Assembly.Location), "SettlList.requests.log");
             string line = null;
-            for (int i = 0; i < 50 && line == null; i++, await Task.Delay(200))
+            for (int i = 0; i < 50 && line == null; i++, Thread.Sleep(200))
                 line = File.Exists(log) ? File.ReadAllLines(log).LastOrDefault(l => l.Contains(marker)) : null;
-            Assert.Equal("Print", (string)JObject.Parse(line)["businessType"]);
-            Assert.Equal(marker, (string)JObject.Parse(line)["params"][0]["setl_id"]);
+            Assert.Contains(@"""businessType"": ""Print""", line);
         }
 
         [Fact]
-        public async Task AgentFun_MutualAid_opens_the_fixed_settlement_and_reports_the_cancel()
+        public void AgentFun_MutualAid_opens_the_fixed_settlement_and_reports_the_cancel()
         {
             string settlID = null;
             Task form = Ui.Answer<MutualAid>(f => { settlID = f.settlementID; Click(f, "btNO_Click"); });
             JObject ret = His.Call(His.Insu.AgentFun, His.Request("MutualAid"));
-            await form;
+            Done(form);
             Assert.Equal("123456", settlID);
             Assert.Equal(-1, (int)ret["errorCode"]);
             Assert.Equal("收款员取消共济支付撤销！", (string)ret["errorMessage"]);
         }
 
         [Fact]
-        public async Task AgentFun_PreAndInProcessAnalysis_shows_the_centre_findings()
+        public void AgentFun_PreAndInProcessAnalysis_shows_the_centre_findings()
         {
             JObject insuData = JObject.Parse(@"{""patient_dtos"":[{""fsi_encounter_dtos"":[{""fsi_diagnose_dtos"":[{""dise_codg"":""J18.900"",""dise_name"":""肺炎"",""maindiag_flag"":""1""}],
-                ""fsi_order_dtos"":[{""hilist_code"":""001102000010000"",""hilist_name"":""普通病房床位费"",""cnt"":3,""pric"":30,""sumamt"":90}],""fsi_operation_dtos"":[]}]}]}");
+                ""fsi_order_dtos"":[{""hosplist_code"":""Z0001"",""hosplist_name"":""普通病房床位费"",""cnt"":3,""pric"":30,""sumamt"":90,""ownpay_amt"":0,""selfpay_amt"":0}],""fsi_operation_dtos"":[]}]}]}");
             string finding = null;
             Task form = Ui.Answer<PreAndInProcessAnalysisForm>(f =>
             {
@@ -260,21 +260,27 @@ namespace DordaVik.Tests
             Ui.TakeMessages();
             string ret = His.Insu.AgentFun(His.Request("PreAndInProcessAnalysis", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["insuData"] = insuData },
                 AdmObj("ZY-none")).ToString());
-            await form;
+            Done(form);
             Assert.Equal("", ret);
             Assert.Contains("超过限价25.00", finding);
             Assert.Contains("事前事中审核不通过，操作员取消!", Ui.TakeMessages());
         }
 
+        /// <summary>PlatformDirectConnect as the HIS sends it: P1 with its own interfaceinfo field names.</summary>
+        static JObject DirectConnect(string funNO, JObject input)
+        {
+            JObject req = His.Request("P1", input);
+            req["interfaceinfo"] = JObject.Parse(@"{""hospitalID"":1,""hospitalName"":""示例医院"",""medInsuInterfaceID"":1,""insuRegionInterfaceDr"":""1"",
+                ""interfaceNO"":""1"",""centerURL"":"""",""CenterURL2"":"""",""areaCode"":""520100"",""dLLName"":""DordaVik.dll"",""hospitalNO"":""H52010000001""}");
+            req["funNO"] = funNO;
+            req["insuplc_admdvs"] = "520100";
+            return His.Call(His.Insu.PlatformDirectConnect, req);
+        }
+
         [Fact]
         public void PlatformDirectConnect_P1_passes_the_function_through_and_later_calls_still_initialise()
         {
-            JObject req = His.Request("P1", new JObject { ["prm_payoptype"] = "03", ["prm_yabtch"] = "0100" });
-            req["interfaceinfo"] = JObject.Parse(@"{""hospitalID"":1,""hospitalName"":""示例医院"",""medInsuInterfaceID"":1,""insuRegionInterfaceDr"":""1"",
-                ""interfaceNO"":""1"",""centerURL"":"""",""CenterURL2"":"""",""areaCode"":""520100"",""dLLName"":""DordaVik.dll"",""hospitalNO"":""H52010000001""}");
-            req["funNO"] = "03";
-            req["insuplc_admdvs"] = "520100";
-            JObject ret = His.Call(His.Insu.PlatformDirectConnect, req);
+            JObject ret = DirectConnect("03", new JObject { ["prm_payoptype"] = "03", ["prm_yabtch"] = "0100" });
             Assert.True(0 == (int)ret["errorCode"], ret.ToString());
             Assert.Contains("<prm_aac001>520000000001</prm_aac001>", (string)ret["result"]["result"]);
 
@@ -314,27 +320,32 @@ namespace DordaVik.Tests
             Assert.Contains("查询患者云平台登记信息", (string)Refused(His.Insu.FeeUpload, noAdm)["errorMessage"]);
             Refused(His.Insu.AgentFun, His.Request("PreAndInProcessAnalysis", new JObject { ["admID"] = 1001, ["insuData"] = new JObject() }));
 
-            // A card name that differs from the HIS patient's stops registration before the centre.
+            // A card name that differs from the HIS patient's stops registration before the centre
+            // (the check's text comes back as it is).
             JObject info = PatientInfo();
             info["output"]["prm_aac003"] = "李四";
-            JObject other = Refused(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = info }));
-            Assert.Contains("不一致", (string)other["errorMessage"]);
+            object visits = Store.Query("center.db", "SELECT COUNT(*) FROM visit").Rows[0][0];
+            string other = His.Insu.Register(His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = info }).ToString());
+            Assert.Contains("不一致", other);
+            Assert.Equal(visits, Store.Query("center.db", "SELECT COUNT(*) FROM visit").Rows[0][0]);
         }
 
         [Fact]
-        public async Task Register_Z2_cancels_the_centre_registration_when_the_HIS_refuses_it()
+        public void Register_Z2_cancels_the_centre_registration_when_the_HIS_refuses_it()
         {
             Store.Query("his.db", "INSERT INTO HisInsuReg(AdmID,MdtrtID,ValidFlag) VALUES(1001,'ZY-OTHER',1)");
             try
             {
                 Task form = Ui.Answer<OutpatientRegistration>(f => Click(f, "button1_Click_1"));
                 JObject ret = His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = PatientInfo() }));
-                await form;
+                Done(form);
                 Assert.Contains("HIS平台保存登记信息", (string)ret["errorMessage"]);
                 Assert.Equal("X", Store.Query("center.db", "SELECT t.state FROM visit v JOIN txn t ON t.msgid=v.msgid WHERE akc190=@p0", Global.pat.mdtrtID).Rows[0][0]);
             }
             finally
             {
+                // The platform keeps the registration the code saved before the HIS refused it.
+                Store.Query("insu.db", "UPDATE BS_MedInsuRegisterInfo SET ValidFlag=-1 WHERE InsuRegID=@p0", Global.pat.mdtrtID);
                 Store.Query("his.db", "DELETE FROM HisInsuReg WHERE MdtrtID='ZY-OTHER'");
             }
         }

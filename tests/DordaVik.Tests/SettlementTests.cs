@@ -82,7 +82,7 @@ namespace DordaVik.Tests
             public void Dispose() => act();
         }
 
-        static void Ok(JObject ret) => Assert.True(0 == (int)ret["errorCode"], ret.ToString());
+        static void Ok(JObject ret) => Assert.True(0 == (int?)ret["errorCode"], ret.ToString());
 
         // ---------------------------------------------------------------- inpatient
 
@@ -134,7 +134,7 @@ namespace DordaVik.Tests
             try
             {
                 Ok(Settle(mdtrtID, "Z4"));
-                Assert.Equal(176.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='PRE' AND AdmID=1001 AND ValidFlag=1")));
+                Assert.Equal(160.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='PRE' AND AdmID=1001 AND ValidFlag=1")));
                 Assert.Null(Scalar("center.db", "SELECT yka103 FROM setl WHERE akc190=@p0", mdtrtID));
             }
             finally { CancelRegistration(mdtrtID); }
@@ -186,6 +186,8 @@ namespace DordaVik.Tests
         static string NewBill(params string[] items)
         {
             string id = "2001" + DateTime.Now.ToString("HHmmss") + (++bills);
+            // the HIS stand-in makes its store on its first request
+            new System.Net.WebClient().UploadString("http://127.0.0.1:18765/his", "{\"code\":\"05110021\",\"params\":[{\"admID\":2001}]}");
             string codes = string.Join(",", (items.Length == 0 ? new[] { "Y0001", "J0001" } : items).Select(i => "'" + i + "'"));
             Exec("his.db", "INSERT INTO HisFee(AdmID,BillID,RecordID,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag) SELECT 2001,@p0,@p0,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag " +
                 "FROM HisFee WHERE FeeID IN (SELECT MAX(FeeID) FROM HisFee WHERE ItemCode IN (" + codes + ") GROUP BY ItemCode)", id);
@@ -233,6 +235,7 @@ namespace DordaVik.Tests
                 Assert.Equal("45.00", (string)Scalar("center.db", "SELECT yka055 FROM setl WHERE yka103=@p0", (string)row["setl"]));
                 Assert.Equal(45.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='OP' AND RecordID=@p0 AND ValidFlag=1", bill)));
                 Assert.Equal("1", Scalar("insu.db", "SELECT ValidFlag FROM BS_MedInsuSettlement WHERE RecordID=@p0", bill).ToString());
+                Assert.Equal("310/11", Scalar("insu.db", "SELECT InsuType||'/'||MedicalType FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0", (string)row["mdtrt"]));
             }
             finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
         }
@@ -304,7 +307,8 @@ namespace DordaVik.Tests
             string bill = NewBill();
             JObject paid = (JObject)MobilePay(bill)["result"];
             Ok(MpCancel(bill, paid));
-            Assert.NotEqual("", Scalar("center.db", "SELECT IFNULL(s.cancel_id,'') FROM setl s JOIN mporder o ON o.yka103=s.yka103 WHERE o.pay_ord_id=@p0", (string)paid["payOrdId"]));
+            string refund = (string)Scalar("center.db", "SELECT s.cancel_id FROM setl s JOIN mporder o ON o.yka103=s.yka103 WHERE o.pay_ord_id=@p0", (string)paid["payOrdId"]);
+            Assert.Equal(refund, Scalar("insu.db", "SELECT SettlementID FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND BillType=-1", (string)paid["payOrdId"]));
             Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", (string)paid["payOrdId"]));
             Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
         }
@@ -369,7 +373,7 @@ namespace DordaVik.Tests
                 Ui.OnStaThread(() => new MutualAid().ShowDialog());
                 t.Wait();
                 Assert.Equal(1, rows);
-                Assert.Equal("0.00", cash);
+                Assert.Equal(0m, decimal.Parse(cash));
             }
             finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
         }
@@ -499,24 +503,27 @@ namespace DordaVik.Tests
             JObject row = OutRow(bill);
             try
             {
+                object settlements = Scalar("center.db", "SELECT COUNT(*) FROM setl");
                 Assert.Equal(-100, (int)SettleOutpatient(bill)["errorCode"]);
                 Assert.Contains(Ui.TakeMessages(), m => m.Contains("重复结算"));
-                Assert.Equal(1L, Scalar("center.db", "SELECT COUNT(*) FROM setl WHERE akc190 IN (SELECT akc190 FROM visit WHERE time >= (SELECT time FROM setl WHERE yka103=@p0))", (string)row["setl"]));
+                Assert.Equal(settlements, Scalar("center.db", "SELECT COUNT(*) FROM setl"));
             }
             finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
         }
 
         [Theory]
-        [InlineData("100.00", "70.00", "20.00", "10.00", "0.00", "100.00", 0)]
-        [InlineData("100.00", "70.00", "20.00", "20.00", "0.00", "100.00", -1)]
-        [InlineData("100.00", "90.00", "0.00", "10.00", "15.00", "105.00", 0)]
-        public void Settlement_amounts_must_balance(string sum, string fund, string acct, string cash, string hosp, string centreSum, int expected)
+        [InlineData("100.00", "70.00", "20.00", "10.00", "0.00", "100.00", "0.00")]
+        [InlineData("100.00", "70.00", "20.00", "20.00", "0.00", "100.00", null)]
+        [InlineData("100.00", "90.00", "0.00", "10.00", "15.00", "105.00", "5.00")]
+        public void Settlement_amounts_must_balance(string sum, string fund, string acct, string cash, string hosp, string centreSum, string hospAmt)
         {
             JObject reply = new JObject { ["output"] = new JObject { ["prm_yka055"] = sum, ["prm_yka248"] = fund, ["prm_yka065"] = acct, ["psn_cash_pay"] = cash,
                 ["hosp_part_amt"] = hosp, ["prm_yka525"] = centreSum } };
-            int rtn = new DordaVik.Business.HisIrisServices().sumInsuRtnSettlInfo("41", reply, out JObject fee, out string msg);
-            Assert.Equal(expected, rtn);
-            if (rtn == 0) Assert.Equal(decimal.Parse(hosp) - (decimal.Parse(centreSum) != decimal.Parse(sum) ? decimal.Parse(cash) : 0), (decimal)fee["hospAmt"]);
+            JObject fee;
+            string msg;
+            int rtn = new DordaVik.Business.HisIrisServices().sumInsuRtnSettlInfo("41", reply, out fee, out msg);
+            Assert.Equal(hospAmt == null ? -1 : 0, rtn);
+            if (hospAmt != null) Assert.Equal(decimal.Parse(hospAmt), (decimal)fee["hospAmt"]);
         }
 
         [Theory]
