@@ -9,6 +9,8 @@ rm -rf "$DORDAVIK_STUBDATA"
 stubs/platform.sh start "$DORDAVIK_STUBDATA" || exit 1
 trap 'stubs/platform.sh stop' EXIT
 out=tests/DordaVik.Tests/bin/Debug/net48
+# Windows folder names ignore case: the code writes both <dir>\DownLoad and <dir>\Download; make them one folder.
+[ -L $out/Download ] || { rm -rf $out/Download && mkdir -p $out/DownLoad && ln -s DownLoad $out/Download; }
 pkgs=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 MONO_IOMAP=all timeout 2400 xvfb-run -a -s "-screen 0 1600x1000x24" \
   mono "$pkgs"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \

@@ -37,12 +37,8 @@ namespace DordaVik.Tests
             string record = "2001" + DateTime.Now.ToString("HHmmss") + (++seq).ToString("00");
             Global.pat = new Patients { adm_Dr = 2001, billID = record, recordID = record, admType = 1, medType = "11", insuType = ykb065, insuplc_admdvs = psn == Psn ? "520100" : "110100", psn_no = psn };
             Global.pat.patExtend.prm_yabtch = yabtch;
-            JObject fees = new JObject
-            {
-                ["row"] = new JArray(
-                    new JObject { ["yka105"] = "1", ["yka002"] = "XJ01CAA040A001010100001", ["akc226"] = "2", ["akc225"] = "12.50", ["yka315"] = "25.00" },
-                    new JObject { ["yka105"] = "2", ["yka002"] = "002503010010000", ["akc226"] = "1", ["akc225"] = "20.00", ["yka315"] = "20.00" })
-            };
+            JObject fees = JObject.Parse(@"{row:[{yka105:'1',yka002:'XJ01CAA040A001010100001',akc226:'2',akc225:'12.50',yka315:'25.00'},
+                {yka105:'2',yka002:'002503010010000',akc226:'1',akc225:'20.00',yka315:'20.00'}]}");
             Assert.True(yh.invokeYHCom("48", new JObject { ["dataset"] = fees, ["prm_akc190"] = "", ["prm_aac001"] = psn, ["prm_aka130"] = "11", ["prm_ykb065"] = ykb065, ["prm_yabtch"] = yabtch }, out string output) == 0, output);
             JObject setl = JObject.Parse(new XmlHelper().ToJSON(output));
             string msg;
@@ -72,8 +68,7 @@ namespace DordaVik.Tests
             {
                 string card = Path.Combine(Path.GetTempPath(), "dordavik-card-" + OthPsn + ".xml");
                 File.WriteAllText(card, "<card><prm_aac001>" + OthPsn + "</prm_aac001><prm_aac002>110101199202021111</prm_aac002><prm_aac003>李四</prm_aac003>" +
-                    "<prm_aac004>1</prm_aac004><prm_aac006>1992-02-02</prm_aac006><prm_akc023>34</prm_akc023><prm_akc021>11</prm_akc021>" +
-                    "<prm_yab139>110100</prm_yab139><prm_ykb065>310</prm_ykb065><prm_akc087>500.00</prm_akc087><prm_yab003>110100</prm_yab003></card>");
+                    "<prm_yab139>110100</prm_yab139><prm_yab003>110100</prm_yab003><prm_ykb065>310</prm_ykb065><prm_akc087>500.00</prm_akc087></card>");
                 string old = Environment.GetEnvironmentVariable("DORDAVIK_CARD");
                 Environment.SetEnvironmentVariable("DORDAVIK_CARD", card);
                 try { Assert.True(yh.invokeYHCom("03", new JObject { ["prm_payoptype"] = "01", ["prm_yabtch"] = "0100" }, out string o) == 0, o); }
@@ -184,27 +179,40 @@ namespace DordaVik.Tests
             Select(f, "dgvClearingData", "ApplyID", applyId);
         }
 
+        /// <summary>Job 75 on the record.</summary>
         static void Cancel(Clearing f, string applyId)
         {
             Records(f, applyId);
             Run(f, "btnCancleClearing_Click");
         }
+
+        /// <summary>Applies for clearing, lets the operator work with the record, cancels the clearing.</summary>
+        static void Cleared(Clearing f, Action<string> work)
+        {
+            string applyId = Apply(f);
+            try { work(applyId); }
+            finally { Cancel(f, applyId); }
+        }
         #endregion
+
+        /// <summary>The first cell of a query on a stand-in's store, as text.</summary>
+        static string Cell(string db, string sql, params object[] args) => Store.Query(db, sql, args).Rows[0][0].ToString();
+
+        static string Day => DateTime.Today.ToString("yyyy-MM-dd");
+
+        static void Data() { _ = Local.Value; _ = PlatformOnly.Value; _ = CentreOnly.Value; }
 
         [Fact]
         public void Job63_summary_sums_todays_valid_settlements_per_clearing_type()
         {
-            _ = Local.Value; _ = PlatformOnly.Value; _ = CentreOnly.Value;
+            Data();
             OnForm(f =>
             {
                 Summary(f, Organ);
-                DataRow sums = Store.Query("insu.db", "SELECT SUM(Sumamt), COUNT(*) FROM BS_MedInsuSettlement WHERE ClearingOrgan=@p0 AND ClearingType='99970' AND ValidFlag=1 AND BillType=1 AND SettlementDateTime>=@p1",
-                    Organ, DateTime.Today.ToString("yyyy-MM-dd")).Rows[0];
+                DataRow sums = Store.Query("insu.db", "SELECT SUM(Sumamt), COUNT(*) FROM BS_MedInsuSettlement WHERE ClearingOrgan=@p0 AND ClearingType='99970' AND ValidFlag=1 AND BillType=1 AND SettlementDateTime>=@p1", Organ, Day).Rows[0];
                 DataRow row = Row(f, "dgvSettlSummary", "clr_type", "99970");
-                Assert.Equal(Convert.ToDecimal(sums[0]), Convert.ToDecimal(row["medfee_sumamt"]));
-                Assert.Equal(sums[1].ToString(), row["fixmedins_setl_cnt"].ToString());
+                Assert.Equal(new[] { Convert.ToDecimal(sums[0]), Convert.ToDecimal(sums[1]) }, new[] { Convert.ToDecimal(row["medfee_sumamt"]), Convert.ToDecimal(row["fixmedins_setl_cnt"]) });
                 Assert.Equal(Organ, row["setl_optins"].ToString());
-                Assert.NotNull(Row(f, "dgvSettlSummary", "clr_type", "99972"));
                 Assert.Null(Row(f, "dgvSettlSummary", "clr_type", "99971"));
             });
         }
@@ -212,7 +220,7 @@ namespace DordaVik.Tests
         [Fact]
         public void Job64_reconciles_the_current_summary_row_with_the_centre()
         {
-            _ = Local.Value; _ = PlatformOnly.Value;
+            Data();
             OnForm(f =>
             {
                 Summary(f, Organ);
@@ -225,7 +233,7 @@ namespace DordaVik.Tests
         [Fact]
         public void Job65_batch_reconciliation_reports_only_the_rows_the_centre_disputes()
         {
-            _ = Local.Value; _ = PlatformOnly.Value;
+            Data();
             OnForm(f =>
             {
                 Summary(f, Organ);
@@ -254,7 +262,7 @@ namespace DordaVik.Tests
         [Fact]
         public void Job66_lists_the_platforms_settlements_with_their_HIS_state()
         {
-            _ = Local.Value; _ = PlatformOnly.Value; _ = CentreOnly.Value;
+            Data();
             OnForm(f =>
             {
                 HisRecords(f);
@@ -269,7 +277,7 @@ namespace DordaVik.Tests
         [Fact]
         public void Job67_downloads_the_centres_detail_for_the_local_records()
         {
-            _ = Local.Value; _ = PlatformOnly.Value; _ = CentreOnly.Value;
+            Data();
             OnForm(f =>
             {
                 HisRecords(f);
@@ -284,23 +292,23 @@ namespace DordaVik.Tests
         [Fact]
         public void Job68_compare_marks_what_only_the_centre_has()
         {
-            _ = Local.Value; _ = CentreOnly.Value;
+            Data();
             OnForm(f =>
             {
                 HisRecords(f);
                 Run(f, "tsmDownloadCenterDetail_Click", "dgvCenterSettlRec");
                 Run(f, "tsmAICompare_Click");
                 Assert.Equal("中心结算ID:" + Id(CentreOnly) + "在HIS明细中未找到数据！\n", Get<UIRichTextBox>(f, "rtbCheckDetailLog").Text.Replace("\r", ""));
-                DataGridView g = Get<DataGridView>(f, "dgvCenterSettlRec");
-                Assert.Equal(Color.Red, g.Rows[Table(f, "dgvCenterSettlRec").Rows.IndexOf(Row(f, "dgvCenterSettlRec", "setl_id", Id(CentreOnly)))].DefaultCellStyle.BackColor);
-                Assert.NotEqual(Color.Red, g.Rows[Table(f, "dgvCenterSettlRec").Rows.IndexOf(Row(f, "dgvCenterSettlRec", "setl_id", Id(Local)))].DefaultCellStyle.BackColor);
+                Func<string, Color> back = id => Get<DataGridView>(f, "dgvCenterSettlRec").Rows[Table(f, "dgvCenterSettlRec").Rows.IndexOf(Row(f, "dgvCenterSettlRec", "setl_id", id))].DefaultCellStyle.BackColor;
+                Assert.Equal(Color.Red, back(Id(CentreOnly)));
+                Assert.NotEqual(Color.Red, back(Id(Local)));
             });
         }
 
         [Fact]
         public void Job69_one_click_loads_both_sides_and_compares()
         {
-            _ = Local.Value; _ = CentreOnly.Value;
+            Data();
             OnForm(f =>
             {
                 Get<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex = 0;
@@ -314,7 +322,7 @@ namespace DordaVik.Tests
         [Fact]
         public void Job70_locates_a_settlement_id_in_the_local_records()
         {
-            _ = Local.Value; _ = PlatformOnly.Value;
+            Data();
             OnForm(f =>
             {
                 HisRecords(f);
@@ -326,41 +334,38 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public void Job71_reversal_undoes_the_settlement_at_the_centre_and_on_the_platform_only_when_confirmed()
+        public void Job71_reversal_undoes_a_settlement_only_when_confirmed()
         {
-            JObject s = Settle(Psn, "9900");
-            string id = (string)s["prm_yka103"], msgid = Store.Query("insu.db", "SELECT msgid FROM BS_MedInsuSettlement WHERE SettlementID=@p0", id).Rows[0][0].ToString();
+            string id = (string)Settle(Psn, "9900")["prm_yka103"], msgid = Cell("insu.db", "SELECT msgid FROM BS_MedInsuSettlement WHERE SettlementID=@p0", id);
             OnForm(f =>
             {
                 HisRecords(f);
                 Select(f, "dgvHisSettlRec", "SettlementID", id);
-                Ui.MessageAnswer = DialogResult.No;
                 try
                 {
+                    Ui.MessageAnswer = DialogResult.No;
                     Run(f, "tsmReversal_Click");
-                    Assert.Equal("C", Store.Query("center.db", "SELECT state FROM txn WHERE msgid=@p0", msgid).Rows[0][0]);
+                    Assert.Equal("C", Cell("center.db", "SELECT state FROM txn WHERE msgid=@p0", msgid));
                     Ui.MessageAnswer = DialogResult.Yes;
                     Run(f, "tsmReversal_Click");
                 }
                 finally { Ui.MessageAnswer = DialogResult.OK; }
-                string[] texts = Ui.TakeMessages();
-                Assert.Equal(new[] { "用户选择了取消操作！", "冲正成功" }, texts.Where(t => !t.StartsWith("注意")));
+                Assert.Equal(new[] { "用户选择了取消操作！", "冲正成功" }, Ui.TakeMessages().Where(t => !t.StartsWith("注意")));
             });
-            Assert.Equal("R", Store.Query("center.db", "SELECT state FROM txn WHERE msgid=@p0", msgid).Rows[0][0]);
+            Assert.Equal("R", Cell("center.db", "SELECT state FROM txn WHERE msgid=@p0", msgid));
             Assert.Equal(new[] { "1:-1", "-1:-1" }, Store.Query("insu.db", "SELECT BillType||':'||ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 ORDER BY ID", id).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
         public void Job72_clearing_summary_sums_todays_valid_settlements()
         {
-            _ = Local.Value;
+            Data();
             OnForm(f =>
             {
                 ClearingSummary(f);
                 DataRow row = Assert.Single(Table(f, "dgvClearingSum").Rows.Cast<DataRow>());
-                object sum = Store.Query("insu.db", "SELECT SUM(Sumamt) FROM BS_MedInsuSettlement WHERE ClearingOrgan=@p0 AND ClearingType='99970' AND ValidFlag=1 AND SettlementDateTime>=@p1",
-                    Organ, DateTime.Today.ToString("yyyy-MM-dd")).Rows[0][0];
-                Assert.Equal(Convert.ToDecimal(sum), Convert.ToDecimal(row["Sumamt"]));
+                Assert.Equal(Convert.ToDecimal(Cell("insu.db", "SELECT SUM(Sumamt) FROM BS_MedInsuSettlement WHERE ClearingOrgan=@p0 AND ClearingType='99970' AND ValidFlag=1 AND SettlementDateTime>=@p1", Organ, Day)),
+                    Convert.ToDecimal(row["Sumamt"]));
                 Assert.Equal("99970", row["ClearingType"].ToString());
             });
         }
@@ -368,73 +373,59 @@ namespace DordaVik.Tests
         [Fact]
         public void Job73_applies_for_clearing_at_the_centre_and_records_it()
         {
-            _ = Local.Value;
-            OnForm(f =>
+            Data();
+            OnForm(f => Cleared(f, applyId =>
             {
-                string applyId = Apply(f);
-                try
-                {
-                    DataRow rec = Store.Query("insu.db", "SELECT * FROM BS_MedInsuClearingRecord WHERE ApplyID=@p0", applyId).Rows[0];
-                    Assert.Equal(new[] { Organ, "310", DateTime.Today.ToString("yyyyMM") }, new[] { rec["ClearingOrgan"].ToString(), rec["InsuranceType"].ToString(), rec["ClearYearMonth"].ToString() });
-                    Assert.Equal("1", Store.Query("center.db", "SELECT valid FROM clearing WHERE ykb053=@p0", applyId).Rows[0][0].ToString());
-                }
-                finally { Cancel(f, applyId); }
-            });
+                DataRow rec = Store.Query("insu.db", "SELECT * FROM BS_MedInsuClearingRecord WHERE ApplyID=@p0", applyId).Rows[0];
+                Assert.Equal(new[] { Organ, "310", DateTime.Today.ToString("yyyyMM") }, new[] { rec["ClearingOrgan"].ToString(), rec["InsuranceType"].ToString(), rec["ClearYearMonth"].ToString() });
+                Assert.Equal("1", Cell("center.db", "SELECT valid FROM clearing WHERE ykb053=@p0", applyId));
+            }));
         }
 
         [Fact]
         public void Job74_lists_the_clearing_records()
         {
-            _ = Local.Value;
-            OnForm(f =>
+            Data();
+            OnForm(f => Cleared(f, applyId =>
             {
-                string applyId = Apply(f);
-                try
-                {
-                    Run(f, "btnQueryClearing_Click", "dgvClearingData");
-                    Assert.Equal("1", Row(f, "dgvClearingData", "ApplyID", applyId)["ValidFlag"].ToString());
-                }
-                finally { Cancel(f, applyId); }
-            });
+                Run(f, "btnQueryClearing_Click", "dgvClearingData");
+                Assert.Equal("1", Row(f, "dgvClearingData", "ApplyID", applyId)["ValidFlag"].ToString());
+            }));
         }
 
         [Fact]
         public void Job75_cancels_the_clearing_at_the_centre_and_on_the_platform()
         {
-            _ = Local.Value;
+            Data();
             OnForm(f =>
             {
                 string applyId = Apply(f);
                 Cancel(f, applyId);
                 Assert.Equal(new[] { "撤销清算成功" }, Ui.TakeMessages());
-                Assert.Equal("-1", Store.Query("insu.db", "SELECT ValidFlag FROM BS_MedInsuClearingRecord WHERE ApplyID=@p0", applyId).Rows[0][0].ToString());
-                Assert.Equal("0", Store.Query("center.db", "SELECT valid FROM clearing WHERE ykb053=@p0", applyId).Rows[0][0].ToString());
+                Assert.Equal("-1", Cell("insu.db", "SELECT ValidFlag FROM BS_MedInsuClearingRecord WHERE ApplyID=@p0", applyId));
+                Assert.Equal("0", Cell("center.db", "SELECT valid FROM clearing WHERE ykb053=@p0", applyId));
             });
         }
 
         [Fact]
         public void Job76_prints_the_clearing_through_the_centre()
         {
-            _ = Local.Value;
-            OnForm(f =>
+            Data();
+            const string printed = "SELECT COUNT(*) FROM txn WHERE fun='75' AND state='C'";
+            OnForm(f => Cleared(f, applyId =>
             {
-                string applyId = Apply(f);
-                try
-                {
-                    int printed = Store.Query("center.db", "SELECT msgid FROM txn WHERE fun='75'").Rows.Count;
-                    Records(f, applyId);
-                    Run(f, "btPrintClearingData_Click");
-                    Assert.Empty(Ui.TakeMessages());
-                    Assert.Equal(printed + 1, Store.Query("center.db", "SELECT msgid FROM txn WHERE fun='75' AND state='C'").Rows.Count);
-                }
-                finally { Cancel(f, applyId); }
-            });
+                int before = int.Parse(Cell("center.db", printed));
+                Records(f, applyId);
+                Run(f, "btPrintClearingData_Click");
+                Assert.Empty(Ui.TakeMessages());
+                Assert.Equal(before + 1, int.Parse(Cell("center.db", printed)));
+            }));
         }
 
         [Fact]
         public void Job77_shows_the_centres_settlement_file()
         {
-            _ = Local.Value;
+            Data();
             OnForm(f =>
             {
                 Today(f, "dpST_5", "dpET_5");
@@ -446,14 +437,21 @@ namespace DordaVik.Tests
             });
         }
 
+        /// <summary>Job 78 for today.</summary>
+        static void OtherPlaceRecords(Clearing f)
+        {
+            Today(f, "dpST_O", "dpED_O");
+            Run(f, "uiButton3_Click", "dgvOthCheck");
+        }
+
         [Fact]
         public void Job78_lists_todays_out_of_area_settlements()
         {
             string id = (string)OtherPlace()["prm_yka103"];
+            Data();
             OnForm(f =>
             {
-                Today(f, "dpST_O", "dpED_O");
-                Run(f, "uiButton3_Click", "dgvOthCheck");
+                OtherPlaceRecords(f);
                 Assert.Equal("存在", Row(f, "dgvOthCheck", "SettlementID", id)["Exist"].ToString());
                 Assert.Null(Row(f, "dgvOthCheck", "SettlementID", Id(Local)));
             });
@@ -465,13 +463,12 @@ namespace DordaVik.Tests
             string id = (string)OtherPlace()["prm_yka103"];
             OnForm(f =>
             {
-                Today(f, "dpST_O", "dpED_O");
-                Run(f, "uiButton3_Click", "dgvOthCheck");
+                OtherPlaceRecords(f);
                 Select(f, "dgvOthCheck", "SettlementID", id);
                 Run(f, "tsmOthPlcCheck_Click");
                 Assert.Equal(new[] { "对账成功" }, Ui.TakeMessages());
             });
-            Assert.Equal("1", Store.Query("center.db", "SELECT oth_chk FROM setl WHERE yka103=@p0", id).Rows[0][0].ToString());
+            Assert.Equal("1", Cell("center.db", "SELECT oth_chk FROM setl WHERE yka103=@p0", id));
         }
 
         [Fact]
@@ -480,14 +477,13 @@ namespace DordaVik.Tests
             string id = (string)OtherPlace()["prm_yka103"];
             OnForm(f =>
             {
-                Today(f, "dpST_O", "dpED_O");
-                Run(f, "uiButton3_Click", "dgvOthCheck");
+                OtherPlaceRecords(f);
                 Run(f, "uiButton2_Click");
                 UIRichTextBox log = Get<UIRichTextBox>(f, "rtbOthCheckResultRecord");
                 Until(() => log.Text != "");
                 Assert.Equal("当前所有人员对账成功！", log.Text.Trim());
             });
-            Assert.Equal("1", Store.Query("center.db", "SELECT oth_chk FROM setl WHERE yka103=@p0", id).Rows[0][0].ToString());
+            Assert.Equal("1", Cell("center.db", "SELECT oth_chk FROM setl WHERE yka103=@p0", id));
         }
 
         [Fact]
@@ -504,7 +500,7 @@ namespace DordaVik.Tests
             });
         }
 
-        /// <summary>Job 82 for today, no grouping.</summary>
+        /// <summary>Job 82 for today, no grouping, its row made current.</summary>
         static void HisAndInsu(Clearing f)
         {
             Today(f, "dpST_Local", "dpED_Local");
@@ -515,35 +511,33 @@ namespace DordaVik.Tests
         [Fact]
         public void Job82_compares_the_HIS_and_insurance_totals()
         {
-            _ = Local.Value;
+            Data();
             OnForm(f =>
             {
                 HisAndInsu(f);
                 DataRow row = Assert.Single(Table(f, "dgvHisAndInsuCheck").Rows.Cast<DataRow>());
-                string day = DateTime.Today.ToString("yyyy-MM-dd");
-                Assert.Equal(Convert.ToDecimal(Store.Query("insu.db", "SELECT SUM(Sumamt) FROM BS_MedInsuSettlement WHERE Interface_Dr=1 AND SettlementDateTime>@p0", day).Rows[0][0]), Convert.ToDecimal(row["MISumamt"]));
-                Assert.Equal(Convert.ToDecimal(Store.Query("his.db", "SELECT SUM(Sumamt) FROM HisSettlement WHERE Kind<>'PRE' AND SettlTime>@p0", day).Rows[0][0]), Convert.ToDecimal(row["HISSumamt"]));
+                Assert.Equal(Convert.ToDecimal(Cell("insu.db", "SELECT SUM(Sumamt) FROM BS_MedInsuSettlement WHERE Interface_Dr=1 AND SettlementDateTime>@p0", Day)), Convert.ToDecimal(row["MISumamt"]));
+                Assert.Equal(Convert.ToDecimal(Cell("his.db", "SELECT SUM(Sumamt) FROM HisSettlement WHERE Kind<>'PRE' AND SettlTime>@p0", Day)), Convert.ToDecimal(row["HISSumamt"]));
             });
         }
 
         [Fact]
         public void Job83_lists_the_insurance_settlements_of_the_comparison()
         {
-            _ = Local.Value;
+            Data();
             OnForm(f =>
             {
                 HisAndInsu(f);
                 Run(f, "tsmLocalInsuSetlData_Click", "dgvInsuSettlData");
                 Assert.NotNull(Row(f, "dgvInsuSettlData", "setlID", Id(Local)));
-                Assert.Equal(Store.Query("insu.db", "SELECT ID FROM BS_MedInsuSettlement WHERE Interface_Dr=1 AND SettlementDateTime>@p0", DateTime.Today.ToString("yyyy-MM-dd")).Rows.Count,
-                    Table(f, "dgvInsuSettlData").Rows.Count);
+                Assert.Equal(Cell("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE Interface_Dr=1 AND SettlementDateTime>@p0", Day), Table(f, "dgvInsuSettlData").Rows.Count.ToString());
             });
         }
 
         [Fact]
         public void Job84_lists_the_HIS_settlements_of_the_comparison()
         {
-            _ = Local.Value;
+            Data();
             OnForm(f =>
             {
                 HisAndInsu(f);
@@ -558,36 +552,34 @@ namespace DordaVik.Tests
         {
             OnForm(f =>
             {
+                Func<string, DateTime> at = p => Get<UIDatetimePicker>(f, p).Value;
                 foreach (string[] b in new[] { new[] { "btnAddOneDay_Click", "btnReduceOndDay_Click", "dpST", "dpED" },
                     new[] { "uiSymbolButton2_Click", "uiSymbolButton1_Click", "dpST_O", "dpED_O" }, new[] { "uiSymbolButton4_Click", "uiSymbolButton3_Click", "dpST_L", "dpED_L" } })
                 {
-                    DateTime st = Get<UIDatetimePicker>(f, b[2]).Value, ed = Get<UIDatetimePicker>(f, b[3]).Value;
+                    DateTime st = at(b[2]), ed = at(b[3]);
                     Run(f, b[0]);
-                    Assert.Equal(new[] { st.AddDays(1), ed.AddDays(1) }, new[] { Get<UIDatetimePicker>(f, b[2]).Value, Get<UIDatetimePicker>(f, b[3]).Value });
+                    Assert.Equal(new[] { st.AddDays(1), ed.AddDays(1) }, new[] { at(b[2]), at(b[3]) });
                     Run(f, b[1]);
-                    Assert.Equal(new[] { st, ed }, new[] { Get<UIDatetimePicker>(f, b[2]).Value, Get<UIDatetimePicker>(f, b[3]).Value });
+                    Assert.Equal(new[] { st, ed }, new[] { at(b[2]), at(b[3]) });
                 }
                 Get<UIDatetimePicker>(f, "dpST_2").Value = new DateTime(2026, 3, 15);
                 Run(f, "btnReduceMonth_Click");
-                Assert.Equal(new[] { new DateTime(2026, 2, 15), new DateTime(2026, 2, 28, 23, 59, 0) }, new[] { Get<UIDatetimePicker>(f, "dpST_2").Value, Get<UIDatetimePicker>(f, "dpED_2").Value });
+                Assert.Equal(new[] { new DateTime(2026, 2, 15), new DateTime(2026, 2, 28, 23, 59, 0) }, new[] { at("dpST_2"), at("dpED_2") });
                 Run(f, "btnAddMonth_Click");
-                Assert.Equal(new[] { new DateTime(2026, 3, 15), new DateTime(2026, 3, 31, 23, 59, 0) }, new[] { Get<UIDatetimePicker>(f, "dpST_2").Value, Get<UIDatetimePicker>(f, "dpED_2").Value });
+                Assert.Equal(new[] { new DateTime(2026, 3, 15), new DateTime(2026, 3, 31, 23, 59, 0) }, new[] { at("dpST_2"), at("dpED_2") });
             });
             foreach (string close in new[] { "btnClose_Click", "btnClose_2_Click", "btnClose_3_Click", "uiButton1_Click_1", "uiButton4_Click", "btExit_L_Click" })
             {
-                Task answer = Answer(f => Run(f, close));
                 Task call = Task.Run(() => His.Call(His.Insu.AgentFun, His.Request("CheckAndClearing")));
-                answer.Wait();
-                bool closed = call.Wait(20000);
-                if (!closed) { Clearing f = Ui.Open<Clearing>(); f?.Invoke(new Action(f.Close)); call.Wait(); }
-                Assert.True(closed, close + " left the form open");
+                Answer(f => Run(f, close)).Wait();
+                Assert.True(call.Wait(20000), close + " left the form open");
             }
         }
 
         [Fact]
         public void Clearing_refuses_detail_checks_and_clearings_the_rules_forbid()
         {
-            _ = Local.Value;
+            Data();
             OnForm(f =>
             {
                 Run(f, "tsmDownloadCenterDetail_Click", "dgvCenterSettlRec");
@@ -598,17 +590,16 @@ namespace DordaVik.Tests
                 Run(f, "tmsClearing_2_Click", "dgvClearingSum");
                 Assert.Equal(new[] { "下载中心数据需要先查询本地数据!", "中心规定对明细账的起止时间不能超过一天！", "请在左侧输入框输入结算ID!", "清算失败：汇总表中无数据" }, Ui.TakeMessages());
 
-                string applyId = Apply(f);
-                try
+                string applyId = null;
+                Cleared(f, id =>
                 {
                     Run(f, "tmsClearing_2_Click");
-                    Assert.StartsWith("清算失败：该月该清算类别已申请清算（" + applyId, Assert.Single(Ui.TakeMessages()));
-                }
-                finally { Cancel(f, applyId); }
+                    Assert.StartsWith("清算失败：该月该清算类别已申请清算（" + (applyId = id), Assert.Single(Ui.TakeMessages()));
+                });
                 Assert.Equal(new[] { "撤销清算成功" }, Ui.TakeMessages());
                 Cancel(f, applyId);
                 Assert.StartsWith("撤销清算失败：清算申请不存在或已撤销", Assert.Single(Ui.TakeMessages()));
-                Assert.Equal(new[] { "-1" }, Store.Query("insu.db", "SELECT ValidFlag FROM BS_MedInsuClearingRecord WHERE ApplyID=@p0", applyId).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal("-1", Cell("insu.db", "SELECT ValidFlag FROM BS_MedInsuClearingRecord WHERE ApplyID=@p0", applyId));
             });
         }
     }

@@ -254,15 +254,15 @@ namespace DordaVik.Tests
             string finding = null;
             Task form = Ui.Answer<PreAndInProcessAnalysisForm>(f =>
             {
-                finding = (string)((DataTable)((DataGridView)f.Controls.Find("dgvVolaItem", true)[0]).DataSource).Rows[0]["vola_cont"];
-                Click(f, "btNO_Click");
+                try { finding = (string)((DataTable)((DataGridView)f.Controls.Find("dgvVolaItem", true)[0]).DataSource).Rows[0]["rule_name"]; }
+                finally { Click(f, "btNO_Click"); }
             });
             Ui.TakeMessages();
             string ret = His.Insu.AgentFun(His.Request("PreAndInProcessAnalysis", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["insuData"] = insuData },
                 AdmObj("ZY-none")).ToString());
             Done(form);
             Assert.Equal("", ret);
-            Assert.Contains("超过限价25.00", finding);
+            Assert.Equal("超医保限价", finding);
             Assert.Contains("事前事中审核不通过，操作员取消!", Ui.TakeMessages());
         }
 

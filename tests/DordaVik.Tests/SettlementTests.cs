@@ -119,6 +119,9 @@ namespace DordaVik.Tests
 
         static JObject Settle(string mdtrtID, string type = "Z5", Action<SettlementInfo> settlementInfo = null)
         {
+            // the doctor has recorded the discharge diagnosis
+            Exec("his.db", "INSERT INTO HisDiag(AdmID,DiagType,TypeCode,MainFlag,SrtNo,Code,Name,DiagTime,Cond) SELECT 1001,'1','DIS','1',1,'J18.900','肺炎','2026-12-04 09:00:00','' " +
+                "WHERE NOT EXISTS(SELECT 1 FROM HisDiag WHERE AdmID=1001 AND TypeCode='DIS')");
             using (Dialogs(settlementInfo)) return His.Call(His.Insu.Settlement, His.Request(type, InBill, AdmObj(mdtrtID)));
         }
 
@@ -180,21 +183,26 @@ namespace DordaVik.Tests
 
         // ---------------------------------------------------------------- outpatient
 
-        static int bills;
+        static int visit = 3000;
 
-        /// <summary>A new charge record of the sample outpatient visit in the HIS (as its sample bill: Y0001 ×2, J0001 ×1, or the items given).</summary>
+        /// <summary>
+        /// A new outpatient visit of the sample patient in the HIS, made as the sample visit 2001 (one bill,
+        /// its diagnosis, and the fee rows Y0001 ×2, J0001 ×1 or one row of each item given); returns the visit's bill id.
+        /// </summary>
         static string NewBill(params string[] items)
         {
-            string id = "2001" + DateTime.Now.ToString("HHmmss") + (++bills);
             // the HIS stand-in makes its store on its first request
             new System.Net.WebClient().UploadString("http://127.0.0.1:18765/his", "{\"code\":\"05110021\",\"params\":[{\"admID\":2001}]}");
+            int adm = ++visit;
             string codes = string.Join(",", (items.Length == 0 ? new[] { "Y0001", "J0001" } : items).Select(i => "'" + i + "'"));
-            Exec("his.db", "INSERT INTO HisFee(AdmID,BillID,RecordID,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag) SELECT 2001,@p0,@p0,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag " +
-                "FROM HisFee WHERE FeeID IN (SELECT MAX(FeeID) FROM HisFee WHERE ItemCode IN (" + codes + ") GROUP BY ItemCode)", id);
-            return id;
+            Exec("his.db", "CREATE TEMP TABLE a AS SELECT * FROM HisAdm WHERE AdmID=2001; UPDATE a SET AdmID=@p0, BillID=@p0, RecordID=@p0; INSERT INTO HisAdm SELECT * FROM a;" +
+                "CREATE TEMP TABLE d AS SELECT * FROM HisDiag WHERE AdmID=2001; UPDATE d SET ID=NULL, AdmID=@p0; INSERT INTO HisDiag SELECT * FROM d;" +
+                "INSERT INTO HisFee(AdmID,BillID,RecordID,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag) SELECT @p0,@p0,@p0,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag " +
+                "FROM HisFee WHERE FeeID IN (SELECT MAX(FeeID) FROM HisFee WHERE ItemCode IN (" + codes + ") GROUP BY ItemCode)", adm);
+            return adm.ToString();
         }
 
-        static JObject OutBill(string id) => new JObject { ["admID"] = 2001, ["recordID"] = id, ["billID"] = id };
+        static JObject OutBill(string id) => new JObject { ["admID"] = int.Parse(id), ["recordID"] = id, ["billID"] = id };
 
         /// <summary>Job 10 with the cashier's part (jobs 27, 28) done in the form; extra runs before 结算.</summary>
         static JObject SettleOutpatient(string bill, Action<OutPatientIntegratedServices> before = null)
@@ -206,7 +214,8 @@ namespace DordaVik.Tests
                 Click(f, "btSettlement_Click");
                 if (f.Visible) f.Close();
             });
-            JObject ret = His.Call(His.Insu.Settlement, His.Request("M5", OutBill(bill)));
+            JObject ret;
+            using (Dialogs()) ret = His.Call(His.Insu.Settlement, His.Request("M5", OutBill(bill)));
             form.Wait();
             return ret;
         }
@@ -279,7 +288,7 @@ namespace DordaVik.Tests
             JObject paid = (JObject)ret["result"];
             try
             {
-                Assert.Equal("45.00", (string)paid["sumamt"]);
+                Assert.Equal(45m, (decimal)paid["sumamt"]);
                 Assert.Equal(1L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", (string)paid["payOrdId"]));
                 Assert.Equal(1L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE Kind='MP' AND RecordID=@p0 AND ValidFlag=1", bill));
             }
@@ -293,7 +302,7 @@ namespace DordaVik.Tests
             JObject paid = (JObject)MobilePay(bill)["result"];
             try
             {
-                Ok(His.Call(His.Insu.Settlement, His.Request("M6Confirm", new JObject { ["admID"] = 2001 },
+                Ok(His.Call(His.Insu.Settlement, His.Request("M6Confirm", new JObject { ["admID"] = int.Parse(bill) },
                     new JObject { ["mdtrt_id"] = paid["mdtrtId"], ["payOrdId"] = paid["payOrdId"] })));
                 Assert.Equal("1", Scalar("insu.db", "SELECT ConfirmFlag FROM BS_MedInsuSettlement WHERE PayOrdID=@p0", (string)paid["payOrdId"]).ToString());
                 Assert.Equal(1L, Scalar("center.db", "SELECT confirmed FROM mporder WHERE pay_ord_id=@p0", (string)paid["payOrdId"]));
@@ -464,8 +473,7 @@ namespace DordaVik.Tests
         [InlineData("M6", "MobilePay异常")]
         public void Settlement_stops_on_a_request_it_cannot_serve(string type, string message)
         {
-            JObject p = OutBill("2001001");
-            p["setl_id"] = "JS-NONE";
+            JObject p = new JObject { ["admID"] = 2001, ["recordID"] = "2001001", ["billID"] = "2001001", ["setl_id"] = "JS-NONE" };
             JObject adm = type == "M5C" ? new JObject { ["psn_no"] = "520000000001", ["mdtrt_id"] = "MZ-NONE", ["setl_id"] = "JS-NONE" } : null;
             JObject ret = His.Call(His.Insu.Settlement, His.Request(type, p, adm));
             Assert.Equal(-1, (int)ret["errorCode"]);
