@@ -331,7 +331,10 @@ namespace YinHai
         /// <summary>48g 共济支付：授权人账户替主结算的个人现金部分付款。</summary>
         static XElement MutualAid(Store db, XElement i, string msgid)
         {
-            JObject main = ValidSettlement(db, V(i, "prm_ima_setl_id"));
+            // 主结算可以尚未确认：门诊/住院结算在共济支付之后才确认
+            JObject main = db.Row("SELECT * FROM setl s WHERE yka103=@p0 AND IFNULL((SELECT state FROM txn WHERE msgid=s.msgid),'') IN ('P','C') AND NOT " +
+                Store.Eff("s.cancel_msgid"), V(i, "prm_ima_setl_id"));
+            if (main == null) throw Fail("结算编号不存在或已撤销：" + V(i, "prm_ima_setl_id"));
             XElement p = Person(db, V(i, "prm_aac001"));
             decimal amount = Dec(V(i, "prm_yka065"));
             decimal paid = db.Rows("SELECT acct FROM setl s WHERE main_id=@p0 AND " + Store.ValidSetl, (string)main["yka103"]).Sum(r => Dec((string)r["acct"]));

@@ -250,6 +250,28 @@ namespace DordaVik.Tests
         }
 
         [Fact]
+        public void M5_card_reading_shows_the_insured_and_exit_settles_nothing()
+        {
+            string bill = NewBill();
+            string info = null;
+            int[] rows = null;
+            Task form = Ui.Answer<OutPatientIntegratedServices>(f =>
+            {
+                Click(f, "btReadCard_Click");
+                info = Ctl<Control>(f, "rtbPatientInsuInfo").Text;
+                rows = new[] { "dgvPersonType", "dgvSpeDise" }.Select(g => Ctl<DataGridView>(f, g).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)).ToArray();
+                Click(f, "btExit_Click");
+            });
+            JObject ret = His.Call(His.Insu.Settlement, His.Request("M5", OutBill(bill)));
+            form.Wait();
+            Assert.Equal(-100, (int)ret["errorCode"]);
+            Assert.Contains("07.姓名:张三", info);
+            Assert.Equal(new[] { 1, 1 }, rows);
+            Assert.Equal("520000000001", Global.pat.psn_no);
+            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0", bill));
+        }
+
+        [Fact]
         public void M5C_cancels_the_outpatient_settlement()
         {
             string bill = NewBill();
