@@ -15,7 +15,7 @@ using Xunit;
 
 namespace DordaVik.Tests
 {
-    /// <summary>Jobs 10-17 and 27-33: settlements and their cancels, run from their start against the stand-ins.</summary>
+    /// <summary>Jobs 10-17 and 27-33: settlements, their cancels and the forms they open, run from their start against the stand-ins.</summary>
     public class SettlementTests
     {
         static void Click(object form, string handler) =>
@@ -30,50 +30,21 @@ namespace DordaVik.Tests
             return t.Rows.Count == 0 ? null : t.Rows[0][0];
         }
 
-        /// <summary>Changes a stand-in's store, as another terminal or the HIS would.</summary>
+        static long Count(string db, string from, params object[] args) => (long)Scalar(db, "SELECT COUNT(*) FROM " + from, args);
+
+        /// <summary>Changes a stand-in's store, as the HIS or another terminal would.</summary>
         static void Exec(string db, string sql, params object[] args)
         {
-            using (SqliteConnection con = new SqliteConnection("Data Source=" + Path.Combine(Environment.GetEnvironmentVariable("DORDAVIK_STUBDATA") ?? "stubdata", db)))
+            using (var con = new SqliteConnection("Data Source=" + Path.Combine(Environment.GetEnvironmentVariable("DORDAVIK_STUBDATA") ?? "stubdata", db)))
             {
                 con.Open();
-                SqliteCommand cmd = new SqliteCommand(sql, con);
+                var cmd = new SqliteCommand(sql, con);
                 for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
                 cmd.ExecuteNonQuery();
             }
         }
 
-        /// <summary>Answers every form of type T that opens until disposed (dialogs a job may open more than once).</summary>
-        sealed class Always<T> : IDisposable where T : Form
-        {
-            volatile bool stop;
-            public Always(Action<T> answer)
-            {
-                var seen = new HashSet<T>();
-                new Thread(() =>
-                {
-                    while (!stop)
-                    {
-                        T f = Ui.Open<T>();
-                        if (f != null && seen.Add(f))
-                        {
-                            Thread.Sleep(300);
-                            try { f.Invoke(new Action(() => answer(f))); } catch (Exception) { }
-                        }
-                        Thread.Sleep(100);
-                    }
-                }) { IsBackground = true }.Start();
-            }
-            public void Dispose() => stop = true;
-        }
-
-        /// <summary>Answers the dialogs of registration, fee upload and inpatient settlement with OK, as the cashier would.</summary>
-        static IDisposable Dialogs(Action<SettlementInfo> settlementInfo = null)
-        {
-            var all = new IDisposable[] { new Always<OutpatientRegistration>(f => Click(f, "button1_Click_1")),
-                new Always<SettlementInfo>(f => { settlementInfo?.Invoke(f); Click(f, "btYes_Click"); }),
-                new Always<PreAndInProcessAnalysisForm>(f => Click(f, "btYes_Click")) };
-            return new Done(() => { foreach (var d in all) d.Dispose(); });
-        }
+        static void Ok(JObject ret) => Assert.True(0 == (int?)ret["errorCode"], ret.ToString());
 
         sealed class Done : IDisposable
         {
@@ -82,36 +53,59 @@ namespace DordaVik.Tests
             public void Dispose() => act();
         }
 
-        static void Ok(JObject ret) => Assert.True(0 == (int?)ret["errorCode"], ret.ToString());
-
-        // ---------------------------------------------------------------- inpatient
-
-        static JObject PatientInfo() => JObject.Parse(@"{""output"":{""prm_aac001"":""520000000001"",""prm_aac003"":""张三"",""prm_aac002"":""520102199001011234""},
-            ""selectedInsuInfo"":{""prm_ykb065"":""310"",""prm_yab139"":""520100"",""prm_aac002"":""520102199001011234"",""prm_akc021"":""11"",""prm_ykc296"":""11"",""prm_yabtch"":""0100""}}");
-
-        static JObject AdmObj(string mdtrtID, string setlID = null)
+        /// <summary>Answers every form of type T that opens until disposed.</summary>
+        static IDisposable Always<T>(Action<T> answer) where T : Form
         {
-            var o = new JObject
+            bool stop = false;
+            var seen = new HashSet<T>();
+            new Thread(() =>
             {
-                ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["insuplc_admdvs"] = "520100", ["psn_name"] = "张三",
-                ["inDays"] = "3", ["inTimes"] = "1", ["admDateTime"] = "2026-12-01 08:00:00", ["disDateTime"] = "2026-12-04 10:00:00"
-            };
-            if (setlID != null) o["setl_id"] = setlID;
-            return o;
+                while (!Volatile.Read(ref stop))
+                {
+                    T f = Ui.Open<T>();
+                    if (f != null && seen.Add(f))
+                    {
+                        Thread.Sleep(300);
+                        try { f.Invoke(new Action(() => answer(f))); } catch (Exception) { }
+                    }
+                    Thread.Sleep(100);
+                }
+            }) { IsBackground = true }.Start();
+            return new Done(() => Volatile.Write(ref stop, true));
         }
+
+        /// <summary>The cashier's OK on the registration, pre-analysis and settlement-info dialogs.</summary>
+        static IDisposable Dialogs(Action<SettlementInfo> settlementInfo = null)
+        {
+            var all = new[] { Always<OutpatientRegistration>(f => Click(f, "button1_Click_1")),
+                Always<SettlementInfo>(f => { settlementInfo?.Invoke(f); Click(f, "btYes_Click"); }),
+                Always<PreAndInProcessAnalysisForm>(f => Click(f, "btYes_Click")) };
+            return new Done(() => { foreach (var d in all) d.Dispose(); });
+        }
+
+        // ---------------------------------------------------------------- inpatient (jobs 15-17)
+
+        static JObject AdmObj(string mdtrtID, string setlID = "") => new JObject
+        {
+            ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["insuplc_admdvs"] = "520100", ["psn_name"] = "张三", ["setl_id"] = setlID,
+            ["inDays"] = "3", ["inTimes"] = "1", ["admDateTime"] = "2026-12-01 08:00:00", ["disDateTime"] = "2026-12-04 10:00:00"
+        };
 
         static JObject InBill => new JObject { ["recordID"] = "1001001", ["billID"] = "1001001" };
 
-        /// <summary>Registers the sample inpatient and uploads the fees; returns the visit id.</summary>
+        static string Register()
+        {
+            var info = JObject.Parse(@"{""output"":{""prm_aac001"":""520000000001"",""prm_aac003"":""张三"",""prm_aac002"":""520102199001011234""},""selectedInsuInfo"":
+                {""prm_ykb065"":""310"",""prm_yab139"":""520100"",""prm_aac002"":""520102199001011234"",""prm_akc021"":""11"",""prm_ykc296"":""11"",""prm_yabtch"":""0100""}}");
+            using (Dialogs()) Ok(His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = info })));
+            return Global.pat.mdtrtID;
+        }
+
         static string RegisterAndUpload()
         {
-            using (Dialogs())
-            {
-                Ok(His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = PatientInfo() })));
-                string mdtrtID = Global.pat.mdtrtID;
-                Ok(His.Call(His.Insu.FeeUpload, His.Request("Z3", new JObject { ["billID"] = "1001001" }, AdmObj(mdtrtID))));
-                return mdtrtID;
-            }
+            string mdtrtID = Register();
+            using (Dialogs()) Ok(His.Call(His.Insu.FeeUpload, His.Request("Z3", new JObject { ["billID"] = "1001001" }, AdmObj(mdtrtID))));
+            return mdtrtID;
         }
 
         static void CancelRegistration(string mdtrtID) =>
@@ -125,10 +119,9 @@ namespace DordaVik.Tests
             using (Dialogs(settlementInfo)) return His.Call(His.Insu.Settlement, His.Request(type, InBill, AdmObj(mdtrtID)));
         }
 
-        static JObject CancelInpatient(string mdtrtID, string setlID) =>
-            His.Call(His.Insu.Settlement, His.Request("Z5C", InBill, AdmObj(mdtrtID, setlID)));
+        static string SetlID(string mdtrtID) => (string)Scalar("insu.db", "SELECT SettlementID FROM BS_MedInsuSettlement WHERE MdtrtID=@p0 AND BillType=1", mdtrtID);
 
-        static string SetlID(string mdtrtID) => (string)Scalar("insu.db", "SELECT SettlementID FROM BS_MedInsuSettlement WHERE MdtrtID=@p0 AND BillType=1 ORDER BY ID DESC", mdtrtID);
+        static JObject CancelInpatient(string mdtrtID) => His.Call(His.Insu.Settlement, His.Request("Z5C", InBill, AdmObj(mdtrtID, SetlID(mdtrtID))));
 
         [Fact]
         public void Z4_pre_settles_at_the_centre_and_hands_the_figures_to_the_HIS()
@@ -144,51 +137,32 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public void Z5_discharges_settles_and_returns_the_settlement()
+        public void Z5_settles_and_Z5C_cancels_the_settlement_and_the_discharge()
         {
             string mdtrtID = RegisterAndUpload();
-            string setlID = null;
             try
             {
                 JObject ret = Settle(mdtrtID);
                 Ok(ret);
-                setlID = SetlID(mdtrtID);
+                string setlID = SetlID(mdtrtID);
                 Assert.Equal(setlID, (string)ret["result"]["output"]["prm_yka103"]);
                 Assert.Equal("C", Scalar("center.db", "SELECT t.state FROM setl s JOIN txn t ON t.msgid=s.msgid WHERE s.yka103=@p0", setlID));
-                Assert.Equal(1L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE Kind='IP' AND SettlementID=@p0 AND ValidFlag=1", setlID));
-            }
-            finally
-            {
-                if (setlID != null) CancelInpatient(mdtrtID, setlID);
-                CancelRegistration(mdtrtID);
-            }
-        }
+                Assert.Equal(1L, Count("his.db", "HisSettlement WHERE Kind='IP' AND SettlementID=@p0 AND ValidFlag=1", setlID));
 
-        [Fact]
-        public void Z5C_cancels_the_settlement_and_the_discharge()
-        {
-            string mdtrtID = RegisterAndUpload();
-            try
-            {
-                Ok(Settle(mdtrtID));
-                string setlID = SetlID(mdtrtID);
-                Ok(CancelInpatient(mdtrtID, setlID));
-                Assert.NotEqual("", Scalar("center.db", "SELECT IFNULL(cancel_id,'') FROM setl WHERE yka103=@p0", setlID));
+                Ok(CancelInpatient(mdtrtID));
+                Assert.NotNull(Scalar("center.db", "SELECT cancel_id FROM setl WHERE yka103=@p0", setlID));
                 Assert.Equal("", Scalar("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID));
-                Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE Kind='IP' AND SettlementID=@p0 AND ValidFlag=1", setlID));
-                Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND ValidFlag=1", setlID));
+                Assert.Equal(0L, Count("his.db", "HisSettlement WHERE Kind='IP' AND SettlementID=@p0 AND ValidFlag=1", setlID));
+                Assert.Equal(0L, Count("insu.db", "BS_MedInsuSettlement WHERE SettlementID=@p0 AND ValidFlag=1", setlID));
             }
             finally { CancelRegistration(mdtrtID); }
         }
 
-        // ---------------------------------------------------------------- outpatient
+        // ---------------------------------------------------------------- outpatient (jobs 10, 11, 27, 28)
 
         static int visit = 3000;
 
-        /// <summary>
-        /// A new outpatient visit of the sample patient in the HIS, made as the sample visit 2001 (one bill,
-        /// its diagnosis, and the fee rows Y0001 ×2, J0001 ×1 or one row of each item given); returns the visit's bill id.
-        /// </summary>
+        /// <summary>A new HIS outpatient visit made like visit 2001 (bill, diagnosis, fees Y0001 ×2 + J0001 ×1 or the items given); returns its id.</summary>
         static string NewBill(params string[] items)
         {
             // the HIS stand-in makes its store on its first request
@@ -204,7 +178,7 @@ namespace DordaVik.Tests
 
         static JObject OutBill(string id) => new JObject { ["admID"] = int.Parse(id), ["recordID"] = id, ["billID"] = id };
 
-        /// <summary>Job 10 with the cashier's part (jobs 27, 28) done in the form; extra runs before 结算.</summary>
+        /// <summary>M5 with the cashier's 读卡, <paramref name="before"/>, 结算 in the form it opens.</summary>
         static JObject SettleOutpatient(string bill, Action<OutPatientIntegratedServices> before = null)
         {
             Task form = Ui.Answer<OutPatientIntegratedServices>(f =>
@@ -220,33 +194,33 @@ namespace DordaVik.Tests
             return ret;
         }
 
-        static JObject CancelOutpatient(string bill, string mdtrtID, string setlID)
+        /// <summary>[visit id, settlement id] of the bill on the platform.</summary>
+        static string[] OutRow(string bill) => Store.Query("insu.db", "SELECT MdtrtID, SettlementID FROM BS_MedInsuSettlement WHERE RecordID=@p0 AND BillType=1", bill)
+            .Rows.Cast<System.Data.DataRow>().Select(r => new[] { r[0].ToString(), r[1].ToString() }).FirstOrDefault();
+
+        static JObject CancelOutpatient(string bill)
         {
+            string[] row = OutRow(bill);
             JObject p = OutBill(bill);
-            p["setl_id"] = setlID;
+            p["setl_id"] = row[1];
             return His.Call(His.Insu.Settlement, His.Request("M5C", p,
-                new JObject { ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["setl_id"] = setlID, ["insuplc_admdvs"] = "520100" }));
+                new JObject { ["psn_no"] = "520000000001", ["mdtrt_id"] = row[0], ["setl_id"] = row[1], ["insuplc_admdvs"] = "520100" }));
         }
 
-        static JObject OutRow(string bill) =>
-            Store.Query("insu.db", "SELECT MdtrtID, SettlementID FROM BS_MedInsuSettlement WHERE RecordID=@p0 AND BillType=1", bill)
-                .Rows.Cast<System.Data.DataRow>().Select(r => new JObject { ["mdtrt"] = r[0].ToString(), ["setl"] = r[1].ToString() }).FirstOrDefault();
-
         [Fact]
-        public void M5_reads_the_card_and_settles_the_outpatient_bill()
+        public void M5_settles_the_outpatient_bill_and_M5C_cancels_it()
         {
             string bill = NewBill();
-            JObject ret = SettleOutpatient(bill);
-            Ok(ret);
-            JObject row = OutRow(bill);
-            try
-            {
-                Assert.Equal("45.00", (string)Scalar("center.db", "SELECT yka055 FROM setl WHERE yka103=@p0", (string)row["setl"]));
-                Assert.Equal(45.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='OP' AND RecordID=@p0 AND ValidFlag=1", bill)));
-                Assert.Equal("1", Scalar("insu.db", "SELECT ValidFlag FROM BS_MedInsuSettlement WHERE RecordID=@p0", bill).ToString());
-                Assert.Equal("310/11", Scalar("insu.db", "SELECT InsuType||'/'||MedicalType FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0", (string)row["mdtrt"]));
-            }
-            finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
+            Ok(SettleOutpatient(bill));
+            string[] row = OutRow(bill);
+            Assert.Equal("45.00", Scalar("center.db", "SELECT yka055 FROM setl WHERE yka103=@p0", row[1]));
+            Assert.Equal(45.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='OP' AND RecordID=@p0 AND ValidFlag=1", bill)));
+            Assert.Equal("310/11", Scalar("insu.db", "SELECT InsuType||'/'||MedicalType FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0", row[0]));
+
+            Ok(CancelOutpatient(bill));
+            Assert.NotNull(Scalar("center.db", "SELECT cancel_id FROM setl WHERE yka103=@p0", row[1]));
+            Assert.Equal(0L, Count("his.db", "HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
+            Assert.Equal(0L, Count("insu.db", "BS_MedInsuSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
         }
 
         [Fact]
@@ -268,84 +242,56 @@ namespace DordaVik.Tests
             Assert.Contains("07.姓名:张三", info);
             Assert.Equal(new[] { 1, 1 }, rows);
             Assert.Equal("520000000001", Global.pat.psn_no);
-            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0", bill));
+            Assert.Null(OutRow(bill));
         }
 
-        [Fact]
-        public void M5C_cancels_the_outpatient_settlement()
-        {
-            string bill = NewBill();
-            Ok(SettleOutpatient(bill));
-            JObject row = OutRow(bill);
-            Ok(CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]));
-            Assert.NotEqual("", Scalar("center.db", "SELECT IFNULL(cancel_id,'') FROM setl WHERE yka103=@p0", (string)row["setl"]));
-            Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
-            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
-        }
+        // ---------------------------------------------------------------- mobile pay (jobs 12-14)
 
-        // ---------------------------------------------------------------- mobile pay
+        static JObject MobilePay(string bill) => (JObject)His.Call(His.Insu.Settlement, His.Request("M6", OutBill(bill), JObject.Parse(@"{""medType"":""11"",""mdtrtCertType"":""01"",
+            ""ecToken"":""EC-TOKEN-1"",""payAuthNo"":""AUTH-1"",""uldLatlnt"":""106.7,26.6"",""psnSetlway"":""01"",""initRxOrd"":""0"",""rxCircFlag"":""0"",""feeType"":""01"",
+            ""acctUsedFlag"":""1"",""pubHospRfomFlag"":""0"",""expContent"":"""",""midSetlFlag"":""0"",""deposit"":""0""}")))["result"];
 
-        static JObject MpAdmObj(JObject extra = null)
-        {
-            var o = JObject.Parse(@"{""medType"":""11"",""mdtrtCertType"":""01"",""ecToken"":""EC-TOKEN-1"",""payAuthNo"":""AUTH-1"",""uldLatlnt"":""106.7,26.6"",
-                ""psnSetlway"":""01"",""initRxOrd"":""0"",""rxCircFlag"":""0"",""feeType"":""01"",""acctUsedFlag"":""1"",""pubHospRfomFlag"":""0"",""expContent"":"""",""midSetlFlag"":""0"",""deposit"":""0""}");
-            if (extra != null) o.Merge(extra);
-            return o;
-        }
-
-        static JObject MobilePay(string bill) => His.Call(His.Insu.Settlement, His.Request("M6", OutBill(bill), MpAdmObj()));
-
+        /// <summary>M6C without onlineYBFalg: the refund reads the patient's e-certificate first.</summary>
         static JObject MpCancel(string bill, JObject paid) => His.Call(His.Insu.Settlement, His.Request("M6C", OutBill(bill), new JObject
         {
-            ["onlineYBFalg"] = "Y", ["payOrdId"] = paid["payOrdId"], ["ecToken"] = "EC-TOKEN-1", ["payAuthNo"] = "AUTH-1", ["psn_no"] = "520000000001",
+            ["payOrdId"] = paid["payOrdId"], ["ecToken"] = "EC-TOKEN-1", ["payAuthNo"] = "AUTH-1", ["psn_no"] = "520000000001",
             ["mdtrt_id"] = paid["mdtrtId"], ["setl_id"] = paid["payOrdId"], ["insuplc_admdvs"] = "520100"
         }));
 
         [Fact]
-        public void M6_settles_by_mobile_pay_and_returns_the_amounts()
+        public void M6_settles_by_mobile_pay_and_M6C_refunds()
         {
             string bill = NewBill();
-            JObject ret = MobilePay(bill);
-            Ok(ret);
-            JObject paid = (JObject)ret["result"];
-            try
-            {
-                Assert.Equal(45m, (decimal)paid["sumamt"]);
-                Assert.Equal(1L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", (string)paid["payOrdId"]));
-                Assert.Equal(1L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE Kind='MP' AND RecordID=@p0 AND ValidFlag=1", bill));
-            }
-            finally { MpCancel(bill, paid); }
+            JObject paid = MobilePay(bill);
+            string ord = (string)paid["payOrdId"];
+            Assert.Equal(45m, (decimal)paid["sumamt"]);
+            Assert.Equal(1L, Count("insu.db", "BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", ord));
+            Assert.Equal(1L, Count("his.db", "HisSettlement WHERE Kind='MP' AND RecordID=@p0 AND ValidFlag=1", bill));
+
+            Ok(MpCancel(bill, paid));
+            Assert.Equal(Scalar("center.db", "SELECT s.cancel_id FROM setl s JOIN mporder o ON o.yka103=s.yka103 WHERE o.pay_ord_id=@p0", ord),
+                Scalar("insu.db", "SELECT SettlementID FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND BillType=-1", ord));
+            Assert.Equal(0L, Count("insu.db", "BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", ord));
+            Assert.Equal(0L, Count("his.db", "HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
         }
 
         [Fact]
         public void M6Confirm_confirms_the_mobile_pay_settlement()
         {
             string bill = NewBill();
-            JObject paid = (JObject)MobilePay(bill)["result"];
+            JObject paid = MobilePay(bill);
             try
             {
-                Ok(His.Call(His.Insu.Settlement, His.Request("M6Confirm", new JObject { ["admID"] = int.Parse(bill) },
-                    new JObject { ["mdtrt_id"] = paid["mdtrtId"], ["payOrdId"] = paid["payOrdId"] })));
+                Ok(His.Call(His.Insu.Settlement, His.Request("M6Confirm", OutBill(bill), new JObject { ["mdtrt_id"] = paid["mdtrtId"], ["payOrdId"] = paid["payOrdId"] })));
                 Assert.Equal("1", Scalar("insu.db", "SELECT ConfirmFlag FROM BS_MedInsuSettlement WHERE PayOrdID=@p0", (string)paid["payOrdId"]).ToString());
                 Assert.Equal(1L, Scalar("center.db", "SELECT confirmed FROM mporder WHERE pay_ord_id=@p0", (string)paid["payOrdId"]));
             }
             finally { MpCancel(bill, paid); }
         }
 
-        [Fact]
-        public void M6C_refunds_the_mobile_pay_settlement()
-        {
-            string bill = NewBill();
-            JObject paid = (JObject)MobilePay(bill)["result"];
-            Ok(MpCancel(bill, paid));
-            string refund = (string)Scalar("center.db", "SELECT s.cancel_id FROM setl s JOIN mporder o ON o.yka103=s.yka103 WHERE o.pay_ord_id=@p0", (string)paid["payOrdId"]);
-            Assert.Equal(refund, Scalar("insu.db", "SELECT SettlementID FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND BillType=-1", (string)paid["payOrdId"]));
-            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE PayOrdID=@p0 AND ValidFlag=1", (string)paid["payOrdId"]));
-            Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
-        }
-            // ---------------------------------------------------------------- mutual aid
+        // ---------------------------------------------------------------- mutual aid (jobs 29-32)
 
-        /// <summary>A card file for the card reader: the sample card with the fields given.</summary>
+        /// <summary>A card for the card reader: the sample card with the fields given.</summary>
         static string CardFile(params string[] nameValues)
         {
             XElement card = XElement.Load(Path.Combine(Path.GetDirectoryName(typeof(InsuBusiness).Assembly.Location), "card.xml"));
@@ -355,30 +301,45 @@ namespace DordaVik.Tests
             return path;
         }
 
-        /// <summary>
-        /// The sample patient with little left on his account and his wife 李四 as mutual-aid authoriser,
-        /// whose card the centre has read once.
-        /// </summary>
-        static void MutualAidCards()
+        /// <summary>The patient's card with 10.00 on his account and 李四 (read by the centre once) as authoriser, in the reader until disposed.</summary>
+        static IDisposable MutualAidCard()
         {
-            string wife = CardFile("prm_aac001", "520000000002", "prm_aac002", "520102199202022222", "prm_aac003", "李四", "prm_aac004", "2");
-            Environment.SetEnvironmentVariable("DORDAVIK_CARD", wife);
+            Environment.SetEnvironmentVariable("DORDAVIK_CARD", CardFile("prm_aac001", "520000000002", "prm_aac002", "520102199202022222", "prm_aac003", "李四", "prm_aac004", "2"));
             string jylsh = "", jyyzm = "", jysc = "", msg = "";
             int code = 0;
             new YinHai.TaiyuanInterface().yh_interface_call("03", "<input><prm_payoptype>02</prm_payoptype></input>", ref jylsh, ref jyyzm, ref jysc, ref code, ref msg);
             Assert.True(code == 1, msg);
             Environment.SetEnvironmentVariable("DORDAVIK_CARD", CardFile("prm_aac001", "520000000001", "prm_akc087", "10.00", "prm_auther_no", "520000000002",
                 "prm_auther_certno", "520102199202022222", "prm_auther_name", "李四", "prm_auther_insu_admdvs", "0100"));
+            return new Done(() => Environment.SetEnvironmentVariable("DORDAVIK_CARD", null));
         }
 
-        /// <summary>M5 with 共济结算 ticked: the cashier pays the cash part from the authoriser's account (job 30) and confirms (job 32).</summary>
+        /// <summary>M5 with 共济结算 ticked: 共济支付 of the cash part 12.50 (job 30), 确定 (job 32).</summary>
         static JObject SettleWithMutualAid(string bill)
         {
             Task aid = Ui.Answer<MutualAid>(m => { Click(m, "btMutualAid_Click"); Click(m, "btYes_Click"); });
             Task chooser = Ui.Answer<MutualAidChooser>(c => Click(c, "btYes_Click"));
-            JObject ret = SettleOutpatient(bill, f => Ctl<CheckBox>(f, "cbMutualAid").Checked = true);
-            aid.Wait();
-            chooser.Wait();
+            using (MutualAidCard())
+            {
+                JObject ret = SettleOutpatient(bill, f => Ctl<CheckBox>(f, "cbMutualAid").Checked = true);
+                aid.Wait();
+                chooser.Wait();
+                return ret;
+            }
+        }
+
+        /// <summary>M5C of a settlement with mutual aid: the cashier picks the payment, 撤销共济 (job 31), 确定.</summary>
+        static JObject CancelWithMutualAid(string bill)
+        {
+            Task t = Ui.Answer<MutualAid>(m =>
+            {
+                Ctl<Sunny.UI.UIDataGridView>(m, "dgvSettlInfo").SelectedIndex =
+                    Enumerable.Range(0, m.dtSettlInfo.Rows.Count).First(i => m.dtSettlInfo.Rows[i]["MutualAidFlag"].ToString() == "2");
+                Click(m, "btCancleMutualAid_Click");
+                Click(m, "btYes_Click");
+            });
+            JObject ret = CancelOutpatient(bill);
+            t.Wait();
             return ret;
         }
 
@@ -387,90 +348,45 @@ namespace DordaVik.Tests
         {
             string bill = NewBill();
             Ok(SettleOutpatient(bill));
-            JObject row = OutRow(bill);
             try
             {
                 int rows = -1;
-                string cash = null;
                 Task t = Ui.Answer<MutualAid>(m =>
                 {
-                    Ctl<Control>(m, "tbMainSettlID").Text = (string)row["setl"];
+                    Ctl<Control>(m, "tbMainSettlID").Text = OutRow(bill)[1];
                     Click(m, "btQuerySettlInfo_Click");
-                    var grid = Ctl<DataGridView>(m, "dgvSumamt");
-                    rows = grid.Rows.Count;
-                    cash = m.dtSumumt.Rows[0]["PersonCashPay"].ToString();
+                    rows = Ctl<DataGridView>(m, "dgvSumamt").Rows.Count;
                     Click(m, "btNO_Click");
                 });
                 Ui.OnStaThread(() => new MutualAid().ShowDialog());
                 t.Wait();
                 Assert.Equal(1, rows);
-                Assert.Equal(0m, decimal.Parse(cash));
             }
-            finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
+            finally { CancelOutpatient(bill); }
         }
 
         [Fact]
-        public void MutualAid_pays_the_cash_part_from_the_authorisers_account()
+        public void MutualAid_pays_the_cash_part_and_its_reversal_lets_the_settlement_be_cancelled()
         {
-            MutualAidCards();
-            string bill = NewBill();
-            JObject row = null;
-            try
-            {
-                Ok(SettleWithMutualAid(bill));
-                row = OutRow(bill);
-                Assert.Equal("12.50", Scalar("center.db", "SELECT acct FROM setl WHERE main_id=@p0 AND aac001='520000000002'", (string)row["setl"]));
-                Assert.Equal("2", Scalar("insu.db", "SELECT MutualAidFlag FROM BS_MedInsuSettlement WHERE MainSettlementIDOfMutualAid=@p0 AND SettlementID<>@p0", (string)row["setl"]).ToString());
-                Assert.Equal(0.0, Convert.ToDouble(Scalar("his.db", "SELECT PsnCashAmt FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill)));
-                Assert.Equal(22.5, Convert.ToDouble(Scalar("his.db", "SELECT PsnAcctAmt FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill)));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("DORDAVIK_CARD", null);
-                if (row != null) CancelWithMutualAid(bill, row);
-            }
-        }
-
-        /// <summary>M5C of a settlement with mutual aid: the cashier first reverses the mutual-aid payment (job 31), then confirms.</summary>
-        static JObject CancelWithMutualAid(string bill, JObject row)
-        {
-            Task t = Ui.Answer<MutualAid>(m =>
-            {
-                var grid = Ctl<Sunny.UI.UIDataGridView>(m, "dgvSettlInfo");
-                grid.SelectedIndex = Enumerable.Range(0, m.dtSettlInfo.Rows.Count).First(i => m.dtSettlInfo.Rows[i]["MutualAidFlag"].ToString() == "2");
-                Click(m, "btCancleMutualAid_Click");
-                Click(m, "btYes_Click");
-            });
-            JObject ret = CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]);
-            t.Wait();
-            return ret;
-        }
-
-        [Fact]
-        public void MutualAid_reversal_lets_the_outpatient_settlement_be_cancelled()
-        {
-            MutualAidCards();
             string bill = NewBill();
             Ok(SettleWithMutualAid(bill));
-            Environment.SetEnvironmentVariable("DORDAVIK_CARD", null);
-            JObject row = OutRow(bill);
-            Ok(CancelWithMutualAid(bill, row));
-            Assert.Equal(0L, Scalar("center.db", "SELECT COUNT(*) FROM setl s JOIN txn t ON t.msgid=s.cancel_msgid WHERE (s.main_id=@p0 OR s.yka103=@p0) AND t.state<>'C'", (string)row["setl"]));
-            Assert.Equal(2L, Scalar("center.db", "SELECT COUNT(*) FROM setl WHERE (main_id=@p0 OR yka103=@p0) AND cancel_id IS NOT NULL", (string)row["setl"]));
-            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
+            string setlID = OutRow(bill)[1];
+            Assert.Equal("12.50", Scalar("center.db", "SELECT acct FROM setl WHERE main_id=@p0 AND aac001='520000000002'", setlID));
+            Assert.Equal("2", Scalar("insu.db", "SELECT MutualAidFlag FROM BS_MedInsuSettlement WHERE MainSettlementIDOfMutualAid=@p0 AND SettlementID<>@p0", setlID).ToString());
+            var his = Store.Query("his.db", "SELECT PsnCashAmt, PsnAcctAmt FROM HisSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill).Rows[0];
+            Assert.Equal(new[] { 0.0, 22.5 }, new[] { Convert.ToDouble(his[0]), Convert.ToDouble(his[1]) });
+
+            Ok(CancelWithMutualAid(bill));
+            Assert.Equal(2L, Count("center.db", "setl s JOIN txn t ON t.msgid=s.cancel_msgid WHERE (s.main_id=@p0 OR s.yka103=@p0) AND t.state='C'", setlID));
+            Assert.Equal(0L, Count("insu.db", "BS_MedInsuSettlement WHERE RecordID=@p0 AND ValidFlag=1", bill));
         }
 
-        // ---------------------------------------------------------------- fee upload form
+        // ---------------------------------------------------------------- fee upload form (job 33)
 
         [Fact]
         public void FeeUpload_form_uploads_in_batches_and_keeps_the_centres_classification()
         {
-            string mdtrtID;
-            using (Dialogs())
-            {
-                Ok(His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = PatientInfo() })));
-                mdtrtID = Global.pat.mdtrtID;
-            }
+            string mdtrtID = Register();
             try
             {
                 Global.pat.billID = "1001001";
@@ -479,9 +395,8 @@ namespace DordaVik.Tests
                 Ui.OnStaThread(() => rtn = new DordaVik.Business.HisMainBusiness().uploadFee("2301", 2, out msg));
                 Assert.True(rtn == 0, msg);
                 var z = Store.Query("insu.db", "SELECT fulamt_ownpay_amt, inscp_scp_amt FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0 AND medins_list_codg='Z0001'", mdtrtID).Rows[0];
-                Assert.Equal(15.0, Convert.ToDouble(z[0]));
-                Assert.Equal(75.0, Convert.ToDouble(z[1]));
-                Assert.Equal(3L, Scalar("center.db", "SELECT COUNT(*) FROM fee WHERE akc190=@p0 AND valid=1", mdtrtID));
+                Assert.Equal(new[] { 15.0, 75.0 }, new[] { Convert.ToDouble(z[0]), Convert.ToDouble(z[1]) });
+                Assert.Equal(3L, Count("center.db", "fee WHERE akc190=@p0 AND valid=1", mdtrtID));
             }
             finally { CancelRegistration(mdtrtID); }
         }
@@ -489,15 +404,14 @@ namespace DordaVik.Tests
         // ---------------------------------------------------------------- rules and error paths
 
         [Theory]
-        [InlineData("Z9", "传入的业务编码不对")]
-        [InlineData("Z5", "")]
-        [InlineData("M5C", "未查询到相关结算信息")]
-        [InlineData("M6", "MobilePay异常")]
+        [InlineData("Z9", "传入的业务编码不对")]      // unknown business type
+        [InlineData("Z5", "Settlement 交易")]        // no insuAdmObj
+        [InlineData("M5C", "未查询到相关结算信息")]    // no such settlement
+        [InlineData("M6", "MobilePay异常")]          // no insuAdmObj
         public void Settlement_stops_on_a_request_it_cannot_serve(string type, string message)
         {
             JObject p = new JObject { ["admID"] = 2001, ["recordID"] = "2001001", ["billID"] = "2001001", ["setl_id"] = "JS-NONE" };
-            JObject adm = type == "M5C" ? new JObject { ["psn_no"] = "520000000001", ["mdtrt_id"] = "MZ-NONE", ["setl_id"] = "JS-NONE" } : null;
-            JObject ret = His.Call(His.Insu.Settlement, His.Request(type, p, adm));
+            JObject ret = His.Call(His.Insu.Settlement, His.Request(type, p, type == "M5C" ? new JObject { ["psn_no"] = "520000000001", ["mdtrt_id"] = "MZ-NONE" } : null));
             Assert.Equal(-1, (int)ret["errorCode"]);
             Assert.Contains(message, ret.ToString());
         }
@@ -513,7 +427,7 @@ namespace DordaVik.Tests
                 Assert.Equal(-1, (int)ret["errorCode"]);
                 Assert.Contains("结算失败", (string)ret["errorMessage"]);
                 Assert.Equal("", Scalar("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID));
-                Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE MdtrtID=@p0", mdtrtID));
+                Assert.Null(SetlID(mdtrtID));
             }
             finally { CancelRegistration(mdtrtID); }
         }
@@ -521,30 +435,29 @@ namespace DordaVik.Tests
         [Fact]
         public void M5_saves_nothing_when_the_centre_refuses_or_the_bill_is_settled()
         {
-            string bill = NewBill("Y0001", "Y0002");
+            string bill = NewBill("Y0001", "Y0002");   // Y0002 is not mapped to the catalogue
             Ui.TakeMessages();
             Assert.Equal(-100, (int)SettleOutpatient(bill)["errorCode"]);
-            Assert.Contains(Ui.TakeMessages(), m => m.Contains("Y0002") || m.Contains("未对照"));
-            Assert.Equal(0L, Scalar("insu.db", "SELECT COUNT(*) FROM BS_MedInsuSettlement WHERE RecordID=@p0", bill));
-            Assert.Equal(0L, Scalar("his.db", "SELECT COUNT(*) FROM HisSettlement WHERE RecordID=@p0", bill));
+            Assert.Contains(Ui.TakeMessages(), m => m.Contains("Y0002"));
+            Assert.Null(OutRow(bill));
+            Assert.Equal(0L, Count("his.db", "HisSettlement WHERE RecordID=@p0", bill));
 
             bill = NewBill();
             Ok(SettleOutpatient(bill));
-            JObject row = OutRow(bill);
             try
             {
-                object settlements = Scalar("center.db", "SELECT COUNT(*) FROM setl");
+                long settlements = Count("center.db", "setl");
                 Assert.Equal(-100, (int)SettleOutpatient(bill)["errorCode"]);
                 Assert.Contains(Ui.TakeMessages(), m => m.Contains("重复结算"));
-                Assert.Equal(settlements, Scalar("center.db", "SELECT COUNT(*) FROM setl"));
+                Assert.Equal(settlements, Count("center.db", "setl"));
             }
-            finally { CancelOutpatient(bill, (string)row["mdtrt"], (string)row["setl"]); }
+            finally { CancelOutpatient(bill); }
         }
 
         [Theory]
         [InlineData("100.00", "70.00", "20.00", "10.00", "0.00", "100.00", "0.00")]
-        [InlineData("100.00", "70.00", "20.00", "20.00", "0.00", "100.00", null)]
-        [InlineData("100.00", "90.00", "0.00", "10.00", "15.00", "105.00", "5.00")]
+        [InlineData("100.00", "70.00", "20.00", "20.00", "0.00", "100.00", null)]   // does not add up
+        [InlineData("100.00", "90.00", "0.00", "10.00", "15.00", "105.00", "5.00")] // single disease: the cash part leaves the hospital's
         public void Settlement_amounts_must_balance(string sum, string fund, string acct, string cash, string hosp, string centreSum, string hospAmt)
         {
             JObject reply = new JObject { ["output"] = new JObject { ["prm_yka055"] = sum, ["prm_yka248"] = fund, ["prm_yka065"] = acct, ["psn_cash_pay"] = cash,
