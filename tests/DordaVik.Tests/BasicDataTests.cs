@@ -262,12 +262,6 @@ namespace DordaVik.Tests
             string[] allMsg = null, unmappedMsg = null;
             Open(f =>
             {
-                // Mono keeps ONE marshalling control for WindowsFormsSynchronizationContext, made on the first thread that
-                // used it (an earlier form's thread, ended by now), so the export's BackgroundWorker would never report
-                // back to this form's thread (.NET keeps one per thread); point it at this thread.
-                Control marshal = new Control();
-                IntPtr handle = marshal.Handle;
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, marshal);
                 Tab(f, 2);
                 Click(f, "btnExport_Click");
                 allMsg = AwaitMessages();

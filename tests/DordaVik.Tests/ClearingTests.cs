@@ -92,7 +92,7 @@ namespace DordaVik.Tests
                 f = Ui.Open<Clearing>();
                 if (f != null && !(bool)f.Invoke(new Func<bool>(() => Get<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex == 1))) f = null;
             }
-            f.Invoke(new Action(() => work(f)));
+            f.Invoke(new Action(() => { Ui.MarshalToThisThread(); work(f); }));
         });
 
         /// <summary>Opens 对账清算 as AgentFun CheckAndClearing does, lets the operator work on it, closes it.</summary>

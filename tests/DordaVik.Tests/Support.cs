@@ -96,13 +96,25 @@ namespace DordaVik.Tests
                     if (form != null)
                     {
                         Thread.Sleep(300);
-                        form.Invoke(new Action(() => act(form)));
+                        form.Invoke(new Action(() => { MarshalToThisThread(); act(form); }));
                         return;
                     }
                     Thread.Sleep(100);
                 }
                 throw new TimeoutException(typeof(T).Name + " did not open");
             });
+        }
+
+        /// <summary>
+        /// Mono keeps ONE marshalling control for WindowsFormsSynchronizationContext, made on the first thread that
+        /// used it (an earlier form's thread, ended by now), so a BackgroundWorker of a later form would never report
+        /// back to that form's thread (.NET keeps one per thread): point it at the calling form's thread.
+        /// </summary>
+        public static void MarshalToThisThread()
+        {
+            Control marshal = new Control();
+            IntPtr handle = marshal.Handle;
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, marshal);
         }
 
         public static T Open<T>() where T : Form
