@@ -309,7 +309,9 @@ namespace DordaVik.Tests
             int code = 0;
             new YinHai.TaiyuanInterface().yh_interface_call("03", "<input><prm_payoptype>02</prm_payoptype></input>", ref jylsh, ref jyyzm, ref jysc, ref code, ref msg);
             Assert.True(code == 1, msg);
-            Environment.SetEnvironmentVariable("DORDAVIK_CARD", CardFile("prm_aac001", "520000000001", "prm_akc087", "10.00", "prm_auther_no", "520000000002",
+            // 10.00 left on the account, whatever other settlements of the run have taken from it.
+            double paid = Convert.ToDouble(Scalar("center.db", "SELECT IFNULL(SUM(acct),0) FROM setl s WHERE aac001='520000000001' AND " + YinHai.Store.ValidSetl));
+            Environment.SetEnvironmentVariable("DORDAVIK_CARD", CardFile("prm_aac001", "520000000001", "prm_akc087", (paid + 10).ToString("0.00"), "prm_auther_no", "520000000002",
                 "prm_auther_certno", "520102199202022222", "prm_auther_name", "李四", "prm_auther_insu_admdvs", "0100"));
             return new Done(() => Environment.SetEnvironmentVariable("DORDAVIK_CARD", null));
         }
