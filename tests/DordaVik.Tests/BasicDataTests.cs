@@ -13,6 +13,8 @@ using PTControl;
 using Sunny.UI;
 using Xunit;
 
+using static DordaVik.Tests.Ui;
+
 namespace DordaVik.Tests
 {
     /// <summary>
@@ -36,19 +38,15 @@ namespace DordaVik.Tests
             t.Wait();
         }
 
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-
         static object Run(object o, string method, params object[] args) => o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
-        static void Click(object o, string handler) => Run(o, handler, null, EventArgs.Empty);
-
-        static void Tab(BasicData f, int index) => F<TabControl>(f, "tcBasicData").SelectedIndex = index;
+        static void Tab(BasicData f, int index) => Field<TabControl>(f, "tcBasicData").SelectedIndex = index;
 
         /// <summary>The catalogue type on the query tab; a change runs the query.</summary>
         static void QueryType(BasicData f, int index)
         {
             Tab(f, 1);
-            F<UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = index;
+            Field<UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = index;
         }
 
         static string[] Column(DataGridView g, string column) => g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
@@ -71,9 +69,9 @@ namespace DordaVik.Tests
         static void Download(BasicData f, int itemType, string ver, bool auto = false)
         {
             Tab(f, 0);
-            F<UIRadioButtonGroup>(f, "rbgDownItemType_4").SelectedIndex = itemType;
-            F<UITextBox>(f, "tbVer_4").Text = ver;
-            F<UIRadioButton>(f, auto ? "rbAutoDown" : "rbSingleDown").Checked = true;
+            Field<UIRadioButtonGroup>(f, "rbgDownItemType_4").SelectedIndex = itemType;
+            Field<UITextBox>(f, "tbVer_4").Text = ver;
+            Field<UIRadioButton>(f, auto ? "rbAutoDown" : "rbSingleDown").Checked = true;
             Click(f, "btDownload_4_Click");
         }
 
@@ -97,9 +95,9 @@ namespace DordaVik.Tests
             Open(f =>
             {
                 QueryType(f, 0);
-                DataGridView g = F<DataGridView>(f, "dgvDirectoy");
+                DataGridView g = Field<DataGridView>(f, "dgvDirectoy");
                 page1 = Column(g, "Code");
-                total = F<UIPagination>(f, "pgDownload").TotalCount;
+                total = Field<UIPagination>(f, "pgDownload").TotalCount;
                 Run(f, "pgDownload_PageChanged", null, null, 2, 1);
                 page2 = Column(g, "Code");
             });
@@ -116,8 +114,8 @@ namespace DordaVik.Tests
                 QueryType(f, 2);
                 Task d = Ui.Answer<AddSingleDirectory>(a =>
                 {
-                    F<TextBox>(a, "tbCode").Text = "C14010000000001";
-                    F<TextBox>(a, "tbName").Text = "一次性输液器";
+                    Field<TextBox>(a, "tbCode").Text = "C14010000000001";
+                    Field<TextBox>(a, "tbName").Text = "一次性输液器";
                     Pick(a.dblkcbxCategory, "08");
                     Pick(a.dblkcbxChargeItemLevel, "02");
                     Click(a, "btnYes_Click");
@@ -127,9 +125,9 @@ namespace DordaVik.Tests
                 QueryType(f, 8);
                 Task s = Ui.Answer<AddSingleDictionary>(a =>
                 {
-                    F<TextBox>(a, "tbInsuCode").Text = "mdtrt_cert_type";
-                    F<TextBox>(a, "tbCode").Text = "02";
-                    F<TextBox>(a, "tbDescripts").Text = "居民身份证";
+                    Field<TextBox>(a, "tbInsuCode").Text = "mdtrt_cert_type";
+                    Field<TextBox>(a, "tbCode").Text = "02";
+                    Field<TextBox>(a, "tbDescripts").Text = "居民身份证";
                     Click(a, "btnYes_Click");
                 });
                 Click(f, "btAddDir_Click");
@@ -150,12 +148,12 @@ namespace DordaVik.Tests
             Open(f =>
             {
                 QueryType(f, 0);
-                Select(F<DataGridView>(f, "dgvDirectoy"), "Code", Ibuprofen);
+                Select(Field<DataGridView>(f, "dgvDirectoy"), "Code", Ibuprofen);
                 Task d = Ui.Answer<AddSingleDirectory>(a =>
                 {
-                    shownName = F<TextBox>(a, "tbName").Text;
+                    shownName = Field<TextBox>(a, "tbName").Text;
                     shownCategory = a.dblkcbxCategory.Text;
-                    F<TextBox>(a, "tbNote").Text = "限二级及以上医疗机构";
+                    Field<TextBox>(a, "tbNote").Text = "限二级及以上医疗机构";
                     Click(a, "btnYes_Click");
                 });
                 Click(f, "btEditDir_Click");
@@ -176,11 +174,11 @@ namespace DordaVik.Tests
             {
                 Download(f, 6, "0");
                 QueryType(f, 0);
-                Select(F<DataGridView>(f, "dgvDirectoy"), "Code", Ibuprofen);
+                Select(Field<DataGridView>(f, "dgvDirectoy"), "Code", Ibuprofen);
                 Click(f, "tsmShowAuxInfo_Click");
                 LimitPriceAndSelfpayPropInfo info = Application.OpenForms.OfType<LimitPriceAndSelfpayPropInfo>().Single();
-                ratios = Column(F<DataGridView>(info, "dgvSelfpayProp"), "SelfProportion");
-                codes = Column(F<DataGridView>(info, "dgvSelfpayProp"), "Code");
+                ratios = Column(Field<DataGridView>(info, "dgvSelfpayProp"), "SelfProportion");
+                codes = Column(Field<DataGridView>(info, "dgvSelfpayProp"), "Code");
                 info.Close();
             });
             Assert.Empty(Ui.TakeMessages());
@@ -195,13 +193,13 @@ namespace DordaVik.Tests
             Open(f =>
             {
                 Tab(f, 2);
-                DataGridView g = F<DataGridView>(f, "dgvHISDirectory");
+                DataGridView g = Field<DataGridView>(f, "dgvHISDirectory");
                 Func<string[]> rows = () => g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["itemCode"].Value + ":" + r.Cells["flag"].Value + ":" + r.Cells["insuCode"].Value).ToArray();
                 Click(f, "btnQueryHISDirectory_Click");
                 all = rows();
-                F<UIRadioButton>(f, "rbMaped").Checked = true;
+                Field<UIRadioButton>(f, "rbMaped").Checked = true;
                 mapped = rows();
-                F<UIRadioButton>(f, "rbNoMaped").Checked = true;
+                Field<UIRadioButton>(f, "rbNoMaped").Checked = true;
                 Click(f, "btnQueryHISDirectory_Click");
                 unmapped = rows();
             });
@@ -217,9 +215,9 @@ namespace DordaVik.Tests
             Open(f =>
             {
                 Tab(f, 2);
-                F<UIRadioButtonGroup>(f, "rbgInsuDirecType_C").SelectedIndex = 1;
+                Field<UIRadioButtonGroup>(f, "rbgInsuDirecType_C").SelectedIndex = 1;
                 Click(f, "btnQueryCenterDirectory_Click");
-                DataGridView g = F<DataGridView>(f, "dgvCenterDirectory");
+                DataGridView g = Field<DataGridView>(f, "dgvCenterDirectory");
                 page1 = Column(g, "Code");
                 Run(f, "pgCenterDirect_PageChanged", null, null, 2, 1);
                 page2 = Column(g, "Code");
@@ -237,7 +235,7 @@ namespace DordaVik.Tests
             Open(f =>
             {
                 Tab(f, 2);
-                DataGridView his = F<DataGridView>(f, "dgvHISDirectory"), centre = F<DataGridView>(f, "dgvCenterDirectory");
+                DataGridView his = Field<DataGridView>(f, "dgvHISDirectory"), centre = Field<DataGridView>(f, "dgvCenterDirectory");
                 Click(f, "btnQueryHISDirectory_Click");
                 Select(his, "itemCode", "Y0002");
                 Click(f, "btnQueryCenterDirectory_Click");
@@ -265,7 +263,7 @@ namespace DordaVik.Tests
                 Tab(f, 2);
                 Click(f, "btnExport_Click");
                 allMsg = AwaitMessages();
-                F<UIRadioButton>(f, "rbNoMaped").Checked = true;
+                Field<UIRadioButton>(f, "rbNoMaped").Checked = true;
                 Click(f, "btnExport_Click");
                 unmappedMsg = AwaitMessages();
             });
@@ -296,14 +294,14 @@ namespace DordaVik.Tests
             Open(f =>
             {
                 Download(f, 0, "0");
-                UIProcessBar bar = F<UIProcessBar>(f, "pbDownload_4");
+                UIProcessBar bar = Field<UIProcessBar>(f, "pbDownload_4");
                 barValue = bar.Value;
                 barMax = bar.Maximum;
                 Download(f, 7, "", auto: true);
-                ver = F<UITextBox>(f, "tbVer_4").Text;
+                ver = Field<UITextBox>(f, "tbVer_4").Text;
                 messages = Ui.TakeMessages();
                 Download(f, 3, "");
-                doctors = Column(F<DataGridView>(f, "dgvDownload_4"), "Column3");
+                doctors = Column(Field<DataGridView>(f, "dgvDownload_4"), "Column3");
             });
             Assert.Equal((4, 4), (barValue, barMax));
             Assert.Equal(new object[] { "demo", "4" }, Store.Query("insu.db", "SELECT updateUserID,VersionNO FROM BS_MedInsuDirectory WHERE Code=@p0", Blood).Rows[0].ItemArray);
@@ -326,10 +324,10 @@ namespace DordaVik.Tests
                 Click(f, "tsmShowAuxInfo_Click");
                 Tab(f, 2);
                 Click(f, "btnQueryHISDirectory_Click");
-                Select(F<DataGridView>(f, "dgvHISDirectory"), "itemCode", "Y0001");
+                Select(Field<DataGridView>(f, "dgvHISDirectory"), "itemCode", "Y0001");
                 Click(f, "tsmiMapping_Click");
-                F<UIRadioButtonGroup>(f, "rbgDirecType_C").SelectedIndex = 1;
-                F<UIRadioButton>(f, "rbMaped").Checked = true;
+                Field<UIRadioButtonGroup>(f, "rbgDirecType_C").SelectedIndex = 1;
+                Field<UIRadioButton>(f, "rbMaped").Checked = true;
                 QueryType(f, 0);
                 Task d = Ui.Answer<AddSingleDirectory>(a => Click(a, "btnYes_Click"));
                 Click(f, "btAddDir_Click");

@@ -15,6 +15,8 @@ using Newtonsoft.Json.Linq;
 using Sunny.UI;
 using Xunit;
 
+using static DordaVik.Tests.Ui;
+
 namespace DordaVik.Tests
 {
     /// <summary>Jobs 63-85: the form 对账清算 that AgentFun CheckAndClearing opens (job 20).</summary>
@@ -90,7 +92,7 @@ namespace DordaVik.Tests
             {
                 if (DateTime.Now > end) throw new TimeoutException("对账清算 did not open");
                 f = Ui.Open<Clearing>();
-                if (f != null && !(bool)f.Invoke(new Func<bool>(() => Get<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex == 1))) f = null;
+                if (f != null && !(bool)f.Invoke(new Func<bool>(() => Field<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex == 1))) f = null;
             }
             f.Invoke(new Action(() => { Ui.MarshalToThisThread(); work(f); }));
         });
@@ -103,17 +105,15 @@ namespace DordaVik.Tests
             answer.Wait();
         }
 
-        static T Get<T>(Clearing f, string name) => (T)typeof(Clearing).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
         /// <summary>Shows the tab pages holding the control, then runs the handler the designer wired to it with (sender, EventArgs.Empty).</summary>
         static void Run(Clearing f, string handler, string control = null)
         {
-            for (Control c = control == null ? null : Get<Control>(f, control); c != null; c = c.Parent)
+            for (Control c = control == null ? null : Field<Control>(f, control); c != null; c = c.Parent)
                 if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
             typeof(Clearing).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
         }
 
-        static DataTable Table(Clearing f, string grid) => (DataTable)Get<DataGridView>(f, grid).DataSource;
+        static DataTable Table(Clearing f, string grid) => (DataTable)Field<DataGridView>(f, grid).DataSource;
 
         static DataRow Row(Clearing f, string grid, string column, string value) =>
             Table(f, grid)?.Rows.Cast<DataRow>().FirstOrDefault(r => r[column].ToString().Trim() == value);
@@ -123,12 +123,12 @@ namespace DordaVik.Tests
         {
             DataRow r = Row(f, grid, column, value);
             Assert.True(r != null, value + " not in " + grid);
-            Get<UIDataGridView>(f, grid).SelectedIndex = r.Table.Rows.IndexOf(r);
+            Field<UIDataGridView>(f, grid).SelectedIndex = r.Table.Rows.IndexOf(r);
         }
 
         static void Today(Clearing f, params string[] pickers)
         {
-            foreach (string p in pickers) Get<UIDatetimePicker>(f, p).Value = p.StartsWith("dpST") ? DateTime.Today : DateTime.Today.AddDays(1).AddSeconds(-1);
+            foreach (string p in pickers) Field<UIDatetimePicker>(f, p).Value = p.StartsWith("dpST") ? DateTime.Today : DateTime.Today.AddDays(1).AddSeconds(-1);
         }
 
         /// <summary>Lets the form's thread work (background jobs post their results to it) until done holds.</summary>
@@ -142,15 +142,15 @@ namespace DordaVik.Tests
         static void Summary(Clearing f, string organ)
         {
             Today(f, "dpST", "dpED");
-            Get<UITextBox>(f, "tbSettlOption").Text = organ;
-            foreach (string c in new[] { "cbxInsuType", "cbxClrType" }) { Get<UIComboBox>(f, c).SelectedIndex = -1; Get<UIComboBox>(f, c).Text = ""; }
+            Field<UITextBox>(f, "tbSettlOption").Text = organ;
+            foreach (string c in new[] { "cbxInsuType", "cbxClrType" }) { Field<UIComboBox>(f, c).SelectedIndex = -1; Field<UIComboBox>(f, c).Text = ""; }
             Run(f, "uiButton1_Click", "dgvSettlSummary");
         }
 
         /// <summary>Job 66 for the organ 省本级 (529900).</summary>
         static void HisRecords(Clearing f)
         {
-            Get<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex = 0;
+            Field<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex = 0;
             Run(f, "tsmHisRecord_Click", "dgvHisSettlRec");
         }
 
@@ -158,8 +158,8 @@ namespace DordaVik.Tests
         static void ClearingSummary(Clearing f)
         {
             Today(f, "dpST_2", "dpED_2");
-            Get<UITextBox>(f, "tbSettlOption_2").Text = Organ;
-            Get<UIComboBox>(f, "cbClrType_2").SelectedValue = "99970";
+            Field<UITextBox>(f, "tbSettlOption_2").Text = Organ;
+            Field<UIComboBox>(f, "cbClrType_2").SelectedValue = "99970";
             Run(f, "btnQueryClrSum_Click", "dgvClearingSum");
         }
 
@@ -252,7 +252,7 @@ namespace DordaVik.Tests
             {
                 Summary(f, "GS01");
                 Run(f, "tsmCheck_Single_Click");
-                Get<UICheckBoxGroup>(f, "cbgGroupSet").SetItemCheckState(1, true);
+                Field<UICheckBoxGroup>(f, "cbgGroupSet").SetItemCheckState(1, true);
                 Summary(f, "GS01");
                 Run(f, "tsmCheck_Single_Click");
                 Assert.Equal(new[] { "对总账失败：该条为工伤项目，请勾选左侧面板险种类型，点击查询后再进行对账", "对总账成功" }, Ui.TakeMessages());
@@ -298,8 +298,8 @@ namespace DordaVik.Tests
                 HisRecords(f);
                 Run(f, "tsmDownloadCenterDetail_Click", "dgvCenterSettlRec");
                 Run(f, "tsmAICompare_Click");
-                Assert.Equal("中心结算ID:" + Id(CentreOnly) + "在HIS明细中未找到数据！\n", Get<UIRichTextBox>(f, "rtbCheckDetailLog").Text.Replace("\r", ""));
-                Func<string, Color> back = id => Get<DataGridView>(f, "dgvCenterSettlRec").Rows[Table(f, "dgvCenterSettlRec").Rows.IndexOf(Row(f, "dgvCenterSettlRec", "setl_id", id))].DefaultCellStyle.BackColor;
+                Assert.Equal("中心结算ID:" + Id(CentreOnly) + "在HIS明细中未找到数据！\n", Field<UIRichTextBox>(f, "rtbCheckDetailLog").Text.Replace("\r", ""));
+                Func<string, Color> back = id => Field<DataGridView>(f, "dgvCenterSettlRec").Rows[Table(f, "dgvCenterSettlRec").Rows.IndexOf(Row(f, "dgvCenterSettlRec", "setl_id", id))].DefaultCellStyle.BackColor;
                 Assert.Equal(Color.Red, back(Id(CentreOnly)));
                 Assert.NotEqual(Color.Red, back(Id(Local)));
             });
@@ -311,11 +311,11 @@ namespace DordaVik.Tests
             Data();
             OnForm(f =>
             {
-                Get<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex = 0;
+                Field<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex = 0;
                 Run(f, "btCheckLocalDetail_Click", "dgvHisSettlRec");
                 Assert.NotNull(Row(f, "dgvHisSettlRec", "SettlementID", Id(Local)));
                 Assert.NotNull(Row(f, "dgvCenterSettlRec", "setl_id", Id(Local)));
-                Assert.Contains("中心结算ID:" + Id(CentreOnly), Get<UIRichTextBox>(f, "rtbCheckDetailLog").Text);
+                Assert.Contains("中心结算ID:" + Id(CentreOnly), Field<UIRichTextBox>(f, "rtbCheckDetailLog").Text);
             });
         }
 
@@ -326,9 +326,9 @@ namespace DordaVik.Tests
             OnForm(f =>
             {
                 HisRecords(f);
-                Get<UITextBox>(f, "tbSettlmentID").Text = Id(Local);
+                Field<UITextBox>(f, "tbSettlmentID").Text = Id(Local);
                 Run(f, "tsmLocateBySetlID_Click");
-                Assert.Equal(Id(Local), Get<DataGridView>(f, "dgvHisSettlRec").CurrentRow.Cells["SettlementID"].Value.ToString());
+                Assert.Equal(Id(Local), Field<DataGridView>(f, "dgvHisSettlRec").CurrentRow.Cells["SettlementID"].Value.ToString());
                 Assert.Empty(Ui.TakeMessages());
             });
         }
@@ -429,7 +429,7 @@ namespace DordaVik.Tests
             OnForm(f =>
             {
                 Today(f, "dpST_5", "dpET_5");
-                Get<UIRadioButtonGroup>(f, "rbgPrmBatch").SelectedIndex = 0;
+                Field<UIRadioButtonGroup>(f, "rbgPrmBatch").SelectedIndex = 0;
                 Run(f, "btQueryCenterSettlData_Click", "dgvCenterSettlData");
                 Assert.Empty(Ui.TakeMessages());
                 DataRow row = Row(f, "dgvCenterSettlData", "yka103", Id(Local));
@@ -479,7 +479,7 @@ namespace DordaVik.Tests
             {
                 OtherPlaceRecords(f);
                 Run(f, "uiButton2_Click");
-                UIRichTextBox log = Get<UIRichTextBox>(f, "rtbOthCheckResultRecord");
+                UIRichTextBox log = Field<UIRichTextBox>(f, "rtbOthCheckResultRecord");
                 Until(() => log.Text != "");
                 Assert.Equal("当前所有人员对账成功！", log.Text.Trim());
             });
@@ -505,7 +505,7 @@ namespace DordaVik.Tests
         {
             Today(f, "dpST_Local", "dpED_Local");
             Run(f, "btQueryHisAndInsuCheckData_Click", "dgvHisAndInsuCheck");
-            Get<UIDataGridView>(f, "dgvHisAndInsuCheck").SelectedIndex = 0;
+            Field<UIDataGridView>(f, "dgvHisAndInsuCheck").SelectedIndex = 0;
         }
 
         [Fact]
@@ -552,7 +552,7 @@ namespace DordaVik.Tests
         {
             OnForm(f =>
             {
-                Func<string, DateTime> at = p => Get<UIDatetimePicker>(f, p).Value;
+                Func<string, DateTime> at = p => Field<UIDatetimePicker>(f, p).Value;
                 foreach (string[] b in new[] { new[] { "btnAddOneDay_Click", "btnReduceOndDay_Click", "dpST", "dpED" },
                     new[] { "uiSymbolButton2_Click", "uiSymbolButton1_Click", "dpST_O", "dpED_O" }, new[] { "uiSymbolButton4_Click", "uiSymbolButton3_Click", "dpST_L", "dpED_L" } })
                 {
@@ -562,7 +562,7 @@ namespace DordaVik.Tests
                     Run(f, b[1]);
                     Assert.Equal(new[] { st, ed }, new[] { at(b[2]), at(b[3]) });
                 }
-                Get<UIDatetimePicker>(f, "dpST_2").Value = new DateTime(2026, 3, 15);
+                Field<UIDatetimePicker>(f, "dpST_2").Value = new DateTime(2026, 3, 15);
                 Run(f, "btnReduceMonth_Click");
                 Assert.Equal(new[] { new DateTime(2026, 2, 15), new DateTime(2026, 2, 28, 23, 59, 0) }, new[] { at("dpST_2"), at("dpED_2") });
                 Run(f, "btnAddMonth_Click");
@@ -584,7 +584,7 @@ namespace DordaVik.Tests
             {
                 Run(f, "tsmDownloadCenterDetail_Click", "dgvCenterSettlRec");
                 HisRecords(f);
-                Get<UIDatetimePicker>(f, "dpED_L").Value = DateTime.Today.AddDays(1);
+                Field<UIDatetimePicker>(f, "dpED_L").Value = DateTime.Today.AddDays(1);
                 Run(f, "tsmDownloadCenterDetail_Click", "dgvCenterSettlRec");
                 Run(f, "tsmLocateBySetlID_Click");
                 Run(f, "tmsClearing_2_Click", "dgvClearingSum");

@@ -11,6 +11,8 @@ using DordaVik.Variables;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static DordaVik.Tests.Ui;
+
 namespace DordaVik.Tests
 {
     /// <summary>Jobs 44-62: the form 异常处理 that AgentFun Exception opens (job 19).</summary>
@@ -110,18 +112,16 @@ namespace DordaVik.Tests
             answer.Wait();
         }
 
-        static T Get<T>(Form f, string name) where T : Control => (T)typeof(HandleException).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
-        static void Set(Form f, string name, string text) => Get<Control>(f, name).Text = text;
+        static void Set(Form f, string name, string text) => Field<Control>(f, name).Text = text;
 
         /// <summary>Clicks a button of the form (raises its Click event, as the designer wired it).</summary>
         static void Click(Form f, string button) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(f, button), new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(f, button), new object[] { EventArgs.Empty });
 
         /// <summary>Shows the grid's tab and makes the row whose column holds the value the current row.</summary>
         static void Pick(Form f, string grid, string column, string value)
         {
-            DataGridView g = Get<DataGridView>(f, grid);
+            DataGridView g = Field<DataGridView>(f, grid);
             Control page = g;
             while (!(page is TabPage)) page = page.Parent;
             ((TabControl)page.Parent).SelectedTab = (TabPage)page;
@@ -156,10 +156,10 @@ namespace DordaVik.Tests
         {
             OnForm(f =>
             {
-                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00", Get<Control>(f, "dpST_Settl").Text);
-                Assert.Equal("结算编号", Get<DataGridView>(f, "dgvSettlRecord").Columns[0].HeaderText);
-                Assert.Equal("报文ID", Get<DataGridView>(f, "dgvLog").Columns[0].HeaderText);
-                Assert.Equal("HIS就诊号", Get<DataGridView>(f, "dgvOutPatReg").Columns[0].HeaderText);
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00", Field<Control>(f, "dpST_Settl").Text);
+                Assert.Equal("结算编号", Field<DataGridView>(f, "dgvSettlRecord").Columns[0].HeaderText);
+                Assert.Equal("报文ID", Field<DataGridView>(f, "dgvLog").Columns[0].HeaderText);
+                Assert.Equal("HIS就诊号", Field<DataGridView>(f, "dgvOutPatReg").Columns[0].HeaderText);
             });
         }
 
@@ -173,10 +173,10 @@ namespace DordaVik.Tests
                 Set(f, "tbName", "张三");
                 Set(f, "tbHisNO", "2001");
                 QuerySettlement(f, (string)s["prm_yka103"]);
-                found = Get<DataGridView>(f, "dgvSettlRecord").Rows.Count;
-                ((dynamic)Get<Control>(f, "rbgBillType")).SelectedIndex = 2;
+                found = Field<DataGridView>(f, "dgvSettlRecord").Rows.Count;
+                ((dynamic)Field<Control>(f, "rbgBillType")).SelectedIndex = 2;
                 Click(f, "btnQuerySettleRec");
-                refunds = Get<DataGridView>(f, "dgvSettlRecord").Rows.Count;
+                refunds = Field<DataGridView>(f, "dgvSettlRecord").Rows.Count;
             });
             Assert.Equal(1, found);
             Assert.Equal(0, refunds);
@@ -247,7 +247,7 @@ namespace DordaVik.Tests
                 Set(f, "tbPsnNO", Psn);
                 Set(f, "tbTransNO", "48");
                 Click(f, "btnQueryLog");
-                listed = ((DataTable)Get<DataGridView>(f, "dgvLog").DataSource).Select("msgid='" + s["msgid"] + "'").Length;
+                listed = ((DataTable)Field<DataGridView>(f, "dgvLog").DataSource).Select("msgid='" + s["msgid"] + "'").Length;
             });
             Assert.Equal(1, listed);
         }
@@ -274,7 +274,7 @@ namespace DordaVik.Tests
             Set(f, "tbOutPatRegID", mdtrtID);
             Click(f, "btnQueryOutPatReg");
             Pick(f, "dgvOutPatReg", "InsuRegID", mdtrtID);
-            return Get<DataGridView>(f, "dgvOutPatReg").Rows.Count;
+            return Field<DataGridView>(f, "dgvOutPatReg").Rows.Count;
         }
 
         [Fact]
@@ -311,7 +311,7 @@ namespace DordaVik.Tests
         {
             JObject req = new JObject { ["code"] = "05110014", ["session"] = His.Request("")["session"], ["params"] = new JArray(new JObject { ["admID"] = 2001 }) };
             string reply = null;
-            OnForm(f => { Set(f, "rtbInparam", req.ToString()); Click(f, "uiButton1"); reply = Get<Control>(f, "rtbOutparam").Text; });
+            OnForm(f => { Set(f, "rtbInparam", req.ToString()); Click(f, "uiButton1"); reply = Field<Control>(f, "rtbOutparam").Text; });
             Assert.Equal(0, (int)JObject.Parse(reply)["errorCode"]);
             Assert.Contains("J18.900", reply);
         }
@@ -324,9 +324,9 @@ namespace DordaVik.Tests
             OnForm(f =>
             {
                 Click(f, "btCancelSettlementEx");
-                Set(f, "rtbInparam", Get<Control>(f, "rtbInparam").Text.Replace("就诊编号", (string)s["prm_akc190"]).Replace("结算编号", (string)s["prm_yka103"]));
+                Set(f, "rtbInparam", Field<Control>(f, "rtbInparam").Text.Replace("就诊编号", (string)s["prm_akc190"]).Replace("结算编号", (string)s["prm_yka103"]));
                 Click(f, "btCancelSettlement");
-                serial = Get<Control>(f, "tbJYLSH").Text;
+                serial = Field<Control>(f, "tbJYLSH").Text;
                 Set(f, "tbJYYZM", CentreDb("SELECT jyyzm FROM txn WHERE msgid=@p0", serial));
                 Click(f, "btConfirm");
             });
@@ -345,7 +345,7 @@ namespace DordaVik.Tests
                 Set(f, "rtbInparam", "<input><prm_yka103>" + s["prm_yka103"] + "</prm_yka103></input>");
                 Set(f, "tbFunNO", "42");
                 Click(f, "btInvokeCenterTransaction");
-                serial = Get<Control>(f, "tbJYLSH").Text;
+                serial = Field<Control>(f, "tbJYLSH").Text;
                 Click(f, "btCancel");
             });
             Assert.Equal(new[] { "成功", "成功" }, Ui.TakeMessages());
@@ -362,7 +362,7 @@ namespace DordaVik.Tests
             OnForm(f =>
             {
                 Click(f, button + "Ex");
-                Set(f, "rtbInparam", Get<Control>(f, "rtbInparam").Text.Replace(label, (string)s["msgid"]));
+                Set(f, "rtbInparam", Field<Control>(f, "rtbInparam").Text.Replace(label, (string)s["msgid"]));
                 Click(f, button);
             });
             Assert.Equal(new[] { "成功" }, Ui.TakeMessages());

@@ -12,18 +12,13 @@ using DordaVik.Variables;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static DordaVik.Tests.Ui;
+
 namespace DordaVik.Tests
 {
     /// <summary>Jobs 1-9 and 18-26: each InsuBusiness entry run from its start against the stand-ins.</summary>
     public class InsuBusinessTests
     {
-        /// <summary>Runs a form's control handler (private *_Click) as a click on it would.</summary>
-        internal static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         static JObject PatientInfo() => JObject.Parse(@"{""output"":{""prm_aac001"":""520000000001"",""prm_aac003"":""张三"",""prm_aac002"":""520102199001011234""},
             ""selectedInsuInfo"":{""prm_ykb065"":""310"",""prm_yab139"":""520100"",""mdtrt_cert_type"":""02"",""prm_aac002"":""520102199001011234"",
             ""prm_akc021"":""11"",""prm_ykc296"":""11"",""prm_yabtch"":""0100""}}");

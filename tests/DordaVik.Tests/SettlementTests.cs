@@ -13,17 +13,13 @@ using Mono.Data.Sqlite;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static DordaVik.Tests.Ui;
+
 namespace DordaVik.Tests
 {
     /// <summary>Jobs 10-17 and 27-33: settlements, their cancels and the forms they open, run from their start against the stand-ins.</summary>
     public class SettlementTests
     {
-        static void Click(object form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-
-        static T Ctl<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-
         static object Scalar(string db, string sql, params object[] args)
         {
             var t = Store.Query(db, sql, args);
@@ -232,8 +228,8 @@ namespace DordaVik.Tests
             Task form = Ui.Answer<OutPatientIntegratedServices>(f =>
             {
                 Click(f, "btReadCard_Click");
-                info = Ctl<Control>(f, "rtbPatientInsuInfo").Text;
-                rows = new[] { "dgvPersonType", "dgvSpeDise" }.Select(g => Ctl<DataGridView>(f, g).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)).ToArray();
+                info = Field<Control>(f, "rtbPatientInsuInfo").Text;
+                rows = new[] { "dgvPersonType", "dgvSpeDise" }.Select(g => Field<DataGridView>(f, g).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)).ToArray();
                 Click(f, "btExit_Click");
             });
             JObject ret = His.Call(His.Insu.Settlement, His.Request("M5", OutBill(bill)));
@@ -323,7 +319,7 @@ namespace DordaVik.Tests
             Task chooser = Ui.Answer<MutualAidChooser>(c => Click(c, "btYes_Click"));
             using (MutualAidCard())
             {
-                JObject ret = SettleOutpatient(bill, f => Ctl<CheckBox>(f, "cbMutualAid").Checked = true);
+                JObject ret = SettleOutpatient(bill, f => Field<CheckBox>(f, "cbMutualAid").Checked = true);
                 aid.Wait();
                 chooser.Wait();
                 return ret;
@@ -335,7 +331,7 @@ namespace DordaVik.Tests
         {
             Task t = Ui.Answer<MutualAid>(m =>
             {
-                Ctl<Sunny.UI.UIDataGridView>(m, "dgvSettlInfo").SelectedIndex =
+                Field<Sunny.UI.UIDataGridView>(m, "dgvSettlInfo").SelectedIndex =
                     Enumerable.Range(0, m.dtSettlInfo.Rows.Count).First(i => m.dtSettlInfo.Rows[i]["MutualAidFlag"].ToString() == "2");
                 Click(m, "btCancleMutualAid_Click");
                 Click(m, "btYes_Click");
@@ -355,9 +351,9 @@ namespace DordaVik.Tests
                 int rows = -1;
                 Task t = Ui.Answer<MutualAid>(m =>
                 {
-                    Ctl<Control>(m, "tbMainSettlID").Text = OutRow(bill)[1];
+                    Field<Control>(m, "tbMainSettlID").Text = OutRow(bill)[1];
                     Click(m, "btQuerySettlInfo_Click");
-                    rows = Ctl<DataGridView>(m, "dgvSumamt").Rows.Count;
+                    rows = Field<DataGridView>(m, "dgvSumamt").Rows.Count;
                     Click(m, "btNO_Click");
                 });
                 Ui.OnStaThread(() => new MutualAid().ShowDialog());
@@ -481,7 +477,7 @@ namespace DordaVik.Tests
             Ui.OnStaThread(() =>
             {
                 var c = new MutualAidChooser("12.50");
-                Ctl<Control>(c, "tbMutualAidPay").Text = pay;
+                Field<Control>(c, "tbMutualAidPay").Text = pay;
                 Click(c, "btYes_Click");
                 chosen = c.mutualAidPay;
             });

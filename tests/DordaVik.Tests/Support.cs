@@ -117,6 +117,14 @@ namespace DordaVik.Tests
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, marshal);
         }
 
+        /// <summary>Runs a form's control handler (private *_Click and the like) as a click on it would.</summary>
+        public static void Click(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        /// <summary>A control (or other field) of a form by its name.</summary>
+        public static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
         public static T Open<T>() where T : Form
         {
             try
