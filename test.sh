@@ -4,6 +4,7 @@
 cd "$(dirname "$0")"
 ./build.sh || exit 1
 export DORDAVIK_STUBDATA="$PWD/stubdata/test"
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 export DORDAVIK_CARD="$PWD/stubs/YinHai/card.xml"
 rm -rf "$DORDAVIK_STUBDATA"
 stubs/platform.sh start "$DORDAVIK_STUBDATA" || exit 1
@@ -12,7 +13,7 @@ out=tests/DordaVik.Tests/bin/Debug/net48
 # Windows folder names ignore case: the code writes both <dir>\DownLoad and <dir>\Download; make them one folder.
 [ -L $out/Download ] || { rm -rf $out/Download && mkdir -p $out/DownLoad && ln -s DownLoad $out/Download; }
 pkgs=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-MONO_IOMAP=all timeout 2400 xvfb-run -a -s "-screen 0 1600x1000x24" \
+MONO_IOMAP=all timeout 2400 xvfb-run -a -s "-screen 0 1920x1080x24" \
   mono "$pkgs"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
   $out/DordaVik.Tests.dll -parallel none -noshadow -xml stubdata/test-results.xml "$@"
 rc=$?

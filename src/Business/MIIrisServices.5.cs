@@ -33,7 +33,7 @@ namespace DordaVik.Business
                 joinpar.Add("Gend", JsonHelper.getDestValue(joBaseInfo, "prm_aac004"));
                 joinpar.Add("Naty", "");
                 joinpar.Add("Brdy", JsonHelper.getDestValue(joBaseInfo, "prm_aac006"));
-                joinpar.Add("Age", JsonHelper.getDestValue(joBaseInfo, "prm_aac006"));
+                joinpar.Add("Age", JsonHelper.getDestValue(joBaseInfo, "prm_akc023"));
                 joinpar.Add("Balc", JsonHelper.getDestValue(joBaseInfo, "balc"));
                 joinpar.Add("Insutype", JsonHelper.getDestValue(joBaseInfo, "prm_ykb065"));
                 joinpar.Add("PsnType", JsonHelper.getDestValue(joBaseInfo, "prm_akc021"));

@@ -31,9 +31,6 @@ namespace DordaVik.Forms
             tbCode.Text = getValue(dr, "code");
             tbDescripts.Text = getValue(dr, "descripts");
             tbPinyinSearchCode.Text = getValue(dr, "pinyinSearchCode");
-            // The category and code identify the entry, so only the name and search code change.
-            tbInsuCode.ReadOnly = true;
-            tbCode.ReadOnly = true;
         }
 
         private string getValue(DataRow dr, string columnName)
@@ -43,11 +40,6 @@ namespace DordaVik.Forms
 
         private void btnYes_Click(object sender, EventArgs e)
         {
-            if (tbInsuCode.Text.Trim() == "" || tbCode.Text.Trim() == "" || tbDescripts.Text.Trim() == "")
-            {
-                MessageBox.Show("字典类别、编码和名称不能为空！");
-                return;
-            }
             JObject dicObj = new JObject();
             dicObj.Add("HospitalDr", Global.inf.hospitalDr);
             dicObj.Add("InterfaceDr", Global.inf.interfaceDr);

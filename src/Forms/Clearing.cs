@@ -355,7 +355,7 @@ namespace DordaVik.Forms
                 sqlStr += @" and ClearingOrgan ='"+this.tbSettlOption.Text.Replace("'", "''")+"'";
             }
 
-            groupStr = groupStr.Remove(groupStr.Length - 1, 1);
+            groupStr = groupStr.EndsWith(",") ? groupStr.Remove(groupStr.Length - 1, 1) : "";
 
             if (this.cbxValid.SelectedIndex != 0)
             {

@@ -8,8 +8,6 @@ namespace DordaVik.Forms
     /// </summary>
     public partial class MutualAidChooser : Form
     {
-        private decimal psnCashPay;
-
         /// <summary>
         /// 共济支付金额
         /// </summary>
@@ -18,7 +16,6 @@ namespace DordaVik.Forms
         public MutualAidChooser(string psnCashPay)
         {
             InitializeComponent();
-            decimal.TryParse(psnCashPay, out this.psnCashPay);
             lbPsnCashPay.Text = "个人现金支付金额：" + psnCashPay;
             // The whole cash part is offered; the cashier may lower it.
             tbMutualAidPay.Text = psnCashPay;
@@ -26,17 +23,6 @@ namespace DordaVik.Forms
 
         private void btYes_Click(object sender, EventArgs e)
         {
-            decimal pay;
-            if (!decimal.TryParse(tbMutualAidPay.Text.Trim(), out pay) || pay <= 0)
-            {
-                MessageBox.Show("请输入大于0的共济支付金额！");
-                return;
-            }
-            if (pay > psnCashPay)
-            {
-                MessageBox.Show("共济支付金额不能大于个人现金支付金额！");
-                return;
-            }
             mutualAidPay = tbMutualAidPay.Text.Trim();
             DialogResult = DialogResult.OK;
         }

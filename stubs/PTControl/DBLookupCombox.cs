@@ -71,7 +71,8 @@ namespace PTControl
             textBox.KeyDown += textBox_KeyDown;
             textBox.Leave += (s, e) => BeginInvoke(new Action(() =>
             {
-                if (!grid.ContainsFocus)
+                // A click on ▼ takes the focus first: its Click handles the list.
+                if (!grid.ContainsFocus && !dropButton.Focused && !textBox.Focused)
                     grid.Visible = false;
             }));
             dropButton.Click += (s, e) =>

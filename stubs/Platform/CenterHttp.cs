@@ -153,7 +153,7 @@ namespace Platform
         /// <summary>结算结果的国家接口字段名（预结算 preSetl、确认 SETLINFO）与中心字段的对应。</summary>
         static readonly string[][] NationalNames =
         {
-            new[] { "psn_no", "prm_aac001" }, new[] { "certno", "prm_aac002" }, new[] { "gend", "prm_aac004" }, new[] { "brdy", "prm_aac006" },
+            new[] { "psn_no", "prm_aac001" }, new[] { "certno", "prm_aac002" }, new[] { "gend", "prm_aac004" }, new[] { "brdy", "prm_aac006" }, new[] { "naty", "prm_aac005" },
             new[] { "age", "prm_akc023" }, new[] { "psn_type", "prm_akc021" }, new[] { "mdtrt_cert_type", "mdtrt_cert_type" },
             new[] { "med_type", "prm_aka130" }, new[] { "medfee_sumamt", "prm_yka055" }, new[] { "fulamt_ownpay_amt", "prm_yka056" },
             new[] { "preselfpay_amt", "prm_yka057" }, new[] { "inscp_scp_amt", "prm_yka111" }, new[] { "act_pay_dedc", "prm_yka058" },
@@ -168,7 +168,6 @@ namespace Platform
         {
             JObject n = new JObject();
             foreach (string[] a in NationalNames) n[a[0]] = o[a[1]];
-            n["naty"] = "01";
             n["overlmt_selfpay"] = "0.00";
             n["pool_prop_selfpay"] = "0.00";
             n["acct_mulaid_pay"] = "0.00";
@@ -211,8 +210,8 @@ namespace Platform
                         decimal sum = list.Sum(f => SaveFee(db, mdtrtId, S(f, "feedetlSn"), S(f, "medListCodg"), S(f, "cnt"), S(f, "pric"), S(f, "detItemFeeSumamt")).Amount);
                         if (S(data, "medfeeSumamt") != "" && Dec(S(data, "medfeeSumamt")) != sum) throw Fail("医疗费总额与费用明细之和不符");
                         string payOrdId = db.NextId("ZF"), payToken = Guid.NewGuid().ToString("N");
-                        db.Exec("INSERT INTO mporder(pay_ord_id,pay_token,akc190,aac001,acct_used,yka103) VALUES(@p0,@p1,@p2,@p3,@p4,'')",
-                            payOrdId, payToken, mdtrtId, V(p, "prm_aac001"), S(data, "acctUsedFlag"));
+                        db.Exec("INSERT INTO mporder(pay_ord_id,pay_token,akc190,aac001,acct_used,cert_type,yka103) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,'')",
+                            payOrdId, payToken, mdtrtId, V(p, "prm_aac001"), S(data, "acctUsedFlag"), S(data, "mdtrtCertType"));
                         return new JObject
                         {
                             ["payOrdId"] = payOrdId, ["payToken"] = payToken, ["psn_no"] = V(p, "prm_aac001"),
@@ -229,6 +228,7 @@ namespace Platform
                             V(p, "prm_yab139").StartsWith(Area + "01") ? "0100" : "9900", 0.50m, (string)order["acct_used"] != "0");
                         o["prm_akc190"] = v["akc190"];
                         o["prm_yka103"] = db.NextId("JS");
+                        o["mdtrt_cert_type"] = order["cert_type"];
                         SaveSettlement(db, o, "M", db.Txn("YH6202", "C"));
                         db.Exec("UPDATE mporder SET yka103=@p0 WHERE pay_ord_id=@p1", (string)o["prm_yka103"], (string)order["pay_ord_id"]);
                         return new JObject

@@ -600,10 +600,10 @@ namespace YinHai
                 }
                 JObject enc = new JObject
                 {
-                    ["userName"] = V(card, "prm_aac003"), ["idNo"] = V(card, "prm_aac002"), ["idType"] = "01",
+                    ["userName"] = V(card, "prm_aac003"), ["idNo"] = V(card, "prm_aac002"), ["idType"] = V(card, "prm_aac058"),
                     ["ecToken"] = "EC" + Guid.NewGuid().ToString("N").ToUpper(), ["insuOrg"] = V(card, "prm_yab139"),
                     ["authNo"] = (string)req["fixmedins_code"] + DateTime.Now.ToString("yyyyMMddHHmmss"),
-                    ["gender"] = V(card, "prm_aac004"), ["birthday"] = V(card, "prm_aac006"), ["nationality"] = "01",
+                    ["gender"] = V(card, "prm_aac004"), ["birthday"] = V(card, "prm_aac006"), ["nationality"] = V(card, "prm_aac005"),
                 };
                 return new JObject { ["code"] = 0, ["message"] = "", ["encData"] = enc.ToString(Newtonsoft.Json.Formatting.None) }.ToString();
             }

@@ -32,7 +32,7 @@ CREATE TABLE IF NOT EXISTS clearing(ykb053 TEXT PRIMARY KEY, yae366 TEXT, clr_ty
   yka055 TEXT, time TEXT, valid INTEGER);
 CREATE TABLE IF NOT EXISTS signin(sign_no TEXT PRIMARY KEY, opter_no TEXT, mac TEXT, ip TEXT, time TEXT, out_time TEXT);
 CREATE TABLE IF NOT EXISTS mporder(pay_ord_id TEXT PRIMARY KEY, pay_token TEXT, akc190 TEXT, aac001 TEXT, acct_used TEXT,
-  yka103 TEXT, confirmed INTEGER DEFAULT 0);";
+  cert_type TEXT, yka103 TEXT, confirmed INTEGER DEFAULT 0);";
 
         /// <summary>
         /// 只有状态为 C（已确认或无需确认）的交易才生效；P 待确认、X 已撤销、R 已冲正的都不算。

@@ -160,13 +160,19 @@ long WritePrivateProfileString(const char *sect, const char *key, const char *va
     return 1;
 }
 
-/* Runs the named program with its arguments in the given folder, without waiting for it. */
+/* Runs the named program with its arguments in the given folder, without waiting for it.
+ * Returns more than 32 when it started, 2 (file not found) as Windows does when it cannot. */
 int ShellExecute(void *hwnd, const char *op, const char *file, const char *params, const char *dir, int show)
 {
-    char *cmd, *prog = unix_path(file), *d = unix_path(dir);
+    char *cmd, *prog = unix_path(file), *d = unix_path(dir), *full;
     pid_t pid;
-    int status;
+    int status, found;
     prog = trim(prog);
+    full = malloc(strlen(prog) + strlen(d) + 2);
+    sprintf(full, "%s%s%s", *prog == '/' || !*d ? "" : d, *prog == '/' || !*d ? "" : "/", prog);
+    found = access(full, X_OK) == 0;
+    free(full);
+    if (!found) { free(d); return 2; }
     cmd = malloc(strlen(prog) + (params ? strlen(params) : 0) + 8);
     sprintf(cmd, "%s%s %s", strchr(prog, '/') ? "" : "./", prog, params ? params : "");
     pid = fork();

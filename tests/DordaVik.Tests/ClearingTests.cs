@@ -85,17 +85,7 @@ namespace DordaVik.Tests
         /// Waits for 对账清算 to show and finish its Load (which may let other calls in on its thread before it ends by
         /// choosing 市本级), then runs the answer on the form's thread.
         /// </summary>
-        static Task Answer(Action<Clearing> work) => Task.Run(() =>
-        {
-            Clearing f = null;
-            for (DateTime end = DateTime.Now.AddSeconds(90); f == null; Thread.Sleep(100))
-            {
-                if (DateTime.Now > end) throw new TimeoutException("对账清算 did not open");
-                f = Ui.Open<Clearing>();
-                if (f != null && !(bool)f.Invoke(new Func<bool>(() => Field<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex == 1))) f = null;
-            }
-            f.Invoke(new Action(() => { Ui.MarshalToThisThread(); work(f); }));
-        });
+        static Task Answer(Action<Clearing> work) => Ui.Answer(work, 90, f => Field<UIRadioButtonGroup>(f, "rbgSettlOrgan").SelectedIndex == 1);
 
         /// <summary>Opens 对账清算 as AgentFun CheckAndClearing does, lets the operator work on it, closes it.</summary>
         static void OnForm(Action<Clearing> work)
@@ -214,6 +204,20 @@ namespace DordaVik.Tests
                 Assert.Equal(new[] { Convert.ToDecimal(sums[0]), Convert.ToDecimal(sums[1]) }, new[] { Convert.ToDecimal(row["medfee_sumamt"]), Convert.ToDecimal(row["fixmedins_setl_cnt"]) });
                 Assert.Equal(Organ, row["setl_optins"].ToString());
                 Assert.Null(Row(f, "dgvSettlSummary", "clr_type", "99971"));
+            });
+        }
+
+        [Fact]
+        public void Job63_with_no_grouping_ticked_shows_the_periods_total()
+        {
+            Data();
+            OnForm(f =>
+            {
+                for (int i = 0; i < 5; i++) Field<UICheckBoxGroup>(f, "cbgGroupSet").SetItemCheckState(i, false);
+                Summary(f, Organ);
+                DataRow row = Assert.Single(Table(f, "dgvSettlSummary").Rows.Cast<DataRow>());
+                Assert.Equal(Convert.ToDecimal(Cell("insu.db", "SELECT SUM(Sumamt) FROM BS_MedInsuSettlement WHERE ClearingOrgan=@p0 AND ValidFlag=1 AND BillType=1 AND SettlementDateTime>=@p1", Organ, Day)),
+                    Convert.ToDecimal(row["medfee_sumamt"]));
             });
         }
 

@@ -114,10 +114,6 @@ namespace DordaVik.Tests
 
         static void Set(Form f, string name, string text) => Field<Control>(f, name).Text = text;
 
-        /// <summary>Clicks a button of the form (raises its Click event, as the designer wired it).</summary>
-        static void Click(Form f, string button) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(f, button), new object[] { EventArgs.Empty });
-
         /// <summary>Shows the grid's tab and makes the row whose column holds the value the current row.</summary>
         static void Pick(Form f, string grid, string column, string value)
         {
@@ -133,7 +129,7 @@ namespace DordaVik.Tests
         static void QuerySettlement(Form f, string setlID)
         {
             Set(f, "tbPatSettlID", setlID);
-            Click(f, "btnQuerySettleRec");
+            Click(f, "btnQuerySettleRec_Click");
             Pick(f, "dgvSettlRecord", "SettlementID", setlID);
         }
 
@@ -175,7 +171,7 @@ namespace DordaVik.Tests
                 QuerySettlement(f, (string)s["prm_yka103"]);
                 found = Field<DataGridView>(f, "dgvSettlRecord").Rows.Count;
                 ((dynamic)Field<Control>(f, "rbgBillType")).SelectedIndex = 2;
-                Click(f, "btnQuerySettleRec");
+                Click(f, "btnQuerySettleRec_Click");
                 refunds = Field<DataGridView>(f, "dgvSettlRecord").Rows.Count;
             });
             Assert.Equal(1, found);
@@ -186,7 +182,7 @@ namespace DordaVik.Tests
         public void Job46_reversal_voids_the_settlement_at_the_centre_and_on_the_platform()
         {
             JObject s = OutpatientSettlement();
-            OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btnReverseBySettl"); });
+            OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btnReverseBySettl_Click"); });
             Assert.Equal(new[] { "冲正成功" }, Ui.TakeMessages());
             Assert.Equal("R", State((string)s["msgid"]));
             Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
@@ -200,7 +196,7 @@ namespace DordaVik.Tests
             string akc190 = (string)s["prm_akc190"];
             try
             {
-                OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btCancleSettl"); msgs = WaitMessages(); });
+                OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btCancleSettl_Click"); msgs = WaitMessages(); });
             }
             finally
             {
@@ -221,7 +217,7 @@ namespace DordaVik.Tests
         {
             JObject s = OutpatientSettlement();
             string[] msgs = null;
-            OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btSetInsuInvalid"); msgs = WaitMessages(); });
+            OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btSetInsuInvalid_Click"); msgs = WaitMessages(); });
             Assert.Equal(new[] { "医保平台结算信息取消成功！" }, msgs);
             Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
             Assert.Equal("C", State((string)s["msgid"]));
@@ -232,7 +228,7 @@ namespace DordaVik.Tests
         {
             JObject s = OutpatientSettlement();
             string[] msgs = null;
-            OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btSetHisInvalid"); msgs = WaitMessages(); });
+            OnForm(f => { QuerySettlement(f, (string)s["prm_yka103"]); Click(f, "btSetHisInvalid_Click"); msgs = WaitMessages(); });
             Assert.Equal(new[] { "取消HIS结算成功" }, msgs);
             Assert.Equal("0", Store.Query("his.db", "SELECT ValidFlag FROM HisSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]).Rows[0][0].ToString());
         }
@@ -246,7 +242,7 @@ namespace DordaVik.Tests
             {
                 Set(f, "tbPsnNO", Psn);
                 Set(f, "tbTransNO", "48");
-                Click(f, "btnQueryLog");
+                Click(f, "btnQueryLog_Click");
                 listed = ((DataTable)Field<DataGridView>(f, "dgvLog").DataSource).Select("msgid='" + s["msgid"] + "'").Length;
             });
             Assert.Equal(1, listed);
@@ -259,9 +255,9 @@ namespace DordaVik.Tests
             OnForm(f =>
             {
                 Set(f, "tbTransNO", "48");
-                Click(f, "btnQueryLog");
+                Click(f, "btnQueryLog_Click");
                 Pick(f, "dgvLog", "msgid", (string)s["msgid"]);
-                Click(f, "btnReverseByLog");
+                Click(f, "btnReverseByLog_Click");
             });
             Assert.Equal(new[] { "冲正成功" }, Ui.TakeMessages());
             Assert.Equal("R", State((string)s["msgid"]));
@@ -272,7 +268,7 @@ namespace DordaVik.Tests
         {
             Set(f, "tbOutPatName", "张三");
             Set(f, "tbOutPatRegID", mdtrtID);
-            Click(f, "btnQueryOutPatReg");
+            Click(f, "btnQueryOutPatReg_Click");
             Pick(f, "dgvOutPatReg", "InsuRegID", mdtrtID);
             return Field<DataGridView>(f, "dgvOutPatReg").Rows.Count;
         }
@@ -290,7 +286,7 @@ namespace DordaVik.Tests
         public void Job53_cancel_outpatient_registration_at_the_centre_and_on_the_platform()
         {
             string mdtrt = (string)OutpatientRegistration(false)["prm_akc190"];
-            OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatReg"); });
+            OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatReg_Click"); });
             Assert.Equal(new[] { "取消挂号成功" }, Ui.TakeMessages());
             Assert.Equal("C", CentreDb("SELECT t.state FROM visit v JOIN txn t ON t.msgid=v.cancel_msgid WHERE v.akc190=@p0", mdtrt));
             Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0 AND Type=3", mdtrt));
@@ -300,7 +296,7 @@ namespace DordaVik.Tests
         public void Job54_cancel_outpatient_fees_at_the_centre_and_on_the_platform()
         {
             string mdtrt = (string)OutpatientRegistration(false)["prm_akc190"];
-            OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatFee"); });
+            OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatFee_Click"); });
             Assert.Equal(new[] { "取消门诊费用成功" }, Ui.TakeMessages());
             Assert.Equal("0", CentreDb("SELECT SUM(valid) FROM fee WHERE akc190=@p0", mdtrt));
             Assert.Equal("0", InsuDb("SELECT COUNT(*) FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0", mdtrt));
@@ -311,7 +307,7 @@ namespace DordaVik.Tests
         {
             JObject req = new JObject { ["code"] = "05110014", ["session"] = His.Request("")["session"], ["params"] = new JArray(new JObject { ["admID"] = 2001 }) };
             string reply = null;
-            OnForm(f => { Set(f, "rtbInparam", req.ToString()); Click(f, "uiButton1"); reply = Field<Control>(f, "rtbOutparam").Text; });
+            OnForm(f => { Set(f, "rtbInparam", req.ToString()); Click(f, "uiButton1_Click"); reply = Field<Control>(f, "rtbOutparam").Text; });
             Assert.Equal(0, (int)JObject.Parse(reply)["errorCode"]);
             Assert.Contains("J18.900", reply);
         }
@@ -323,12 +319,12 @@ namespace DordaVik.Tests
             string serial = null;
             OnForm(f =>
             {
-                Click(f, "btCancelSettlementEx");
+                Click(f, "btCancelSettlementEx_Click");
                 Set(f, "rtbInparam", Field<Control>(f, "rtbInparam").Text.Replace("就诊编号", (string)s["prm_akc190"]).Replace("结算编号", (string)s["prm_yka103"]));
-                Click(f, "btCancelSettlement");
+                Click(f, "btCancelSettlement_Click");
                 serial = Field<Control>(f, "tbJYLSH").Text;
                 Set(f, "tbJYYZM", CentreDb("SELECT jyyzm FROM txn WHERE msgid=@p0", serial));
-                Click(f, "btConfirm");
+                Click(f, "btConfirm_Click");
             });
             Assert.Equal(new[] { "成功", "成功" }, Ui.TakeMessages());
             Assert.Equal(serial, CentreDb("SELECT cancel_msgid FROM setl WHERE yka103=@p0", (string)s["prm_yka103"]));
@@ -344,9 +340,9 @@ namespace DordaVik.Tests
             {
                 Set(f, "rtbInparam", "<input><prm_yka103>" + s["prm_yka103"] + "</prm_yka103></input>");
                 Set(f, "tbFunNO", "42");
-                Click(f, "btInvokeCenterTransaction");
+                Click(f, "btInvokeCenterTransaction_Click");
                 serial = Field<Control>(f, "tbJYLSH").Text;
-                Click(f, "btCancel");
+                Click(f, "btCancel_Click");
             });
             Assert.Equal(new[] { "成功", "成功" }, Ui.TakeMessages());
             Assert.Equal("X", State(serial));
@@ -361,9 +357,9 @@ namespace DordaVik.Tests
             JObject s = OutpatientSettlement();
             OnForm(f =>
             {
-                Click(f, button + "Ex");
+                Click(f, button + "Ex_Click");
                 Set(f, "rtbInparam", Field<Control>(f, "rtbInparam").Text.Replace(label, (string)s["msgid"]));
-                Click(f, button);
+                Click(f, button + "_Click");
             });
             Assert.Equal(new[] { "成功" }, Ui.TakeMessages());
             Assert.Equal("R", State((string)s["msgid"]));
@@ -373,7 +369,7 @@ namespace DordaVik.Tests
         public void Job62_sign_out_ends_the_sign_in_and_forgets_its_number()
         {
             string signNo = null, after = null;
-            OnForm(f => { signNo = Global.curEvt.signno; Click(f, "btSignOut"); after = Global.curEvt.signno; });
+            OnForm(f => { signNo = Global.curEvt.signno; Click(f, "btSignOut_Click"); after = Global.curEvt.signno; });
             Assert.Equal(new[] { "签退成功" }, Ui.TakeMessages());
             Assert.NotEqual("", CentreDb("SELECT IFNULL(out_time,'') FROM signin WHERE sign_no=@p0", signNo));
             Assert.Equal("", after);
@@ -388,15 +384,15 @@ namespace DordaVik.Tests
             OnForm(f =>
             {
                 QuerySettlement(f, (string)s["prm_yka103"]);
-                Click(f, "btnReverseBySettl");
+                Click(f, "btnReverseBySettl_Click");
                 reverse = Ui.TakeMessages();
-                Click(f, "btCancleSettl");
+                Click(f, "btCancleSettl_Click");
                 cancel = WaitMessages();
                 Set(f, "tbJYLSH", "NOSUCH");
-                Click(f, "btConfirm");
+                Click(f, "btConfirm_Click");
                 Set(f, "rtbInparam", "<input><prm_aac001>" + Psn + "</prm_aac001></input>");
                 Set(f, "tbFunNO", "99");
-                Click(f, "btInvokeCenterTransaction");
+                Click(f, "btInvokeCenterTransaction_Click");
                 manual = Ui.TakeMessages();
             });
             Assert.StartsWith("冲正失败:", Assert.Single(reverse));
@@ -411,7 +407,7 @@ namespace DordaVik.Tests
         {
             string mdtrt = (string)OutpatientRegistration(true)["prm_akc190"]; // 仍有有效结算
             string[] msgs = null;
-            OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatReg"); Click(f, "btnCancleOutPatFee"); msgs = Ui.TakeMessages(); });
+            OnForm(f => { QueryRegistration(f, mdtrt); Click(f, "btnCancleOutPatReg_Click"); Click(f, "btnCancleOutPatFee_Click"); msgs = Ui.TakeMessages(); });
             Assert.StartsWith("取消挂号失败", msgs[0]);
             Assert.Equal("取消门诊费用失败", msgs[1]);
             Assert.Equal("1", InsuDb("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0 AND Type=3", mdtrt));

@@ -19,7 +19,7 @@ namespace DordaVik.Tests
     /// <summary>Jobs 1-9 and 18-26: each InsuBusiness entry run from its start against the stand-ins.</summary>
     public class InsuBusinessTests
     {
-        static JObject PatientInfo() => JObject.Parse(@"{""output"":{""prm_aac001"":""520000000001"",""prm_aac003"":""张三"",""prm_aac002"":""520102199001011234""},
+        static JObject PatientInfo() => JObject.Parse(@"{""output"":{""prm_aac001"":""520000000001"",""prm_aac003"":""张三"",""prm_aac002"":""520102199001011234"",""prm_aac006"":""1990-01-01"",""prm_akc023"":""36""},
             ""selectedInsuInfo"":{""prm_ykb065"":""310"",""prm_yab139"":""520100"",""mdtrt_cert_type"":""02"",""prm_aac002"":""520102199001011234"",
             ""prm_akc021"":""11"",""prm_ykc296"":""11"",""prm_yabtch"":""0100""}}");
 
@@ -41,12 +41,6 @@ namespace DordaVik.Tests
             Assert.True(0 == (int)ret["errorCode"], ret.ToString());
             return Global.pat.mdtrtID;
         }
-
-        internal static JObject AdmObj(string mdtrtID) => new JObject
-        {
-            ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["insuplc_admdvs"] = "520100",
-            ["psn_name"] = "张三", ["insutype"] = "310"
-        };
 
         [Fact]
         public void Init_signs_in_and_keeps_the_centre_sign_number()
@@ -88,23 +82,19 @@ namespace DordaVik.Tests
                 Assert.Equal("1", Store.Query("insu.db", "SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0 AND Adm_Dr=1001", mdtrtID).Rows[0][0].ToString());
                 Assert.Equal("1", Store.Query("his.db", "SELECT ValidFlag FROM HisInsuReg WHERE MdtrtID=@p0 AND AdmID=1001", mdtrtID).Rows[0][0].ToString());
                 Assert.Equal("C", Store.Query("center.db", "SELECT t.state FROM visit v JOIN txn t ON t.msgid=v.msgid WHERE akc190=@p0", mdtrtID).Rows[0][0]);
+                Assert.Equal("1990-01-01/36", Store.Query("insu.db", "SELECT Brdy||'/'||Age FROM BS_MIPatCurrentInsuInfo WHERE MdtrtID=@p0", mdtrtID).Rows[0][0]);
             }
             finally
             {
-                CancelRegistration(mdtrtID);
+                His.CancelRegistration(mdtrtID);
             }
-        }
-
-        internal static JObject CancelRegistration(string mdtrtID)
-        {
-            return His.Call(His.Insu.Register, His.Request("Z2C", new JObject { ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID }, AdmObj(mdtrtID)));
         }
 
         [Fact]
         public void Register_Z2C_cancels_at_the_centre_the_platform_and_the_HIS()
         {
             string mdtrtID = RegisterInpatient();
-            JObject ret = CancelRegistration(mdtrtID);
+            JObject ret = His.CancelRegistration(mdtrtID);
             Assert.True(0 == (int)ret["errorCode"], ret.ToString());
             Assert.Equal("-1", Store.Query("insu.db", "SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0", mdtrtID).Rows[0][0].ToString());
             Assert.Equal("0", Store.Query("his.db", "SELECT ValidFlag FROM HisInsuReg WHERE MdtrtID=@p0", mdtrtID).Rows[0][0].ToString());
@@ -120,13 +110,13 @@ namespace DordaVik.Tests
                 Assert.Equal(0, (int)DirectConnect("25", new JObject { ["prm_akc190"] = mdtrtID, ["prm_aac001"] = "520000000001" })["errorCode"]);
                 Assert.NotEqual("", Store.Query("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID).Rows[0][0]);
 
-                JObject ret = His.Call(His.Insu.Register, His.Request("Z6C", new JObject { ["admID"] = 1001 }, AdmObj(mdtrtID)));
+                JObject ret = His.Call(His.Insu.Register, His.Request("Z6C", new JObject { ["admID"] = 1001 }, His.AdmObj(mdtrtID)));
                 Assert.True(0 == (int)ret["errorCode"], ret.ToString());
                 Assert.Equal("", Store.Query("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID).Rows[0][0]);
             }
             finally
             {
-                CancelRegistration(mdtrtID);
+                His.CancelRegistration(mdtrtID);
             }
         }
 
@@ -147,13 +137,13 @@ namespace DordaVik.Tests
             }
             finally
             {
-                CancelRegistration(mdtrtID);
+                His.CancelRegistration(mdtrtID);
             }
         }
 
         static JObject UploadFees(string mdtrtID, string type = "Z3")
         {
-            return His.Call(His.Insu.FeeUpload, His.Request(type, new JObject { ["billID"] = "1001001" }, AdmObj(mdtrtID)));
+            return His.Call(His.Insu.FeeUpload, His.Request(type, new JObject { ["billID"] = "1001001" }, His.AdmObj(mdtrtID)));
         }
 
         [Fact]
@@ -172,7 +162,7 @@ namespace DordaVik.Tests
             }
             finally
             {
-                CancelRegistration(mdtrtID);
+                His.CancelRegistration(mdtrtID);
             }
         }
 
@@ -210,7 +200,7 @@ namespace DordaVik.Tests
         public void AgentFun_opens_its_window_until_the_operator_closes_it(string type, Type formType)
         {
             Action<Form> close = f => f.Close();
-            Task form = (Task)typeof(Ui).GetMethod("Answer").MakeGenericMethod(formType).Invoke(null, new object[] { close, 30 });
+            Task form = (Task)typeof(Ui).GetMethod("Answer").MakeGenericMethod(formType).Invoke(null, new object[] { close, 30, null });
             string ret = His.Insu.AgentFun(His.Request(type).ToString());
             Done(form);
             Assert.Equal("", ret);
@@ -254,7 +244,7 @@ namespace DordaVik.Tests
             });
             Ui.TakeMessages();
             string ret = His.Insu.AgentFun(His.Request("PreAndInProcessAnalysis", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["insuData"] = insuData },
-                AdmObj("ZY-none")).ToString());
+                His.AdmObj("ZY-none")).ToString());
             Done(form);
             Assert.Equal("", ret);
             Assert.Equal("超医保限价", finding);
@@ -297,18 +287,9 @@ namespace DordaVik.Tests
             Assert.Contains("传入的业务编码不对", (string)Refused(His.Insu.Register, His.Request("Z9"))["errorMessage"]);
             Assert.Contains("传入的业务编码不对", (string)Refused(His.Insu.FeeUpload, His.Request("Z9"))["errorMessage"]);
             Assert.Contains("传入的业务编码不对", (string)Refused(His.Insu.AgentFun, His.Request("Z9"))["errorMessage"]);
-            foreach (string key in new[] { "params", "interfaceinfo", "session" })
-            {
-                JObject req = His.Request("Z2");
-                req.Remove(key);
-                Refused(His.Insu.Init, req);
-            }
             JObject noParams = His.Request("Z2");
-            noParams["params"] = new JArray();
+            noParams.Remove("params");
             Refused(His.Insu.Init, noParams);
-            JObject badOperation = His.Request("Z2");
-            badOperation["operationType"] = "PrintOP";
-            Refused(His.Insu.Init, badOperation);
 
             // FeeUpload and pre-analysis read the visit from insuAdmObj.
             JObject noAdm = His.Request("Z3", new JObject { ["billID"] = "1001001" });

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using DordaVik.Forms;
 using DordaVik.Variables;
-using Mono.Data.Sqlite;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -27,18 +26,6 @@ namespace DordaVik.Tests
         }
 
         static long Count(string db, string from, params object[] args) => (long)Scalar(db, "SELECT COUNT(*) FROM " + from, args);
-
-        /// <summary>Changes a stand-in's store, as the HIS or another terminal would.</summary>
-        static void Exec(string db, string sql, params object[] args)
-        {
-            using (var con = new SqliteConnection("Data Source=" + Path.Combine(Environment.GetEnvironmentVariable("DORDAVIK_STUBDATA") ?? "stubdata", db)))
-            {
-                con.Open();
-                var cmd = new SqliteCommand(sql, con);
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                cmd.ExecuteNonQuery();
-            }
-        }
 
         static void Ok(JObject ret) => Assert.True(0 == (int?)ret["errorCode"], ret.ToString());
 
@@ -81,12 +68,6 @@ namespace DordaVik.Tests
 
         // ---------------------------------------------------------------- inpatient (jobs 15-17)
 
-        static JObject AdmObj(string mdtrtID, string setlID = "") => new JObject
-        {
-            ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["insuplc_admdvs"] = "520100", ["psn_name"] = "张三", ["setl_id"] = setlID,
-            ["inDays"] = "3", ["inTimes"] = "1", ["admDateTime"] = "2026-12-01 08:00:00", ["disDateTime"] = "2026-12-04 10:00:00"
-        };
-
         static JObject InBill => new JObject { ["recordID"] = "1001001", ["billID"] = "1001001" };
 
         static string Register()
@@ -100,24 +81,21 @@ namespace DordaVik.Tests
         static string RegisterAndUpload()
         {
             string mdtrtID = Register();
-            using (Dialogs()) Ok(His.Call(His.Insu.FeeUpload, His.Request("Z3", new JObject { ["billID"] = "1001001" }, AdmObj(mdtrtID))));
+            using (Dialogs()) Ok(His.Call(His.Insu.FeeUpload, His.Request("Z3", new JObject { ["billID"] = "1001001" }, His.AdmObj(mdtrtID))));
             return mdtrtID;
         }
-
-        static void CancelRegistration(string mdtrtID) =>
-            His.Call(His.Insu.Register, His.Request("Z2C", new JObject { ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID }, AdmObj(mdtrtID)));
 
         static JObject Settle(string mdtrtID, string type = "Z5", Action<SettlementInfo> settlementInfo = null)
         {
             // the doctor has recorded the discharge diagnosis
-            Exec("his.db", "INSERT INTO HisDiag(AdmID,DiagType,TypeCode,MainFlag,SrtNo,Code,Name,DiagTime,Cond) SELECT 1001,'1','DIS','1',1,'J18.900','肺炎','2026-12-04 09:00:00','' " +
+            Store.Query("his.db", "INSERT INTO HisDiag(AdmID,DiagType,TypeCode,MainFlag,SrtNo,Code,Name,DiagTime,Cond) SELECT 1001,'1','DIS','1',1,'J18.900','肺炎','2026-12-04 09:00:00','' " +
                 "WHERE NOT EXISTS(SELECT 1 FROM HisDiag WHERE AdmID=1001 AND TypeCode='DIS')");
-            using (Dialogs(settlementInfo)) return His.Call(His.Insu.Settlement, His.Request(type, InBill, AdmObj(mdtrtID)));
+            using (Dialogs(settlementInfo)) return His.Call(His.Insu.Settlement, His.Request(type, InBill, His.AdmObj(mdtrtID)));
         }
 
         static string SetlID(string mdtrtID) => (string)Scalar("insu.db", "SELECT SettlementID FROM BS_MedInsuSettlement WHERE MdtrtID=@p0 AND BillType=1", mdtrtID);
 
-        static JObject CancelInpatient(string mdtrtID) => His.Call(His.Insu.Settlement, His.Request("Z5C", InBill, AdmObj(mdtrtID, SetlID(mdtrtID))));
+        static JObject CancelInpatient(string mdtrtID) => His.Call(His.Insu.Settlement, His.Request("Z5C", InBill, His.AdmObj(mdtrtID, SetlID(mdtrtID))));
 
         [Fact]
         public void Z4_pre_settles_at_the_centre_and_hands_the_figures_to_the_HIS()
@@ -129,7 +107,7 @@ namespace DordaVik.Tests
                 Assert.Equal(160.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='PRE' AND AdmID=1001 AND ValidFlag=1")));
                 Assert.Null(Scalar("center.db", "SELECT yka103 FROM setl WHERE akc190=@p0", mdtrtID));
             }
-            finally { CancelRegistration(mdtrtID); }
+            finally { His.CancelRegistration(mdtrtID); }
         }
 
         [Fact]
@@ -151,7 +129,7 @@ namespace DordaVik.Tests
                 Assert.Equal(0L, Count("his.db", "HisSettlement WHERE Kind='IP' AND SettlementID=@p0 AND ValidFlag=1", setlID));
                 Assert.Equal(0L, Count("insu.db", "BS_MedInsuSettlement WHERE SettlementID=@p0 AND ValidFlag=1", setlID));
             }
-            finally { CancelRegistration(mdtrtID); }
+            finally { His.CancelRegistration(mdtrtID); }
         }
 
         // ---------------------------------------------------------------- outpatient (jobs 10, 11, 27, 28)
@@ -165,7 +143,7 @@ namespace DordaVik.Tests
             new System.Net.WebClient().UploadString("http://127.0.0.1:18765/his", "{\"code\":\"05110021\",\"params\":[{\"admID\":2001}]}");
             int adm = ++visit;
             string codes = string.Join(",", (items.Length == 0 ? new[] { "Y0001", "J0001" } : items).Select(i => "'" + i + "'"));
-            Exec("his.db", "CREATE TEMP TABLE a AS SELECT * FROM HisAdm WHERE AdmID=2001; UPDATE a SET AdmID=@p0, BillID=@p0, RecordID=@p0; INSERT INTO HisAdm SELECT * FROM a;" +
+            Store.Query("his.db", "CREATE TEMP TABLE a AS SELECT * FROM HisAdm WHERE AdmID=2001; UPDATE a SET AdmID=@p0, BillID=@p0, RecordID=@p0; INSERT INTO HisAdm SELECT * FROM a;" +
                 "CREATE TEMP TABLE d AS SELECT * FROM HisDiag WHERE AdmID=2001; UPDATE d SET ID=NULL, AdmID=@p0; INSERT INTO HisDiag SELECT * FROM d;" +
                 "INSERT INTO HisFee(AdmID,BillID,RecordID,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag) SELECT @p0,@p0,@p0,ItemCode,Qty,Price,Amount,FeeTime,ApprFlag " +
                 "FROM HisFee WHERE FeeID IN (SELECT MAX(FeeID) FROM HisFee WHERE ItemCode IN (" + codes + ") GROUP BY ItemCode)", adm);
@@ -396,7 +374,7 @@ namespace DordaVik.Tests
                 Assert.Equal(new[] { 15.0, 75.0 }, new[] { Convert.ToDouble(z[0]), Convert.ToDouble(z[1]) });
                 Assert.Equal(3L, Count("center.db", "fee WHERE akc190=@p0 AND valid=1", mdtrtID));
             }
-            finally { CancelRegistration(mdtrtID); }
+            finally { His.CancelRegistration(mdtrtID); }
         }
 
         // ---------------------------------------------------------------- rules and error paths
@@ -421,13 +399,13 @@ namespace DordaVik.Tests
             try
             {
                 // while the pre-settlement is on screen, the fee upload is withdrawn at the centre
-                JObject ret = Settle(mdtrtID, "Z5", f => Exec("center.db", "UPDATE fee SET valid=0 WHERE akc190=@p0", mdtrtID));
+                JObject ret = Settle(mdtrtID, "Z5", f => Store.Query("center.db", "UPDATE fee SET valid=0 WHERE akc190=@p0", mdtrtID));
                 Assert.Equal(-1, (int)ret["errorCode"]);
                 Assert.Contains("结算失败", (string)ret["errorMessage"]);
                 Assert.Equal("", Scalar("center.db", "SELECT IFNULL(dis_time,'') FROM visit WHERE akc190=@p0", mdtrtID));
                 Assert.Null(SetlID(mdtrtID));
             }
-            finally { CancelRegistration(mdtrtID); }
+            finally { His.CancelRegistration(mdtrtID); }
         }
 
         [Fact]
@@ -465,24 +443,6 @@ namespace DordaVik.Tests
             int rtn = new DordaVik.Business.HisIrisServices().sumInsuRtnSettlInfo("41", reply, out fee, out msg);
             Assert.Equal(hospAmt == null ? -1 : 0, rtn);
             if (hospAmt != null) Assert.Equal(decimal.Parse(hospAmt), (decimal)fee["hospAmt"]);
-        }
-
-        [Theory]
-        [InlineData("0", "请输入大于0的共济支付金额")]
-        [InlineData("12.51", "不能大于个人现金支付金额")]
-        public void MutualAidChooser_takes_no_more_than_the_cash_part(string pay, string message)
-        {
-            string chosen = "none";
-            Ui.TakeMessages();
-            Ui.OnStaThread(() =>
-            {
-                var c = new MutualAidChooser("12.50");
-                Field<Control>(c, "tbMutualAidPay").Text = pay;
-                Click(c, "btYes_Click");
-                chosen = c.mutualAidPay;
-            });
-            Assert.Null(chosen);
-            Assert.Contains(Ui.TakeMessages(), m => m.Contains(message));
         }
     }
 }

@@ -40,6 +40,17 @@ namespace DordaVik.Tests
             return jo;
         }
 
+        /// <summary>insuAdmObj of the sample inpatient (admID 1001) registered under the centre's visit id.</summary>
+        public static JObject AdmObj(string mdtrtID, string setlID = "") => new JObject
+        {
+            ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID, ["insuplc_admdvs"] = "520100", ["psn_name"] = "张三", ["insutype"] = "310",
+            ["setl_id"] = setlID, ["inDays"] = "3", ["inTimes"] = "1", ["admDateTime"] = "2026-12-01 08:00:00", ["disDateTime"] = "2026-12-04 10:00:00"
+        };
+
+        /// <summary>Z2C of the sample inpatient's registration.</summary>
+        public static JObject CancelRegistration(string mdtrtID) =>
+            Call(Insu.Register, Request("Z2C", new JObject { ["admID"] = 1001, ["psn_no"] = "520000000001", ["mdtrt_id"] = mdtrtID }, AdmObj(mdtrtID)));
+
         /// <summary>Calls one InsuBusiness method and parses what it returns ("" stays an empty object).</summary>
         public static JObject Call(Func<string, string> method, JObject request)
         {
@@ -85,7 +96,8 @@ namespace DordaVik.Tests
             return texts.ToArray();
         }
 
-        public static Task Answer<T>(Action<T> act, int seconds = 90) where T : Form
+        /// <summary>Runs the answer on the form's thread once a form of type T shows (and, given <paramref name="ready"/>, is ready on its thread).</summary>
+        public static Task Answer<T>(Action<T> act, int seconds = 90, Func<T, bool> ready = null) where T : Form
         {
             return Task.Run(() =>
             {
@@ -93,6 +105,7 @@ namespace DordaVik.Tests
                 while (DateTime.Now < until)
                 {
                     T form = Open<T>();
+                    if (form != null && ready != null && !(bool)form.Invoke(new Func<bool>(() => ready(form)))) form = null;
                     if (form != null)
                     {
                         Thread.Sleep(300);

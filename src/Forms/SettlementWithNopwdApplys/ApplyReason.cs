@@ -20,11 +20,6 @@ namespace DordaVik.Forms.SettlementWithNopwdApplys
 
         private void btYes_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(tbReason.Text.Trim()))
-            {
-                MessageBox.Show("无密码结算必须输入原因");
-                return;
-            }
             reason = tbReason.Text.Trim();
             DialogResult = DialogResult.OK;
         }
