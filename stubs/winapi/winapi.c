@@ -166,10 +166,11 @@ int ShellExecute(void *hwnd, const char *op, const char *file, const char *param
 {
     char *cmd, *prog = unix_path(file), *d = unix_path(dir), *full;
     pid_t pid;
-    int status, found;
+    int status, found, in_dir;
     prog = trim(prog);
+    in_dir = *prog != '/' && *d;
     full = malloc(strlen(prog) + strlen(d) + 2);
-    sprintf(full, "%s%s%s", *prog == '/' || !*d ? "" : d, *prog == '/' || !*d ? "" : "/", prog);
+    sprintf(full, "%s%s%s", in_dir ? d : "", in_dir ? "/" : "", prog);
     found = access(full, X_OK) == 0;
     free(full);
     if (!found) { free(d); return 2; }

@@ -70,17 +70,9 @@ namespace DordaVik.Tests
 
         static JObject InBill => new JObject { ["recordID"] = "1001001", ["billID"] = "1001001" };
 
-        static string Register()
-        {
-            var info = JObject.Parse(@"{""output"":{""prm_aac001"":""520000000001"",""prm_aac003"":""张三"",""prm_aac002"":""520102199001011234""},""selectedInsuInfo"":
-                {""prm_ykb065"":""310"",""prm_yab139"":""520100"",""prm_aac002"":""520102199001011234"",""prm_akc021"":""11"",""prm_ykc296"":""11"",""prm_yabtch"":""0100""}}");
-            using (Dialogs()) Ok(His.Call(His.Insu.Register, His.Request("Z2", new JObject { ["admID"] = 1001, ["billID"] = "1001001", ["patientInfo"] = info })));
-            return Global.pat.mdtrtID;
-        }
-
         static string RegisterAndUpload()
         {
-            string mdtrtID = Register();
+            string mdtrtID = InsuBusinessTests.RegisterInpatient();
             using (Dialogs()) Ok(His.Call(His.Insu.FeeUpload, His.Request("Z3", new JObject { ["billID"] = "1001001" }, His.AdmObj(mdtrtID))));
             return mdtrtID;
         }
@@ -362,7 +354,7 @@ namespace DordaVik.Tests
         [Fact]
         public void FeeUpload_form_uploads_in_batches_and_keeps_the_centres_classification()
         {
-            string mdtrtID = Register();
+            string mdtrtID = InsuBusinessTests.RegisterInpatient();
             try
             {
                 Global.pat.billID = "1001001";
