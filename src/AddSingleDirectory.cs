@@ -126,8 +126,7 @@ namespace DordaVik
             // tables, and those tables are loaded only here.
             initForm();
             // If direcType has no picker data (anything but 0 or 2), DataSource is null. setValue
-            // then fails on the category lookup, shows the message, and leaves the remaining
-            // fields blank.
+            // then skips the picker name lookups and still fills the remaining fields.
             setValue(dr);
         }
 
@@ -207,7 +206,7 @@ namespace DordaVik
                 // The stored code is matched against the picker table by exact string comparison.
                 // The loop has no break, so the last matching row wins.
                 DataTable dbCategoryTable = (DataTable)dblkcbxCategory.DataSource;
-                for (int i = 0; i < dbCategoryTable.Rows.Count; i++)
+                for (int i = 0; dbCategoryTable != null && i < dbCategoryTable.Rows.Count; i++)
                 {
                     if (dbCategoryTable.Rows[i]["Code"].ToString() == categoryCode)
                     {
@@ -245,7 +244,7 @@ namespace DordaVik
                 {
                     chargeItemLevel = dr["ChargeItemLevel"].ToString();
                     DataTable dbchargeItemLevelTable = (DataTable)dblkcbxChargeItemLevel.DataSource;
-                    for (int i = 0; i < dbchargeItemLevelTable.Rows.Count; i++)
+                    for (int i = 0; dbchargeItemLevelTable != null && i < dbchargeItemLevelTable.Rows.Count; i++)
                     {
                         if (dbchargeItemLevelTable.Rows[i]["Code"].ToString() == chargeItemLevel)
                         {
