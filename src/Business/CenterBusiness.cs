@@ -82,8 +82,12 @@ namespace DordaVik.Business
                     return -1;
                 }
                 // Cancelling a registration is confirmed after the call succeeds, and outparam
-                // takes the confirm message. The return value of the confirm call is not checked.
-                invoker.confirmYHCom(out comOutStr);
+                // takes the confirm message. A non-zero result from the confirm call returns -1.
+                if (invoker.confirmYHCom(out comOutStr) != 0)
+                {
+                    outparam = comOutStr;
+                    return -1;
+                }
                 outparam = comOutStr;
                 return 0;
             }
