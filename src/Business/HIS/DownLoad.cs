@@ -147,10 +147,10 @@ namespace DordaVik.Business.HIS
                             }
                             catch (Exception ex)
                             {
-                                // The status is 0 even on failure, so the check below treats it as
-                                // success, and rtn becomes 0 with errMsg holding the exception
+                                // The status is -1 on failure, so the check below treats it as an
+                                // error, and rtn stays -1 with errMsg holding the exception
                                 // text.
-                                joImportDirectory = Helper.JsonHelper.setIrisReturnValue(0, ex.Message, null);
+                                joImportDirectory = Helper.JsonHelper.setIrisReturnValue(-1, ex.Message, null);
                             }
                              break;
                         case 4:
@@ -165,7 +165,7 @@ namespace DordaVik.Business.HIS
                             }
                             catch (Exception ex)
                             {
-                                joImportDirectory = Helper.JsonHelper.setIrisReturnValue(0, ex.Message, null);
+                                joImportDirectory = Helper.JsonHelper.setIrisReturnValue(-1, ex.Message, null);
                             }
                              break;
                         case 5:
@@ -180,7 +180,7 @@ namespace DordaVik.Business.HIS
                             }
                             catch (Exception ex)
                             {
-                                joImportDirectory = Helper.JsonHelper.setIrisReturnValue(0, ex.Message, null);
+                                joImportDirectory = Helper.JsonHelper.setIrisReturnValue(-1, ex.Message, null);
                             }
                              break;
                         case 6:
