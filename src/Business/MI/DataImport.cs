@@ -282,8 +282,7 @@ namespace DordaVik.Business.MI
             currentMaxVerNO = "";
             JObject jo = new JObject();
             int colNum = 0;
-            // Only types 0 and 1 get a minimum column count. For 6 and 7 it stays 0, so no line of
-            // those types is skipped here.
+            // Each type gets the minimum column count that its row mapping reads.
             switch (direcType)
             {
                 case 0:
@@ -291,6 +290,10 @@ namespace DordaVik.Business.MI
                     break;
                 case 1:
                     colNum = 6;
+                    break;
+                case 6:
+                case 7:
+                    colNum = 8;
                     break;
             }
             try
@@ -317,7 +320,7 @@ namespace DordaVik.Business.MI
                     string[] lineArr = item.Split('\t');
                     // A short line is skipped but still counts toward batch boundaries, so a batch
                     // can hold fewer than size rows.
-                    if (lineArr.Length < colNum) continue;
+                    if (lineArr.Length >= colNum)
                     switch (direcType)
                     {
                         case 0:
