@@ -142,8 +142,8 @@ namespace DordaVik.Business
                 // fund_pay_sumamt reads the same key as hifp_pay, so both fields always carry the
                 // same value.
                 joInparOrigin.Add("fund_pay_sumamt", JsonHelper.getDestValue(joSetlinfo, "prm_yka248"));
-                // psn_part_amt reads prm_akc190, the same key used for mdtrt_id above.
-                joInparOrigin.Add("psn_part_amt", JsonHelper.getDestValue(joSetlinfo, "prm_akc190"));
+                // psn_part_amt reads its own standard key, like hosp_part_amt and psn_cash_pay.
+                joInparOrigin.Add("psn_part_amt", JsonHelper.getDestValue(joSetlinfo, "psn_part_amt"));
                 joInparOrigin.Add("acct_pay", JsonHelper.getDecimalFee(joSetlinfo, "prm_yka065"));
                 joInparOrigin.Add("psn_cash_pay", JsonHelper.getDestValue(joSetlinfo, "psn_cash_pay"));
                 joInparOrigin.Add("balc", JsonHelper.getDestValue(joSetlinfo, "prm_akc087"));

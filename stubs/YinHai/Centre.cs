@@ -196,7 +196,7 @@ namespace YinHai
                 ["prm_yab003"] = V(person, "prm_yab003"), ["prm_yab139"] = area,
                 ["prm_yka055"] = Fmt(sum), ["prm_yka056"] = Fmt(fees.Sum(f => f.Own)), ["prm_yka057"] = Fmt(fees.Sum(f => f.Pre)),
                 ["prm_yka111"] = Fmt(inscp), ["prm_yka058"] = "0.00", ["prm_yka248"] = Fmt(fund),
-                ["prm_yka065"] = Fmt(acct), ["psn_cash_pay"] = Fmt(sum - fund - acct), ["hosp_part_amt"] = "0.00",
+                ["prm_yka065"] = Fmt(acct), ["psn_cash_pay"] = Fmt(sum - fund - acct), ["psn_part_amt"] = Fmt(sum - fund), ["hosp_part_amt"] = "0.00",
                 ["prm_yka525"] = Fmt(sum),
                 ["prm_ykb037"] = other ? "9902" : Organ(yabtch),
                 ["prm_yka316"] = other ? "9902" : yabtch == "GS01" ? "03" : ykb == "390" ? "99971" : ykb == "310" ? "99970" : "99972",
