@@ -154,19 +154,19 @@ namespace DordaVik.Business
 
                 if (ma.ShowDialog() == DialogResult.OK)
                 {
-                    ((object[])o)[1] = result;
+                    if (o != null) ((object[])o)[1] = result;
                 }
                 else
                 {
                     result = JsonHelper.setIrisReturnValue(-1, "收款员取消共济支付撤销！", null).ToString();
-                    ((object[])o)[1] = result;
+                    if (o != null) ((object[])o)[1] = result;
                 }
 
             }
             catch (Exception ex)
             {
                 result = JsonHelper.setIrisReturnValue(-1, "共济支付异常：" + ex.Message, null).ToString();
-                ((object[])o)[1] = result;
+                if (o != null) ((object[])o)[1] = result;
 
                 MessageBox.Show(ex.Message);
             }
@@ -223,14 +223,14 @@ namespace DordaVik.Business
                 {
                     result = JsonHelper.setExceptionJson(-1, "MutualAid_", "入参为空！").ToString();
 
-                    ((object[])o)[1] = result;
+                    if (o != null) ((object[])o)[1] = result;
                 }
 
             }
             catch (Exception ex)
             {
                 result = JsonHelper.setIrisReturnValue(-1, "共济支付异常：" + ex.Message, null).ToString();
-                ((object[])o)[1] = result;
+                if (o != null) ((object[])o)[1] = result;
             }
         }
 
