@@ -186,7 +186,7 @@ namespace DordaVik.Common
             }
             finally
             {
-                new ExportToExcel().EndReport();
+                new ExportToExcel { m_xlApp = m_objExcel }.EndReport();
             }
         }
 
