@@ -85,6 +85,8 @@ namespace DordaVik.Common
         /// </summary>
         public void DeleteAllSection()
         {
+            foreach (string name in getAllSectionName())
+                DeleteSection(name);
             // With a null section the call does not name any section, so it is not shown here to
             // clear the file.
             WritePrivateProfileString(null, null, null, this.FullPath);
