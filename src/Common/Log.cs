@@ -27,7 +27,7 @@ namespace DordaVik.Common
             {
                 if (!Directory.Exists(path))
                 {
-                    if (!Directory.Exists(path.Substring(0, path.LastIndexOf("\\"))))
+                    if (path.LastIndexOf("\\") >= 0 && !Directory.Exists(path.Substring(0, path.LastIndexOf("\\"))))
                     {
                         return false;
                     }
