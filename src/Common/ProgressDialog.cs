@@ -74,7 +74,8 @@ namespace DordaVik.Common
 
         public async void ShowAsync()
         {
-            await Task.Run(() => progressBar1.Show());
+            Show();
+            await Task.Yield();
         }
     }
 }
