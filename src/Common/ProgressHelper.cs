@@ -117,7 +117,7 @@ namespace DordaVik.Common
 
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled && e.Error != null)
+            if (e.Cancelled || e.Error == null)
             {
                 _progressBar.Value = 0;
                 _progressBar.Style = ProgressBarStyle.Continuous;
