@@ -61,6 +61,7 @@ namespace DordaVik.FormSetter
             {
                 DataTableSetter dtS = new DataTableSetter();
                 dt = dtS.setDgvInterfaceDataTable();
+                cbx.DataSource = null;
             }
             else
             {
