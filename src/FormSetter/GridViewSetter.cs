@@ -1203,17 +1203,16 @@ namespace DordaVik.FormSetter
             AddDGVColumn(dgv, "有效标志", "vali_flag", 80);
             AddDGVColumn(dgv, "唯一记录号", "rid", 60);
             AddDGVColumn(dgv, "更新时间", "updt_time", 60);
-            AddDGVColumn(dgv, "创建人", "dev_no", 200);
-            AddDGVColumn(dgv, "创建人姓名", "fixmedins_code", 150);
-            AddDGVColumn(dgv, "创建时间", "fixmedins_name", 300);
             AddDGVColumn(dgv, "创建人", "crter_id", 200);
-            AddDGVColumn(dgv, "创建机构", "crter_name", 150);
-            AddDGVColumn(dgv, "经办人", "crte_time", 300);
-            AddDGVColumn(dgv, "经办人姓名", "dev_no", 200);
-            AddDGVColumn(dgv, "经办时间", "fixmedins_code", 150);
-            AddDGVColumn(dgv, "经办机构", "fixmedins_name", 300);
-            AddDGVColumn(dgv, "表名", "fixmedins_name", 300);
-            AddDGVColumn(dgv, "统筹区", "fixmedins_name", 300);
+            AddDGVColumn(dgv, "创建人姓名", "crter_name", 150);
+            AddDGVColumn(dgv, "创建时间", "crte_time", 300);
+            AddDGVColumn(dgv, "创建机构", "crte_optins_no", 200);
+            AddDGVColumn(dgv, "经办人", "opter_id", 150);
+            AddDGVColumn(dgv, "经办人姓名", "opter_name", 300);
+            AddDGVColumn(dgv, "经办时间", "opt_time", 200);
+            AddDGVColumn(dgv, "经办机构", "optins_no", 150);
+            AddDGVColumn(dgv, "表名", "tabname", 300);
+            AddDGVColumn(dgv, "统筹区", "poolarea_no", 300);
         }
         /// <summary>
         /// 医保目录信息
@@ -1515,8 +1514,8 @@ namespace DordaVik.FormSetter
             AddDGVColumn(dgv, "清算分中心", "ClearingOrgan", 100);
             AddDGVColumn(dgv, "总金额", "Sumamt", 120);
             AddDGVColumn(dgv, "基本医疗统筹支付金额", "FundPay", 120);
-            AddDGVColumn(dgv, "大额医疗支付金额", "CivilservicePay", 120);
-            AddDGVColumn(dgv, "公务员统筹支付金额", "LargeExpensesPay", 120);
+            AddDGVColumn(dgv, "大额医疗支付金额", "LargeExpensesPay", 120);
+            AddDGVColumn(dgv, "公务员统筹支付金额", "CivilservicePay", 120);
             AddDGVColumn(dgv, "账户支付金额", "AccountPay", 120);
             AddDGVColumn(dgv, "开始时间", "Begndate", 120);
             AddDGVColumn(dgv, "截止时间", "Enddate", 120);
