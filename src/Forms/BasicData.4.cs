@@ -22,6 +22,11 @@ namespace DordaVik.Forms
             int ReturnValue = -1;
             try
             {
+                if (dgvHISDirectory.CurrentRow == null)
+                {
+                    msg.Show("请选择HIS目录");
+                    return;
+                }
                 int hisIndex = dgvHISDirectory.CurrentRow.Index;
                 // Returning here still runs the finally block, so an attempt with an empty request
                 // is logged.
@@ -47,21 +52,21 @@ namespace DordaVik.Forms
                 dynamic YHData = new JObject();
                 // A MapID of "0" means the row has no mapping yet. In that case an empty ID is
                 // sent instead of the stored one.
-                if (dtHIS.Rows[hisIndex]["MapID"].ToString() == "0")
+                if (((DataRowView)dgvHISDirectory.Rows[hisIndex].DataBoundItem)["MapID"].ToString() == "0")
                 {
                     YHData.ID = "";
                 }
                 else
                 {
-                    YHData.ID = dtHIS.Rows[hisIndex]["MapID"];
+                    YHData.ID = ((DataRowView)dgvHISDirectory.Rows[hisIndex].DataBoundItem)["MapID"];
                 }
                 YHData.HospitalDr = Global.inf.hospitalDr;
                 YHData.updateUserID = Global.user.ID;
                 YHData.InterfaceDr = Global.inf.interfaceDr;
                 YHData.HISCode = dgvHISDirectory.Rows[hisIndex].Cells["itemCode"].Value;
                 YHData.HISName = dgvHISDirectory.Rows[hisIndex].Cells["itemDesc"].Value;
-                YHData.ChargeItemDr = dtHIS.Rows[hisIndex]["ID"];
-                YHData.DiretoryDr = dtCen.Rows[cenIndex]["medInsuDirectoryID"];
+                YHData.ChargeItemDr = ((DataRowView)dgvHISDirectory.Rows[hisIndex].DataBoundItem)["ID"];
+                YHData.DiretoryDr = ((DataRowView)dgvCenterDirectory.Rows[cenIndex].DataBoundItem)["medInsuDirectoryID"];
                 YHData.State = 1;
                 YHData.HisType = rbType;
                 YHData.HisTypeName = rbName;
