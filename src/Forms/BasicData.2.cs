@@ -191,7 +191,7 @@ namespace DordaVik.Forms
 
             int totalCount = int.Parse(rtnJson["result"]["TotalCount"].ToString());
             pgHISDirect.TotalCount = totalCount;
-            pgHISDirect.PageSize = 50;
+            pgHISDirect.PageSize = pageSize;
             // Clearing the source first makes the grid rebuild its columns when the new table has
             // a different layout.
             dgvHISDirectory.DataSource = null;

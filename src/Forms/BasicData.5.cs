@@ -22,15 +22,16 @@ namespace DordaVik.Forms
         /// </summary>
         private void CancleMapping()
         {
-            // Uses the current grid row as the index into the bound DataTable. This assumes the
-            // rows have not been sorted or filtered away from DataTable order.
+            // Uses the current grid row and the DataRow bound to it, so grid sorting does not
+            // change which record is used.
             int rno = dgvHISDirectory.CurrentRow.Index;
             DataTable dt = (DataTable)dgvHISDirectory.DataSource;
+            DataRow boundRow = ((DataRowView)dgvHISDirectory.CurrentRow.DataBoundItem).Row;
             JArray jaParams = new JArray();
             dynamic jo = new JObject();
             // MapID identifies the mapping record that the service removes. After a successful
             // cancel it is set to 0 below.
-            jo.ID = dt.Rows[rno]["MapID"];
+            jo.ID = boundRow["MapID"];
 
             jo.HospitalDr = Global.inf.hospitalDr;
             jo.updateUserID = Global.user.ID;
@@ -54,7 +55,7 @@ namespace DordaVik.Forms
                 dgvHISDirectory.Rows[rno].Cells["insuCode"].Value = "";
                 dgvHISDirectory.Rows[rno].Cells["insuName"].Value = "";
                 dgvHISDirectory.Rows[rno].Cells["flag"].Value = "未对照";
-                dt.Rows[rno]["MapID"] = 0;
+                boundRow["MapID"] = 0;
             }
             else
             {
@@ -212,9 +213,9 @@ namespace DordaVik.Forms
         private void pgHISDirect_PageChanged(object sender, object pagingSource, int pageIndex, int count)
         {
             string errMsg;
-            // The page size is fixed at 50 here whatever count the pager passes, matching the
-            // mapped and all views.
-            if (queryHISDirectory(pageIndex, 50, out errMsg) != 0)
+            // The page size matches the first query: 5000 in the unmapped view, 50 in the
+            // mapped and all views, whatever count the pager passes.
+            if (queryHISDirectory(pageIndex, this.rbNoMaped.Checked ? 5000 : 50, out errMsg) != 0)
             {
                 MessageBox.Show(errMsg);
             }
@@ -326,9 +327,8 @@ namespace DordaVik.Forms
                 return;
             }
 
-            // Passes the DataRow at the grid's current index to the edit dialog, assuming grid
-            // order matches the table.
-            DataRow currentRow = dt.Rows[dgvDirectoy.CurrentRow.Index];
+            // Passes the DataRow bound to the grid's current row to the edit dialog.
+            DataRow currentRow = ((DataRowView)dgvDirectoy.CurrentRow.DataBoundItem).Row;
             if (rbgDirecType.SelectedIndex == 8)
             {
                 string errorMessage = "";
