@@ -132,7 +132,7 @@ namespace DordaVik.Forms
                             res.Add("errorMessage", "查询成功");
 
                             JObject result = new JObject();
-                            if (i % Limit == 0)
+                            if ((i + 1) % Limit == 0)
                             {
                                 result.Add("TotalCount", Limit);
                             }
@@ -210,6 +210,18 @@ namespace DordaVik.Forms
                 {
                     return -1;
                 }
+                int maxMappedTotalCount = int.Parse(JsonHelper.getDestValue(Response, "result.TotalCount"));
+                if (maxMappedTotalCount > PageSize)
+                {
+                    last["pageSize"] = maxMappedTotalCount;
+                    REQUESTs1 = new JArray();
+                    REQUESTs1.Add(last);
+                    Response = mIS.GetMappedHISDir(REQUESTs1, HISRequest1);
+                    if (JsonHelper.parseIrisRtnValue(Response, out errMsg) != 0)
+                    {
+                        return -1;
+                    }
+                }
                 // TotalCount is copied from the mapping response, so the catalogue request reports
                 // the same number of matched rows.
                 JRequestVar = new JObject();
@@ -269,6 +281,17 @@ namespace DordaVik.Forms
                 if (hIS.getHISDir(REQUESTs1, HISRequest1, out IS_RtnAlldata, out errMsg) != 0)
                 {
                     return -1;
+                }
+                int maxHISTotalCount = int.Parse(JsonHelper.getDestValue(IS_RtnAlldata, "result.TotalCount"));
+                if (maxHISTotalCount > PageSize)
+                {
+                    last["pageSize"] = maxHISTotalCount;
+                    REQUESTs1 = new JArray();
+                    REQUESTs1.Add(last);
+                    if (hIS.getHISDir(REQUESTs1, HISRequest1, out IS_RtnAlldata, out errMsg) != 0)
+                    {
+                        return -1;
+                    }
                 }
 
                 IRIS_RtnAlldata = mIS.GetNoMappHISDir(IS_RtnAlldata);
