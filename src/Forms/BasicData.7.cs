@@ -98,12 +98,16 @@ namespace DordaVik.Forms
         {
             // Wrapping the description in % turns it into a LIKE-style contains pattern for the
             // catalogue search box.
-            tbCenterDirectoryFilter.Text = "%" + dgvHISDirectory.SelectedRows[0].Cells["itemDesc"].Value.ToString() + "%";
-            tbApprovalNO.Text = dgvHISDirectory.SelectedRows[0].Cells["pprovalNo"].Value.ToString();
+            tbCenterDirectoryFilter.Text = "%" + dgvHISDirectory.Rows[e.RowIndex].Cells["itemDesc"].Value.ToString() + "%";
+            tbApprovalNO.Text = dgvHISDirectory.Rows[e.RowIndex].Cells["pprovalNo"].Value.ToString();
         }
 
         private void dgvHISDirectory_SelectionChanged(object sender, EventArgs e)
         {
+            if (dgvHISDirectory.CurrentRow == null)
+            {
+                return;
+            }
             int rowIndex = dgvHISDirectory.CurrentRow.Index;
             // A row that already has an insurance code is searched by code, so the text filters
             // are cleared; an unmapped row is searched by description and approval number instead.
