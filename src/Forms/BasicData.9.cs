@@ -376,12 +376,12 @@ namespace DordaVik.Forms
                 }
                 if (updateSelfRitoRequest.begntime != null && updateSelfRitoRequest.begntime.Trim() != string.Empty)
                 {
-                    sql.Append(" and Begntime = '" + SqlEscape(updateSelfRitoRequest.begntime) + @"' ");
+                    sql.Append(" and Begntime like '%" + SqlEscape(updateSelfRitoRequest.begntime) + @"%' ");
                 }
 
                 // With isFull false the offset is 0, so the first rows are always read. page must
                 // be set, or this line throws.
-                int page = isFull ? updateSelfRitoRequest.page.pageNumber : 0;
+                int page = isFull ? (updateSelfRitoRequest.page.pageNumber - 1) * updateSelfRitoRequest.page.pageSize : 0;
                 int pagecount = updateSelfRitoRequest.page.pageSize;
 
                 List<TableStructDTO.InsuSelfRatio> list = PTSqliteHelper.Select<TableStructDTO.InsuSelfRatio>(sql.ToString() + " order by Oid desc limit " + pagecount + " offset " + page + ";");
@@ -518,10 +518,10 @@ namespace DordaVik.Forms
                 }
                 if (updateSelfRitoRequest.begntime != null && updateSelfRitoRequest.begntime.Trim() != string.Empty)
                 {
-                    sql.Append(" and Begntime = '" + SqlEscape(updateSelfRitoRequest.begntime) + @"' ");
+                    sql.Append(" and Begntime like '%" + SqlEscape(updateSelfRitoRequest.begntime) + @"%' ");
                 }
 
-                int page = isFull ? updateSelfRitoRequest.page.pageNumber : 0;
+                int page = isFull ? (updateSelfRitoRequest.page.pageNumber - 1) * updateSelfRitoRequest.page.pageSize : 0;
                 int pagecount = updateSelfRitoRequest.page.pageSize;
 
                 List<TableStructDTO.InsuSelfRatio> list = PTSqliteHelper.Select<TableStructDTO.InsuSelfRatio>(sql.ToString() + " order by Oid desc limit " + pagecount + " offset " + page + ";");
@@ -583,7 +583,7 @@ namespace DordaVik.Forms
                     // signed-in hospital's code.
                     sql.Append(" and phis_hosp_code like '" + SqlEscape(ProgramContext.Hosp.fixmedins_code) + "%'");
                 }
-                int page = isFull ? updateAdmPlcInfoRequest.page.pageNumber : 0;
+                int page = isFull ? (updateAdmPlcInfoRequest.page.pageNumber - 1) * updateAdmPlcInfoRequest.page.pageSize : 0;
                 int pagecount = updateAdmPlcInfoRequest.page.pageSize;
 
                 // Rows come newest opt_time first. The reverse loop below keeps that order in the
@@ -667,10 +667,10 @@ namespace DordaVik.Forms
                 }
                 if (queryselfRitoRequest.begntime != null && queryselfRitoRequest.begntime.Trim() != string.Empty)
                 {
-                    sql.Append(" and Begntime = '" + SqlEscape(queryselfRitoRequest.begntime) + @"' ");
+                    sql.Append(" and Begntime like '%" + SqlEscape(queryselfRitoRequest.begntime) + @"%' ");
                 }
 
-                int page = isFull ? queryselfRitoRequest.page.pageNumber : 0;
+                int page = isFull ? (queryselfRitoRequest.page.pageNumber - 1) * queryselfRitoRequest.page.pageSize : 0;
                 int pagecount = queryselfRitoRequest.page.pageSize;
 
                 List<TableStructDTO.InsuSelfRatio> list = PTSqliteHelper.Select<TableStructDTO.InsuSelfRatio>(sql.ToString() + " order by Oid desc limit " + pagecount + " offset " + page + ";");
@@ -799,10 +799,10 @@ namespace DordaVik.Forms
                 }
                 if (queryselfRitoRequest.begntime != null && queryselfRitoRequest.begntime.Trim() != string.Empty)
                 {
-                    sql.Append(" and Begntime = '" + SqlEscape(queryselfRitoRequest.begntime) + @"' ");
+                    sql.Append(" and Begntime like '%" + SqlEscape(queryselfRitoRequest.begntime) + @"%' ");
                 }
 
-                int page = isFull ? queryselfRitoRequest.page.pageNumber : 0;
+                int page = isFull ? (queryselfRitoRequest.page.pageNumber - 1) * queryselfRitoRequest.page.pageSize : 0;
                 int pagecount = queryselfRitoRequest.page.pageSize;
 
                 List<TableStructDTO.InsuSelfRatio> list = PTSqliteHelper.Select<TableStructDTO.InsuSelfRatio>(sql.ToString() + " order by Oid desc limit " + pagecount + " offset " + page + ";");
@@ -854,10 +854,10 @@ namespace DordaVik.Forms
                 {
                     string sql = "SELECT * FROM PT_INSU_DOC_CODE_ADJ WHERE " + "fixmedins_code = '" + SqlEscape(ProgramContext.Hosp.fixmedins_code) + "'";
 
-                    // ActivePage goes straight into the SQL OFFSET, and each type reads at most
-                    // 1000 rows.
-                    int page = uiPagination5.ActivePage;
+                    // ActivePage selects which block of 1000 rows is read, and each type reads at
+                    // most 1000 rows.
                     int pagecount = 1000;
+                    int page = (uiPagination5.ActivePage - 1) * pagecount;
 
                     // psn_type is matched as a substring, so a code contained in another code also
                     // picks up that type's rows; "1" also matches "11".
@@ -1183,6 +1183,7 @@ namespace DordaVik.Forms
             // 一键上传医院自付比例目录
             List<TableStructDTO.InsuSelfRatioInfo> insuSelfRatioInfoList = new List<TableStructDTO.InsuSelfRatioInfo>();
 
+            fixmedins_hilist_id_List = null;
             //让勾选的项进入未上传数组
             for (int i = 0; i < dgvHospDirInfo.Rows.Count; i++)
             {
@@ -1281,6 +1282,7 @@ namespace DordaVik.Forms
             // 一键上传医院自付比例目录
             List<TableStructDTO.InsuSelfRatioInfo> insuSelfRatioInfoList = new List<TableStructDTO.InsuSelfRatioInfo>();
 
+            manualfixmedins_hilist_id_List = null;
             for (int i = 0; i < dgvHospDirInfo.Rows.Count; i++)
             {
                 if ("1".Equals(dgvHospDirInfo["check_mark", i].EditedFormattedValue.ToString()))
@@ -1410,6 +1412,7 @@ namespace DordaVik.Forms
         {
             // This commits the cell being edited, so the Value reads below see the typed text.
             dgvMapping.EndEdit();
+            bool uploaded = false;
             for (int i = 0; i < dgvMapping.Rows.Count; i++)
             {
                 // Convert.ToString turns a null cell into an empty string, so a checkbox never
@@ -1432,7 +1435,7 @@ namespace DordaVik.Forms
                     if (result.Result)
                     {
                         //上传成功，调用查询
-                        SelectMdtrtCodeMapping();
+                        uploaded = true;
 
                     }
                     else
@@ -1443,6 +1446,10 @@ namespace DordaVik.Forms
 
                     
                 }
+            }
+            if (uploaded)
+            {
+                SelectMdtrtCodeMapping();
             }
         }
 
