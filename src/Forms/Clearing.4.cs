@@ -48,7 +48,7 @@ namespace DordaVik.Forms
             // The record is inserted only after the interface call succeeds; on failure this
             // returns -1 with error set and nothing is stored.
             if (invoker.invokeYHCom("S3203", data.ToString(), out error) != 0) return -1;
-            JObject data2 = new JObject();
+            JObject data2 = JObject.Parse(xmler.ToJSON(error));
 
             // 插入清算记录
             #region 插入清算记录
