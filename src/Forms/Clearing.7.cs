@@ -164,9 +164,9 @@ namespace DordaVik.Forms
         private void uiButton2_Click(object sender, EventArgs e)
         {
             Action act = () => { batchOtherPlcCheck(); };
-            // The batch runs on a thread-pool thread; EndInvoke in the callback completes the call
-            // and rethrows any exception there.
-            act.BeginInvoke(ar => { act.EndInvoke(ar); }, null);
+            // The batch is queued to run on the form's UI thread, because it moves the grid's
+            // current cell and writes to the text box.
+            this.BeginInvoke(act);
         }
 
         private void btDownloadUnCheckData_Click(object sender, EventArgs e)
