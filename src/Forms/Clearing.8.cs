@@ -24,9 +24,14 @@ namespace DordaVik.Forms
         {
             string result = "";
             DataTable dt = (DataTable)this.dgvClearingData.DataSource;
-            // A row must be selected. Its grid index is used directly as the row index into the
-            // bound DataTable.
-            int rowIndex = this.dgvClearingData.CurrentRow.Index;
+            // A row must be selected. Its bound row is looked up in the DataTable, so grid
+            // sorting does not change which record is used.
+            DataRowView drv = this.dgvClearingData.CurrentRow?.DataBoundItem as DataRowView;
+            if (drv == null)
+            {
+                return;
+            }
+            int rowIndex = dt.Rows.IndexOf(drv.Row);
 
             dynamic json = new JObject();
             json.prm_ykb053 = dt.Rows[rowIndex]["ApplyID"].ToString();
