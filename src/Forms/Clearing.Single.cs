@@ -32,9 +32,8 @@ namespace DordaVik.Forms
                 return -1;
             }
 
-            // The grid's current row index is used directly on the table, so the grid rows must
-            // stay in table order.
-            int i = dgvClearingSum.CurrentRow.Index;
+            // The table row bound to the grid's current row is looked up, so the grid may be sorted.
+            int i = dt.Rows.IndexOf(((DataRowView)dgvClearingSum.CurrentRow.DataBoundItem).Row);
 
             d.prm_yae366 = dpST_2.Value.ToString("yyyyMM");
             d.prm_yka055 = dt.Rows[i]["Sumamt"].ToString();
