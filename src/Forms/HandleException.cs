@@ -198,8 +198,10 @@ namespace DordaVik.Forms
             InvokeHelper tmpInvoker = new InvokeHelper();
 
             DataTable dt = (DataTable)dgvSettlRecord.DataSource;
+            if (dt == null || dgvSettlRecord.CurrentRow == null)
+                return;
             string strOutPar = "";
-            int iRowIndex = dgvSettlRecord.CurrentRow.Index;
+            int iRowIndex = dt.Rows.IndexOf(((DataRowView)dgvSettlRecord.CurrentRow.DataBoundItem).Row);
             #region 冲正
             //根据选中行获取医保信息表信息，然后替换暂存值
             Variables.Global.pat.insuplc_admdvs = dt.Rows[iRowIndex]["insuplc_admdvs"].ToString();
