@@ -280,9 +280,13 @@ namespace DordaVik.Forms
                 #endregion
                 #region 确认
                 String errMsg = "";
-                // The confirmation runs only after the service call succeeds. Its message is
-                // discarded, and the method reports success whatever the confirmation returns.
-                invoker.confirmYHCom(out errMsg);
+                // The confirmation runs only after the service call succeeds. A failed
+                // confirmation puts its message in output and returns -1.
+                if (invoker.confirmYHCom(out errMsg) != 0)
+                {
+                    output = errMsg;
+                    return -1;
+                }
 
                 #endregion
 
@@ -352,9 +356,13 @@ namespace DordaVik.Forms
                 #endregion
                 #region 确认
                 String errMsg_ = "";
-                invoker.confirmYHCom(out errMsg_);
+                if (invoker.confirmYHCom(out errMsg_) != 0)
+                {
+                    errMsg = errMsg_;
+                    return -1;
+                }
                 #endregion
-                this.dgvSettlInfo.SelectedIndex = this.dgvSettlInfo.Rows.Count - 1;
+                this.dgvSettlInfo.SelectedIndex = rowIdx;
                 return 0;
             }
             catch (Exception ex)
