@@ -80,7 +80,7 @@ namespace DordaVik.Forms
             if (yhHelper.initYHCom(out outparam) != 0)
             {
                 rtnMsg = "初始化银海COM组件失败" + outparam;
-                this.Close();
+                this.Shown += (s, e) => this.Close();
             }
             // Loading diagnoses fills DtDiagnose, so the grid is bound again below. The binding
             // before this point is to the still-empty property.
@@ -549,6 +549,7 @@ namespace DordaVik.Forms
         /// </summary>
         private void btSettlement_Click(object sender, EventArgs e)
         {
+            bool is48Done = false;
             try
             {
                 #region 前置验证
@@ -637,6 +638,7 @@ namespace DordaVik.Forms
                 // The message id and check code are kept here and put back before confirmYHCom.
                 // This way the confirmation uses the values current right after call "48",
                 // whatever the save and return calls in between do to Global.curEvt.
+                is48Done = true;
                 string msgID = Global.curEvt.msgid;
                 string jyyzm = Global.curEvt.jyyzm;
                 Global.pat.admType = 1;
@@ -693,6 +695,7 @@ namespace DordaVik.Forms
                             else
                             {
                                 rtnMsg = "开启共济支付失败，原因为收款员取消共济支付！";
+                                yhHelper.cancleYHCom(out tmpMsg);
                                 MessageBox.Show(rtnMsg);
                                 return;                            
                             }
@@ -700,6 +703,7 @@ namespace DordaVik.Forms
                         else
                         {
                             rtnMsg = "开启共济支付失败，原因为未检测到有效的被共济人的医保结算数据！";
+                            yhHelper.cancleYHCom(out tmpMsg);
                             MessageBox.Show(rtnMsg);
                             return;  
                         }
@@ -729,6 +733,7 @@ namespace DordaVik.Forms
                     MessageBox.Show(rtnMsg);
                     return;
                 }
+                is48Done = false;
                 JObject retInfo = JObject.Parse(info);
                 //hIS前端接收返回
                 hBus.returnToFrontEndAfterSettlement(joLocalResult, retInfo, out info);
@@ -738,10 +743,15 @@ namespace DordaVik.Forms
             }
             catch (Exception ex)
             {
-                // The error is logged and then rethrown, so the caller sees the original
-                // exception.
+                // The error is logged and shown. If call "48" succeeded and was not yet confirmed,
+                // the centre transaction is cancelled.
                 Global.writeLog(ex.Message);
-                throw;
+                if (is48Done)
+                {
+                    yhHelper.cancleYHCom(out string cancelMsg);
+                }
+                rtnMsg = "结算异常：" + ex.Message;
+                MessageBox.Show(rtnMsg);
             }
         }
         // 退出功能键
