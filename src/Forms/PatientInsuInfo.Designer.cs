@@ -286,7 +286,7 @@ public class PatientInsuInfo : Form
 		joSelectedInsuInfo["prm_ykc296"] = "";
 		if (dtPsnType.Rows.Count != 0)
 		{
-			Variables.Global.pat.patExtend.ykc296 = dtPsnType.Rows[dgvPsnTypeInfo.CurrentRow.Index]["ykc296"].ToString();
+			Variables.Global.pat.patExtend.ykc296 = ((DataRowView)dgvPsnTypeInfo.CurrentRow.DataBoundItem)["ykc296"].ToString();
 			joSelectedInsuInfo["prm_ykc296"] = Variables.Global.pat.patExtend.ykc296;
 		}
 		base.DialogResult = DialogResult.OK;
