@@ -312,14 +312,21 @@ namespace DordaVik.Forms
                 return;
             }
 
+            try
+            {
                 report.Load(Global.curEvt.path + "\\frx\\黑龙江结算单.frx");
-            this.ShowInTaskbar = true;
+                this.ShowInTaskbar = true;
 
-            PrintPreview printPreview = new PrintPreview();
-            report.Preview = printPreview.previewControl1;
-            report.Show();
-            printPreview.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            printPreview.ShowDialog();
+                PrintPreview printPreview = new PrintPreview();
+                report.Preview = printPreview.previewControl1;
+                report.Show();
+                printPreview.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+                printPreview.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
         }
         /// <summary>
