@@ -118,10 +118,12 @@ namespace DordaVik
                 joParam = JObject.FromObject(jaParams[0]);
                 joInterface = JObject.Parse(JsonHelper.getDestValue(joInParam, "interfaceinfo"));
 
-                // "insuAdmObj" is optional. When it is absent, joInsuAdmObj is not reset and keeps
-                // whatever an earlier call on this instance left in it.
+                // "insuAdmObj" is optional. When it is absent, joInsuAdmObj is reset to an empty
+                // object.
                 if (JsonHelper.getDestValue(joInParam, "insuAdmObj") != "")
                     joInsuAdmObj = JObject.Parse(JsonHelper.getDestValue(joInParam, "insuAdmObj"));
+                else
+                    joInsuAdmObj = new JObject();
 
                 businessType = JsonHelper.getDestValue(joInParam, "businessType");
 
@@ -201,6 +203,7 @@ namespace DordaVik
                     if (cBus.signIn(out json) != 0)
                     {
                         ret = JsonHelper.setExceptionJson(-1, "签到异常", (String)json["err_msg"]).ToString();
+                        return ret;
                     }
                     else
                     {
@@ -1009,11 +1012,12 @@ namespace DordaVik
                                 {
                                     // Password-free settlement needs a non-empty reason.
                                     // Cancelling the dialog or leaving it blank aborts before
-                                    // settlement, although discharge registration has already been
+                                    // settlement and cancels the discharge registration already
                                     // sent.
                                     if (string.IsNullOrEmpty(applyReason.reason))
                                     {
                                         ret = JsonHelper.setExceptionJson(-1, "无密码结算必须输入原因", "").ToString();
+                                        cBus.cancleDisRegister(out errMsg);
                                         return ret;
                                     }
                                     else
@@ -1039,6 +1043,7 @@ namespace DordaVik
                                 else
                                 {
                                     ret = JsonHelper.setExceptionJson(-1, "无密码结算必须输入原因", "").ToString();
+                                    cBus.cancleDisRegister(out errMsg);
                                     return ret;
                                 }
                                 
@@ -1065,6 +1070,8 @@ namespace DordaVik
                             if (mIS.saveSettlement(ob, out ret) != 0)
                             {
                                 ret = JsonHelper.setExceptionJson(-1, "结算成功，但云医保平台保存失败", ret).ToString();
+                                invoker.cancleYHCom(out errMsg);
+                                cBus.cancleDisRegister(out errMsg);
                                 return ret;
                             }
 
