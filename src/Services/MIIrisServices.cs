@@ -30,9 +30,9 @@ namespace DordaVik.Services
                 // as 1 and 1 (child) as 2.
                 jobVersion.HisType = directoryType + 1;
                 JObject jo = JsonHelper.setIrisInpar("09010037", jobVersion);
-                // Here the transaction code is the first argument, while the insert methods pass
-                // the full request text first and a label second.
-                JObject joResult = invoker.invokeInsuService("09010037", jo.ToString());
+                // As in the insert methods, the full request text is passed first and a label
+                // second.
+                JObject joResult = invoker.invokeInsuService(jo.ToString(), "获取医保目录最大版本号");
                 return joResult;
             }
             catch (Exception ex)
