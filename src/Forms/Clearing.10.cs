@@ -112,8 +112,9 @@ namespace DordaVik.Forms
         {
             var dt = (DataTable)dgvHisSettlRec.DataSource;
             string msg="";
-            // A current row in dgvHisSettlRec is required.
-            int rowIndex = dgvHisSettlRec.CurrentRow.Index;
+            if (dt == null || dgvHisSettlRec.CurrentRow == null)
+                return;
+            int rowIndex = dt.Rows.IndexOf(((DataRowView)dgvHisSettlRec.CurrentRow.DataBoundItem).Row);
 
             // Global.pat is overwritten from the selected row before the user confirms, so it
             // keeps these values even when the user declines.

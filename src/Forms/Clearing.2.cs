@@ -18,7 +18,7 @@ namespace DordaVik.Forms
         {
             error = "";
             DataTable dt = (DataTable)dgvSettlSummary.DataSource;
-            int i = dgvSettlSummary.CurrentRow.Index;
+            int i = dt.Rows.IndexOf(((DataRowView)dgvSettlSummary.CurrentRow.DataBoundItem).Row);
             dynamic data_cb = new JObject();
             // This writes shared global state before any check. It stays set even when the method
             // returns -1.

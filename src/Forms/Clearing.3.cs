@@ -25,7 +25,7 @@ namespace DordaVik.Forms
 
             DataTable dt = (DataTable)dgvOthCheck.DataSource;
             // Requires a selected grid row.
-            int row = dgvOthCheck.CurrentRow.Index;
+            int row = dt.Rows.IndexOf(((DataRowView)dgvOthCheck.CurrentRow.DataBoundItem).Row);
             int billCode = int.Parse(dt.Rows[row]["BillType"].ToString());
 
             dynamic inputjson = new JObject();

@@ -29,7 +29,7 @@ namespace DordaVik.Forms
             error = "";
             DataTable dt = (DataTable)dgvClearingSum.DataSource;
             // A summary row must be selected; CurrentRow is null otherwise.
-            int row = dgvClearingSum.CurrentRow.Index;
+            int row = dt.Rows.IndexOf(((DataRowView)dgvClearingSum.CurrentRow.DataBoundItem).Row);
             dynamic jo = new JObject();
             jo.clr_type = dt.Rows[row]["clr_type"].ToString();
             jo.mon_setl_cnt = dt.Rows[row]["psntime"].ToString();
@@ -99,7 +99,7 @@ namespace DordaVik.Forms
         {
             error = "";
             DataTable dt = (DataTable)dgvClearingData.DataSource;
-            int row = dgvClearingData.CurrentRow.Index;
+            int row = dt.Rows.IndexOf(((DataRowView)dgvClearingData.CurrentRow.DataBoundItem).Row);
             dynamic input = new JObject();
             input.prm_ykb037 = dt.Rows[row]["ClearingOrgan"].ToString();
             input.prm_ykb053 = dt.Rows[row]["ApplyID"].ToString();

@@ -25,7 +25,7 @@ namespace DordaVik.Forms
         {
             error = "";
             DataTable tbMain = (DataTable)dgvClearingData.DataSource;
-            int index = dgvClearingData.CurrentRow.Index;
+            int index = tbMain.Rows.IndexOf(((DataRowView)dgvClearingData.CurrentRow.DataBoundItem).Row);
 
             dynamic jo = new JObject();
             jo.clr_appy_evt_id = tbMain.Rows[index]["ApplyID"].ToString();

@@ -128,7 +128,8 @@ namespace DordaVik.Forms
                 if (OthPlcCheck_Single(out errMsg) != 0)
                 {
                     string perName = "【当前人员】：";
-                    string text = perName + dtData.Rows[rowIndex]["PatientName"].ToString() + "，结算编号：" + dtData.Rows[rowIndex]["SettlementID"].ToString();
+                    DataRowView row = (DataRowView)dgvOthCheck.Rows[rowIndex].DataBoundItem;
+                    string text = perName + row["PatientName"].ToString() + "，结算编号：" + row["SettlementID"].ToString();
                     rtbOthCheckResultRecord.AppendText(text + ";对账失败：" + errMsg + "\r\n");
                     i++;
                 }

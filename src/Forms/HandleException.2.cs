@@ -24,7 +24,7 @@ namespace DordaVik.Forms
             {
                 string strRes;
                 DataTable dt = (DataTable)dgvSettlRecord.DataSource;
-                int rowIndex = dgvSettlRecord.CurrentRow.Index;
+                int rowIndex = dt.Rows.IndexOf(((DataRowView)dgvSettlRecord.CurrentRow.DataBoundItem).Row);
                 Global.pat.insuplc_admdvs = dt.Rows[rowIndex]["insuplc_admdvs"].ToString();
                 Global.pat.mdtrtID = dt.Rows[rowIndex]["MdtrtID"].ToString();
                 Global.pat.psn_no = dt.Rows[rowIndex]["PersonnelNO"].ToString();
@@ -99,7 +99,7 @@ namespace DordaVik.Forms
                 /**----------取消平台结算信息----------**/
                 string strRes;
                 DataTable dt = (DataTable)dgvSettlRecord.DataSource;
-                int rowIndex = dgvSettlRecord.CurrentRow.Index;
+                int rowIndex = dt.Rows.IndexOf(((DataRowView)dgvSettlRecord.CurrentRow.DataBoundItem).Row);
                 Global.pat.insuplc_admdvs = dt.Rows[rowIndex]["insuplc_admdvs"].ToString();
                 Global.pat.mdtrtID = dt.Rows[rowIndex]["MdtrtID"].ToString();
                 Global.pat.psn_no = dt.Rows[rowIndex]["PersonnelNO"].ToString();
@@ -133,7 +133,7 @@ namespace DordaVik.Forms
             {
                 string strRes;
                 DataTable dt = (DataTable)dgvSettlRecord.DataSource;
-                int rowIndex = dgvSettlRecord.CurrentRow.Index;
+                int rowIndex = dt.Rows.IndexOf(((DataRowView)dgvSettlRecord.CurrentRow.DataBoundItem).Row);
                 JObject json = new JObject();
                 json.Add("admID", int.Parse(dt.Rows[rowIndex]["AdmID"].ToString()));
                 json.Add("billID", int.Parse(dt.Rows[rowIndex]["BillID"].ToString()));
@@ -228,7 +228,9 @@ namespace DordaVik.Forms
             InvokeHelper invoker = new InvokeHelper();
             DataTable dt = (DataTable)dgvLog.DataSource;
             JObject json = new JObject();
-            int rowIndex = dgvLog.CurrentRow.Index;
+            if (dt == null || dgvLog.CurrentRow == null)
+                return;
+            int rowIndex = dt.Rows.IndexOf(((DataRowView)dgvLog.CurrentRow.DataBoundItem).Row);
 
             if (tbCBD_Log.Text != "")
             {
@@ -320,7 +322,9 @@ namespace DordaVik.Forms
             InvokeHelper invoker = new InvokeHelper();
             DataTable dt = (DataTable)dgvOutPatReg.DataSource;
             string strRes = "";
-            int rowIndex = dgvOutPatReg.CurrentRow.Index;
+            if (dt == null || dgvOutPatReg.CurrentRow == null)
+                return;
+            int rowIndex = dt.Rows.IndexOf(((DataRowView)dgvOutPatReg.CurrentRow.DataBoundItem).Row);
             JObject json = new JObject();
             Global.pat.insuplc_admdvs = dt.Rows[rowIndex]["insuplc_admdvs"].ToString();
             json.Add("psn_no", dt.Rows[rowIndex]["PersonalNO"].ToString());

@@ -23,9 +23,10 @@ namespace DordaVik.Forms
             InvokeHelper invokeHelper = new InvokeHelper();
             DataTable iddd = (DataTable)dgvOutPatReg.DataSource;
             string msg = "";
-            // Throws if the grid has no current row. The row index is used directly against the
-            // DataTable, so the grid must not be sorted or filtered differently from its source.
-            int currentrow = dgvOutPatReg.CurrentRow.Index;
+            if (iddd == null || dgvOutPatReg.CurrentRow == null)
+                return;
+            // The DataTable row bound to the grid's current row is used, so the grid may be sorted.
+            int currentrow = iddd.Rows.IndexOf(((DataRowView)dgvOutPatReg.CurrentRow.DataBoundItem).Row);
             // This writes to shared global patient state and stays set after the handler returns.
             Global.pat.insuplc_admdvs = iddd.Rows[currentrow]["insuplc_admdvs"].ToString();
             string chrg_bchno = iddd.Rows[currentrow]["InsuRegID"].ToString();

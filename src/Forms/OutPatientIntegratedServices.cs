@@ -587,10 +587,9 @@ namespace DordaVik.Forms
                 if (DtPsnType != null)
                 {
                     // DtPsnType keeps the raw ykc296 codes, while the grid shows the translated
-                    // copy. Both tables come from the same rows in the same order, so the grid row
-                    // index picks the matching raw code. This holds only while the grid is not
-                    // re-sorted.
-                    Global.pat.patExtend.ykc296 = DtPsnType.Rows[dgvPersonType.CurrentRow.Index]["ykc296"].ToString(); ;
+                    // copy. Both tables come from the same rows in the same order, so the index of
+                    // the row bound to the grid's current row picks the matching raw code.
+                    Global.pat.patExtend.ykc296 = DtPsnType.Rows[((DataTable)dgvPersonType.DataSource).Rows.IndexOf(((DataRowView)dgvPersonType.CurrentRow.DataBoundItem).Row)]["ykc296"].ToString(); ;
                 }
                 string tmpMsg = "";
                 //贵阳市直对接单独对接

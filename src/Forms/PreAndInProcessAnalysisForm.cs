@@ -53,7 +53,7 @@ namespace DordaVik.Forms
             {
                 return;
             }
-            JToken item = jaResult[dgvVolaItem.CurrentRow.Index];
+            JToken item = jaResult[((DataTable)dgvVolaItem.DataSource).Rows.IndexOf(((DataRowView)dgvVolaItem.CurrentRow.DataBoundItem).Row)];
             tbVolaCont.Text = item["vola_cont"]?.ToString() ?? "";
             dgvVolaDetail.DataSource = toTable(item["judge_result_detail_dtos"] as JArray ?? new JArray(), dgvVolaDetail);
         }

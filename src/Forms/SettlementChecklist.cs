@@ -201,7 +201,7 @@ namespace DordaVik.Forms
         { 
          try
             {
-                int curRowIndex = this.dgvSettlRecord.CurrentRow.Index;
+                int curRowIndex = ((DataTable)dgvSettlRecord.DataSource).Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
                 DataTable dataTable = (DataTable)dgvSettlRecord.DataSource;
                 JObject jointPar = new JObject();
                 jointPar.Add("HospitalDr", Global.inf.hospitalDr);
@@ -344,7 +344,7 @@ namespace DordaVik.Forms
             string err = "";
             try
             {
-                int curRow = this.dgvSettlRecord.CurrentRow.Index;
+                int curRow = ((DataTable)dgvSettlRecord.DataSource).Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
 
                 DataTable dataTable = (DataTable)dgvSettlRecord.DataSource;
 
@@ -399,7 +399,7 @@ namespace DordaVik.Forms
         {
             try
             {
-                int curRow = this.dgvSettlRecord.CurrentRow.Index;
+                int curRow = ((DataTable)dgvSettlRecord.DataSource).Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
 
                 DataTable dataTable = (DataTable)dgvSettlRecord.DataSource;
 
