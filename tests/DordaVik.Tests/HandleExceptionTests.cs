@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -121,8 +123,7 @@ namespace DordaVik.Tests
             Control page = g;
             while (!(page is TabPage)) page = page.Parent;
             ((TabControl)page.Parent).SelectedTab = (TabPage)page;
-            DataTable dt = (DataTable)g.DataSource;
-            g.CurrentCell = g.Rows[dt.Rows.IndexOf(dt.Select(column + "='" + value + "'")[0])].Cells[0];
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)[column].ToString() == value).Cells[0];
         }
 
         /// <summary>Queries the settlement records for one settlement id (job 45) and picks it.</summary>
@@ -186,6 +187,24 @@ namespace DordaVik.Tests
             Assert.Equal(new[] { "冲正成功" }, Ui.TakeMessages());
             Assert.Equal("R", State((string)s["msgid"]));
             Assert.Equal("-1", InsuDb("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID=@p0 AND BillType=1", (string)s["prm_yka103"]));
+        }
+
+        [Fact]
+        public void Job46_reversal_from_a_sorted_grid_voids_the_picked_settlement()
+        {
+            JObject earlier = OutpatientSettlement(), s = OutpatientSettlement();
+            OnForm(f =>
+            {
+                Set(f, "tbName", "张三");
+                Click(f, "btnQuerySettleRec_Click");
+                DataGridView g = Field<DataGridView>(f, "dgvSettlRecord");
+                g.Sort(g.Columns["SettlementID"], ListSortDirection.Descending);
+                Pick(f, "dgvSettlRecord", "SettlementID", (string)s["prm_yka103"]);
+                Click(f, "btnReverseBySettl_Click");
+            });
+            Assert.Equal(new[] { "冲正成功" }, Ui.TakeMessages());
+            Assert.Equal("R", State((string)s["msgid"]));
+            Assert.NotEqual("R", State((string)earlier["msgid"]));
         }
 
         [Fact]

@@ -182,6 +182,7 @@ namespace DordaVik.Tests
             Assert.Equal("45.00", Scalar("center.db", "SELECT yka055 FROM setl WHERE yka103=@p0", row[1]));
             Assert.Equal(45.0, Convert.ToDouble(Scalar("his.db", "SELECT Sumamt FROM HisSettlement WHERE Kind='OP' AND RecordID=@p0 AND ValidFlag=1", bill)));
             Assert.Equal("310/11", Scalar("insu.db", "SELECT InsuType||'/'||MedicalType FROM BS_MedInsuRegisterInfo WHERE InsuRegID=@p0", row[0]));
+            Assert.Equal(22.5, Convert.ToDouble(Scalar("insu.db", "SELECT PersonPaySumamt FROM BS_MedInsuSettlement WHERE SettlementID=@p0", row[1])));
 
             Ok(CancelOutpatient(bill));
             Assert.NotNull(Scalar("center.db", "SELECT cancel_id FROM setl WHERE yka103=@p0", row[1]));
