@@ -138,7 +138,7 @@ namespace FastReport.Design.StandardDesigner
 
 namespace FastReport.Data
 {
-    // BasicData.2.cs imports this namespace and uses nothing from it.
+    // BasicData.HISDirectory.cs imports this namespace and uses nothing from it.
     internal static class DataNamespace
     {
     }

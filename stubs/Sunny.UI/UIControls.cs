@@ -16,7 +16,7 @@ namespace Sunny.UI
     }
 
     /// <summary>
-    /// Named only by the alias in BasicData.4.cs; nothing calls it.
+    /// Named only by the alias in BasicData.Mapping.cs; nothing calls it.
     /// </summary>
     public static class UIMessageBox
     {
@@ -252,7 +252,7 @@ namespace Sunny.UI
 
 namespace Sunny.UI.Win32
 {
-    // BasicData.cs and BasicData.8.cs import this namespace and use nothing from it.
+    // BasicData.cs and BasicData.InitializeComponent.cs import this namespace and use nothing from it.
     internal static class Win32Namespace
     {
     }
