@@ -104,7 +104,7 @@ namespace DordaVik.Forms
                     JArray dataList = JArray.Parse(JsonHelper.getDestValue(IS_RtnAlldata, "result.Data"));
 
                     int i = 0;
-                    JArray BirdList = new JArray();
+                    JArray batchList = new JArray();
                     // Walks dataList by index up to TotalCount, so the second request must have
                     // returned at least that many rows.
                     for (i = 0; i < maxHISTotalCount; i++)
@@ -121,7 +121,7 @@ namespace DordaVik.Forms
                         }
 
                         // 往数组中添加Json结构
-                        BirdList.Add(destJob);
+                        batchList.Add(destJob);
                         // 每200条，执行一次添加
                         if ((i + 1) % Limit == 0 || i + 1 == maxHISTotalCount)
                         {
@@ -140,7 +140,7 @@ namespace DordaVik.Forms
                             {
                                 result.Add("TotalCount", (i + 1) % Limit);
                             }
-                            result.Add("Data", BirdList);
+                            result.Add("Data", batchList);
                             res.Add("result", result);
 
                             IRIS_RtnAlldata = mIS.ConvertHISDir(res);
@@ -164,7 +164,7 @@ namespace DordaVik.Forms
 
                             // A fresh array is started after each flush so no row is converted
                             // twice.
-                            BirdList = new JArray();
+                            batchList = new JArray();
                         }
                     }
                 }

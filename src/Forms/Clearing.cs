@@ -369,8 +369,8 @@ namespace DordaVik.Forms
 
             JObject d = new JObject();
             d.Add("sqlStr", sqlStr);
-            JObject himali_res_Data = mIS.DynamicQuerySettlInfo(d);
-            DataTable dtRes = (DataTable)himali_res_Data["result"]["data"].ToObject(typeof(DataTable));
+            JObject queryResult = mIS.DynamicQuerySettlInfo(d);
+            DataTable dtRes = (DataTable)queryResult["result"]["data"].ToObject(typeof(DataTable));
 
             this.dgvSettlSummary.DataSource = dtRes;
 

@@ -21,17 +21,17 @@ namespace DordaVik.Forms
         private void btnCancleOutPatFee_Click(object sender, EventArgs e)
         {
             InvokeHelper invokeHelper = new InvokeHelper();
-            DataTable iddd = (DataTable)dgvOutPatReg.DataSource;
+            DataTable dt = (DataTable)dgvOutPatReg.DataSource;
             string msg = "";
-            if (iddd == null || dgvOutPatReg.CurrentRow == null)
+            if (dt == null || dgvOutPatReg.CurrentRow == null)
                 return;
             // The DataTable row bound to the grid's current row is used, so the grid may be sorted.
-            int currentrow = iddd.Rows.IndexOf(((DataRowView)dgvOutPatReg.CurrentRow.DataBoundItem).Row);
+            int currentrow = dt.Rows.IndexOf(((DataRowView)dgvOutPatReg.CurrentRow.DataBoundItem).Row);
             // This writes to shared global patient state and stays set after the handler returns.
-            Global.pat.insuplc_admdvs = iddd.Rows[currentrow]["insuplc_admdvs"].ToString();
-            string chrg_bchno = iddd.Rows[currentrow]["InsuRegID"].ToString();
-            string psn_no = iddd.Rows[currentrow]["PersonalNO"].ToString();
-            string admID = iddd.Rows[currentrow]["AdmID"].ToString();
+            Global.pat.insuplc_admdvs = dt.Rows[currentrow]["insuplc_admdvs"].ToString();
+            string chrg_bchno = dt.Rows[currentrow]["InsuRegID"].ToString();
+            string psn_no = dt.Rows[currentrow]["PersonalNO"].ToString();
+            string admID = dt.Rows[currentrow]["AdmID"].ToString();
             dynamic dataobj = new JObject();
             // The batch number is sent as the fixed value "0000". The registration ID from the row
             // goes into mdtrt_id instead.
