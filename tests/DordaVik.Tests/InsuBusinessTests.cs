@@ -52,7 +52,7 @@ namespace DordaVik.Tests
             Assert.Equal(1L, Store.Query("center.db", "SELECT COUNT(*) FROM signin WHERE sign_no=@p0", Global.curEvt.signno).Rows[0][0]);
             Assert.Equal(1, Store.Query("insu.db", "SELECT * FROM BS_MedInsuSignIn WHERE SignNo=@p0", Global.curEvt.signno).Rows.Count);
 
-            // issue 13.2: the centre's sign-in keeps the number under the name Init reads.
+            // The centre's sign-in keeps the number under the name Init reads.
             Assert.Equal(0, new Business.CenterBusiness().signIn(out _));
             Assert.Equal(Store.Query("center.db", "SELECT MAX(sign_no) FROM signin").Rows[0][0], Global.curEvt.signno);
         }
@@ -269,7 +269,7 @@ namespace DordaVik.Tests
             Assert.True(0 == (int)ret["errorCode"], ret.ToString());
             Assert.Contains("<prm_aac001>520000000001</prm_aac001>", (string)ret["result"]["result"]);
 
-            // issue 13.1: the next request is read with its own business type's field names.
+            // The next request is read with its own business type's field names.
             Assert.Equal(0, (int)His.Call(His.Insu.Init, His.Request("Z2"))["errorCode"]);
             Assert.Equal("H52010000001", Global.inf.hospitalNO);
         }
