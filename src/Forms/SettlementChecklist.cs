@@ -201,8 +201,8 @@ namespace DordaVik.Forms
         { 
          try
             {
-                int curRowIndex = ((DataTable)dgvSettlRecord.DataSource).Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
                 DataTable dataTable = (DataTable)dgvSettlRecord.DataSource;
+                int curRowIndex = dataTable.Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
                 JObject jointPar = new JObject();
                 jointPar.Add("HospitalDr", Global.inf.hospitalDr);
                 jointPar.Add("interfaceDr", Global.inf.interfaceDr);
@@ -344,9 +344,9 @@ namespace DordaVik.Forms
             string err = "";
             try
             {
-                int curRow = ((DataTable)dgvSettlRecord.DataSource).Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
-
                 DataTable dataTable = (DataTable)dgvSettlRecord.DataSource;
+                int curRow = dataTable.Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
+
 
                 // These assignments overwrite the shared Global.pat fields, so other forms reading
                 // Global.pat afterwards see the values of the row chosen here.
@@ -399,9 +399,9 @@ namespace DordaVik.Forms
         {
             try
             {
-                int curRow = ((DataTable)dgvSettlRecord.DataSource).Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
-
                 DataTable dataTable = (DataTable)dgvSettlRecord.DataSource;
+                int curRow = dataTable.Rows.IndexOf(((DataRowView)this.dgvSettlRecord.CurrentRow.DataBoundItem).Row);
+
 
                 Global.pat.insuplc_admdvs = dataTable.Rows[curRow]["insuplc_admdvs"].ToString();
                 Global.pat.insuType = dataTable.Rows[curRow]["InsuranceType"].ToString();
