@@ -256,8 +256,7 @@ namespace DordaVik.Helper
             {
 
 
-                //创建COM实例
-                YinHaiComInstance = Activator.CreateInstance(YinHaiComType);
+                // The instance made by Init is the one destroyed.
                 if (YinHaiComInstance != null)
                 {
                     DordaVik.Variables.Global.writeLog("实例创建成功,准备调用Call服务");
