@@ -116,7 +116,8 @@ namespace DordaVik.Forms
                     return;
                 }
                 int count = jaOutFeeDetail.Count();
-                pbFee.Maximum = jaOutFeeDetail.Count;
+                // The bar belongs to the form's thread; DoWork runs on the worker's.
+                this.Invoke(new Action(() => pbFee.Maximum = jaOutFeeDetail.Count));
                 JArray jaUpFeeDetail = new JArray();
                 JArray jaDbFeeDetail = new JArray();
                 for (int i = 0; i < count; i++)
