@@ -336,10 +336,9 @@ namespace DordaVik.Forms
         [STAThread]
         private void print_yh(object o)
         {
-            // Builds the request from the selected row plus the current patient in Global.pat,
-            // calls the external interface with function "44", then ends any conhost child it left
-            // behind. Errors and a failed call are shown through CallBack; on success the result
-            // is only kept in outPut.
+            // Builds the request from the selected row, calls the external interface with
+            // function "44", then ends any conhost child it left behind. Errors and a failed call
+            // are shown through CallBack; on success the result is only kept in outPut.
             string outPut = "";
             string err = "";
             try
@@ -355,11 +354,11 @@ namespace DordaVik.Forms
                 Global.pat.medType = dataTable.Rows[curRow]["MedicalType"].ToString();
                 Global.pat.psn_type = dataTable.Rows[curRow]["PersonType"].ToString();
                 dynamic tc = new JObject();
-                tc.prm_akc190 = Global.pat.mdtrtID;
+                tc.prm_akc190 = dataTable.Rows[curRow]["MdtrtID"].ToString();
                 tc.prm_yab003 = Global.pat.insuplc_admdvs;
                 tc.prm_aka130 = Global.pat.medType;
                 tc.prm_akc021 = Global.pat.psn_type;
-                tc.prm_yka103 = Global.pat.settlID;
+                tc.prm_yka103 = dataTable.Rows[curRow]["SettlementID"].ToString();
                 tc.prm_ykb065 = Global.pat.insuType;
                 tc.prm_yabtch = Global.pat.insuplc_admdvs;
                 YinHaiCom o1 = new YinHaiCom();
@@ -408,11 +407,11 @@ namespace DordaVik.Forms
                 Global.pat.medType = dataTable.Rows[curRow]["MedicalType"].ToString();
                 Global.pat.psn_type = dataTable.Rows[curRow]["PersonType"].ToString();
                 dynamic tc = new JObject();
-                tc.prm_akc190 = Global.pat.mdtrtID;
+                tc.prm_akc190 = dataTable.Rows[curRow]["MdtrtID"].ToString();
                 tc.prm_yab003 = Global.pat.insuplc_admdvs;
                 tc.prm_aka130 = Global.pat.medType;
                 tc.prm_akc021 = Global.pat.psn_type;
-                tc.prm_yka103 = Global.pat.settlID;
+                tc.prm_yka103 = dataTable.Rows[curRow]["SettlementID"].ToString();
                 tc.prm_ykb065 = Global.pat.insuType;
                 tc.prm_yabtch = Global.pat.insuplc_admdvs;
 

@@ -375,6 +375,36 @@ namespace DordaVik.Tests
             finally { His.CancelRegistration(mdtrtID); }
         }
 
+        // ---------------------------------------------------------------- settlement sheet (job 89)
+
+        [Fact]
+        public void Job89_prints_the_settlement_of_the_listed_row_not_the_last_patients()
+        {
+            string bill = NewBill();
+            Ok(SettleOutpatient(bill));
+            string[] row = OutRow(bill);
+            try
+            {
+                // another patient was handled since
+                Global.pat.mdtrtID = "MZ-OTHER";
+                Global.pat.settlID = "S-OTHER";
+                Ui.TakeMessages();
+                Ui.OnStaThread(() =>
+                {
+                    var form = new SettlementChecklist(new JObject { ["setl_id"] = row[1] });
+                    form.Show();
+                    Application.DoEvents();
+                    Click(form, "btPrintYH_Click");
+                    form.Close();
+                });
+                // the request handed to SettlList.exe is shown before it starts
+                string shown = Ui.TakeMessages().Single();
+                Assert.Contains(row[0], shown);
+                Assert.Contains(row[1], shown);
+            }
+            finally { Ok(CancelOutpatient(bill)); }
+        }
+
         // ---------------------------------------------------------------- rules and error paths
 
         [Theory]
