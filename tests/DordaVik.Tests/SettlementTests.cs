@@ -365,8 +365,8 @@ namespace DordaVik.Tests
                 bool check = Control.CheckForIllegalCrossThreadCalls;
                 Control.CheckForIllegalCrossThreadCalls = true;
                 Ui.Answer<FeeUpload>(f => Click(f, "btExit_Click"), 60, f => f.outParam != null);
-                Ui.OnStaThread(() => rtn = new DordaVik.Business.HisMainBusiness().uploadFee("2301", 2, out msg));
-                Control.CheckForIllegalCrossThreadCalls = check;
+                try { Ui.OnStaThread(() => rtn = new DordaVik.Business.HisMainBusiness().uploadFee("2301", 2, out msg)); }
+                finally { Control.CheckForIllegalCrossThreadCalls = check; }
                 Assert.True(rtn == 0, msg);
                 var z = Store.Query("insu.db", "SELECT fulamt_ownpay_amt, inscp_scp_amt FROM BS_MedInsuFeeDetail WHERE MdtrtID=@p0 AND medins_list_codg='Z0001'", mdtrtID).Rows[0];
                 Assert.Equal(new[] { 15.0, 75.0 }, new[] { Convert.ToDouble(z[0]), Convert.ToDouble(z[1]) });
